@@ -331,7 +331,7 @@ namespace CampusAutomation
             // The payment register handler hides that item when the column 3 flag is false.
             rptPaymentManagementRegister ObjForm = new rptPaymentManagementRegister();
             rptPaymentManagementRegister formObject =
-                Application.OpenForms["rptManagementRegister"] as rptPaymentManagementRegister;
+                Application.OpenForms["rptPaymentManagementRegister"] as rptPaymentManagementRegister;
 
             if (formObject == null)
             {
@@ -1063,7 +1063,7 @@ namespace CampusAutomation
         {
             rptStudentDocuments ObjForm = new rptStudentDocuments();
             rptStudentDocuments formObject =
-                Application.OpenForms[" rptStudentDocuments"] as rptStudentDocuments;
+                Application.OpenForms["rptStudentDocuments"] as rptStudentDocuments;
 
             if (formObject == null)
             {
@@ -1247,9 +1247,9 @@ namespace CampusAutomation
         {
             // The old student list is keyed separately from rptStudentList, so the current and old
             // lists can be open side by side.
-            rptStudentListOld ObjForm = new rptStudentListOld();
-            rptStudentListOld formObject =
-                Application.OpenForms["rptStudentListOld"] as rptStudentListOld;
+            rptOldStudentList ObjForm = new rptOldStudentList();
+            rptOldStudentList formObject =
+                Application.OpenForms["rptOldStudentList"] as rptOldStudentList;
 
             if (formObject == null)
             {

@@ -3,7 +3,7 @@ using System.Threading;
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
 
-    class PrintC
+namespace PrintC
     {
 
         /// <summary>

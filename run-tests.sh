@@ -1,0 +1,16 @@
+#!/bin/bash
+# Builds the program and its tests, starts the SQL Server stand-in on a freshly loaded database,
+# and runs the tests under Mono (in Xvfb where there is no display).
+set -e
+cd "$(dirname "$0")"
+stubs/sqlserver.sh start
+stubs/sqlserver.sh reload
+dotnet build tests/CampusAutomation.Tests -nologo -v q
+export NTLM_USER_FILE="$PWD/stubs/ntlm_user" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH"
+cd tests/CampusAutomation.Tests/bin/Debug/net48
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+if [ -z "$DISPLAY" ]; then
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
+else
+    mono "$runner" CampusAutomation.Tests.dll "$@"
+fi

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace CampusAutomation
+{
+    /// <summary>
+    /// Data access for the semesters of a course. Each method opens the inherited connection only
+    /// when it is closed and always closes it in finally; failures are swallowed and the default is
+    /// returned.
+    /// </summary>
+    class CourseSemesterSP : DBConnection
+    {
+        public CourseSemesterInfo CourseSemesterView(string courseSemesterId)
+        {
+            CourseSemesterInfo coursesemesterinfo = new CourseSemesterInfo();
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("CourseSemesterView", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterId", SqlDbType.VarChar);
+                sqlparam.Value = courseSemesterId;
+                SqlDataReader dr = sqlcmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    coursesemesterinfo.CourseSemesterId = dr[0].ToString();
+                    coursesemesterinfo.CourseId = dr[1].ToString();
+                    coursesemesterinfo.CourseSemesterName = dr[2].ToString();
+                    coursesemesterinfo.CourseDivision = bool.Parse(dr[3].ToString());
+                    coursesemesterinfo.DurationInMonths = dr[4].ToString();
+                    coursesemesterinfo.Description = dr[5].ToString();
+                }
+                dr.Close();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+            return coursesemesterinfo;
+        }
+
+        /// <summary>
+        /// The semesters of a course: column 0 the name shown, column 1 the id.
+        /// </summary>
+        public DataTable CourseSemesterNameAccCourseId(string courseId)
+        {
+            DataTable dtblCourseSemester = new DataTable();
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlDataAdapter sqldap = new SqlDataAdapter("CourseSemesterNameAccCourseId", sqlcon);
+                sqldap.SelectCommand.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqldap.SelectCommand.Parameters.Add("@courseId", SqlDbType.VarChar);
+                sqlparam.Value = courseId;
+                sqldap.Fill(dtblCourseSemester);
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+            return dtblCourseSemester;
+        }
+    }
+}

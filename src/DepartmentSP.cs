@@ -1,0 +1,73 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace CampusAutomation
+{
+    /// <summary>
+    /// Data access for departments. Each method opens the inherited connection only when it is
+    /// closed and always closes it in finally; failures are swallowed and the default is returned.
+    /// </summary>
+    class DepartmentSP : DBConnection
+    {
+        /// <summary>
+        /// Every department, with the columns "Department Id" and "Department Name" first.
+        /// </summary>
+        public DataTable DepartmentViewAll()
+        {
+            DataTable dtblDepartment = new DataTable();
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlDataAdapter sqldap = new SqlDataAdapter("DepartmentViewAll", sqlcon);
+                sqldap.SelectCommand.CommandType = CommandType.StoredProcedure;
+                sqldap.Fill(dtblDepartment);
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+            return dtblDepartment;
+        }
+
+        public DepartmentInfo DepartmentView(string departmentId)
+        {
+            DepartmentInfo departmentinfo = new DepartmentInfo();
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("DepartmentView", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@departmentId", SqlDbType.VarChar);
+                sqlparam.Value = departmentId;
+                SqlDataReader dr = sqlcmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    departmentinfo.DepartmentId = dr[0].ToString();
+                    departmentinfo.DepartmentName = dr[1].ToString();
+                    departmentinfo.PhoneNumber = dr[2].ToString();
+                    departmentinfo.Description = dr[3].ToString();
+                }
+                dr.Close();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+            return departmentinfo;
+        }
+    }
+}
