@@ -203,9 +203,9 @@ namespace CampusAutomation
         {
             InstituteSP spins = new InstituteSP();
             decimal Count = spins.InstituteCount();
-            // With more than one institute, the user picks among existing ones, and creating
-            // another from the menu is blocked. With one or zero, only creation is offered.
-            if (Count > 1)
+            // Once an institute exists, the user picks among the years, and creating another
+            // from the menu is blocked. With none, only creation is offered.
+            if (Count > 0)
             {
                 decimal AcaYearCount = accsp.AcademicYearCount();
                 // Selecting an institute additionally needs more than one academic year. With

@@ -162,7 +162,17 @@ namespace CampusAutomation
 
         private void changePasswordToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-
+            frmChangePassword check = Application.OpenForms["frmChangePassword"] as frmChangePassword;
+            if (check == null)
+            {
+                frmChangePassword frmChange = new frmChangePassword();
+                frmChange.MdiParent = this;
+                frmChange.Show();
+            }
+            else
+            {
+                check.Activate();
+            }
         }
 
         private void departmentToolStripMenuItem1_Click(object sender, EventArgs e)

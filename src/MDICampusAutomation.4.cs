@@ -767,6 +767,7 @@ namespace CampusAutomation
 
 		private void backUpRestoreToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			TakeBackUp();
 		}
 
 		public void TakeBackUp()

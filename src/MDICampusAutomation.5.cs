@@ -172,7 +172,7 @@ namespace CampusAutomation
 
         private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            RestoreDatabase();
         }
 
         private void contentsToolStripMenuItem_Click(object sender, EventArgs e)

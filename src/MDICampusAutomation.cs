@@ -599,15 +599,15 @@ namespace CampusAutomation
 
 
         /// <summary>
-        /// The login screen is shown only when there is more than one institute. With one or none,
-        /// nothing is opened here.
+        /// The login screen is shown once an institute exists. With none, nothing is opened here
+        /// (the institute is created first).
         /// </summary>
         public void LoadLoginForm()
         {
             InstituteSP insSP1 = new InstituteSP();
             decimal instCount;
             instCount = insSP1.InstituteCount();
-            if (instCount > 1)
+            if (instCount > 0)
             {
                 frmUserLogin frmuserloing = new frmUserLogin();
                 frmUserLogin check = Application.OpenForms["frmUserLogin"] as frmUserLogin;
@@ -662,6 +662,9 @@ namespace CampusAutomation
                 quickform.Activate();
             }
             MDICampusAutomation.FrmQL = frmQuickLaunch;
+            // The pre-login state: module menus and the quick launch stay off until frmUserLogin
+            // lets a user in.
+            DisableAllMenusAtLoad();
             // Demo() only disables items. A later call to EnableAfterLogin can turn backUpRestore,
             // restore and changePassword back on, but it never re-enables createInstitute.
             Demo();
@@ -684,7 +687,7 @@ namespace CampusAutomation
             // AcademicYearInfo._academicYearName and not from accinfo1. The title is only as
             // current as that static value was at this point.
             MDICampusAutomation.MdiObt.Text = "A2zCampus Demo Version-" + insInfo1.InstituteName + " (" + AcademicYearInfo._academicYearName + ")";
-                
+            LoadLoginForm();
         }
         /// <summary>
         /// Locks the features that are closed in the demo: creating an institute, closing the
