@@ -53,9 +53,11 @@ namespace CampusAutomation
             }
             SmtpSection settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
             SmtpClient client = new SmtpClient();
-            if (client.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+            // Set from the section by hand as well: Mono's SmtpClient reads only the server part.
+            if (settings != null && settings.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
             {
-                client.PickupDirectoryLocation = Path.Combine(Application.StartupPath, client.PickupDirectoryLocation);
+                client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                client.PickupDirectoryLocation = Path.Combine(Application.StartupPath, settings.SpecifiedPickupDirectory.PickupDirectoryLocation);
                 Directory.CreateDirectory(client.PickupDirectoryLocation);
             }
             MailMessage message = new MailMessage();

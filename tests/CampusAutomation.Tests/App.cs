@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace CampusAutomation.Tests
 {
     /// <summary>
-    /// The program as the tests use it: one main window, shown once (so its Load runs), with the
-    /// menus that a logged-in Admin gets, and the screens opened through its menu items.
+    /// The program as the tests use it: one main window, shown once as the program starts it (its
+    /// Load leaves the pre-login state and opens the login screen), logged in as Admin through
+    /// frmUserLogin, and the screens opened through its menu items.
     /// </summary>
     static class App
     {
@@ -20,12 +21,26 @@ namespace CampusAutomation.Tests
                     main = new MDICampusAutomation();
                     main.Show();
                     Application.DoEvents();
+                    LogIn("Admin", "admin");
                 }
-                UserInfo._userName = "Admin";
-                UserInfo._userType = "Admin";
-                main.EnableMenusForAdmin();
                 return main;
             }
+        }
+
+        /// <summary>Logs in through the login screen (opened again when it is closed), as a user would.</summary>
+        public static void LogIn(string userName, string password)
+        {
+            MDICampusAutomation window = main != null && !main.IsDisposed ? main : Main;
+            MDICampusAutomation.MdiObt = window;
+            frmUserLogin login = window.MdiChildren.OfType<frmUserLogin>().FirstOrDefault();
+            if (login == null)
+            {
+                window.LoadLoginForm();
+                login = window.MdiChildren.OfType<frmUserLogin>().Last();
+            }
+            Ui.Set(login, "txtUserName", userName);
+            Ui.Set(login, "txtPassword", password);
+            Ui.Click(login, "btnLogin");
         }
 
         /// <summary>Clicks the main window's menu item of that field name and returns the screen it opened.</summary>
