@@ -176,8 +176,8 @@ namespace CampusAutomation
                     cInfo.VehicleLeavingId = sqlDataReader[0].ToString();
                     cInfo.VehicleAllocationId = sqlDataReader[1].ToString();
                     cInfo.AcademicYearId = sqlDataReader[2].ToString();
-                    cInfo.LeavingDate = DateTime.Parse(sqlDataReader[2].ToString());
-                    cInfo.Description = sqlDataReader[8].ToString();
+                    cInfo.LeavingDate = DateTime.Parse(sqlDataReader[3].ToString());
+                    cInfo.Description = sqlDataReader[4].ToString();
                 }
 
                 sqlDataReader.Close();

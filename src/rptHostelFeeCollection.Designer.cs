@@ -24,13 +24,95 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.gbReport = new System.Windows.Forms.GroupBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbHostel = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbResidentType = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbMonth = new System.Windows.Forms.ComboBox();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            this.btnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
+            this.gbReport.SuspendLayout();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.gbReport.Location = new System.Drawing.Point(10, 10);
+            this.gbReport.Size = new System.Drawing.Size(1070, 480);
+            this.gbReport.Text = "Hostel Fee Collection";
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 23);
+            this.label1.Text = "Hostel";
+            this.cmbHostel.Location = new System.Drawing.Point(120, 20);
+            this.cmbHostel.Name = "cmbHostel";
+            this.cmbHostel.Size = new System.Drawing.Size(180, 21);
+            this.cmbHostel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(10, 50);
+            this.label2.Text = "Residents";
+            this.cmbResidentType.Location = new System.Drawing.Point(120, 47);
+            this.cmbResidentType.Name = "cmbResidentType";
+            this.cmbResidentType.Size = new System.Drawing.Size(180, 21);
+            this.cmbResidentType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbResidentType.Items.AddRange(new object[] { "Student", "Staff" });
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(10, 77);
+            this.label3.Text = "Month";
+            this.cmbMonth.Location = new System.Drawing.Point(120, 74);
+            this.cmbMonth.Name = "cmbMonth";
+            this.cmbMonth.Size = new System.Drawing.Size(180, 21);
+            this.cmbMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbMonth.Items.AddRange(new object[] { "All", "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" });
+            this.btnRefresh.Location = new System.Drawing.Point(120, 101);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(75, 25);
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvReport.Location = new System.Drawing.Point(330, 15);
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.ReadOnly = true;
+            this.dgvReport.RowHeadersVisible = false;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.Size = new System.Drawing.Size(730, 455);
+            this.gbReport.Controls.Add(this.label1);
+            this.gbReport.Controls.Add(this.cmbHostel);
+            this.gbReport.Controls.Add(this.label2);
+            this.gbReport.Controls.Add(this.cmbResidentType);
+            this.gbReport.Controls.Add(this.label3);
+            this.gbReport.Controls.Add(this.cmbMonth);
+            this.gbReport.Controls.Add(this.btnRefresh);
+            this.gbReport.Controls.Add(this.dgvReport);
+            this.btnClose.Location = new System.Drawing.Point(1000, 498);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 25);
+            this.btnClose.Text = "Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.ClientSize = new System.Drawing.Size(1100, 538);
+            this.Controls.Add(this.gbReport);
+            this.Controls.Add(this.btnClose);
             this.Name = "rptHostelFeeCollection";
             this.Text = "Hostel Fee Collection";
+            this.Load += new System.EventHandler(this.rptHostelFeeCollection_Load);
+            this.gbReport.ResumeLayout(false);
+            this.gbReport.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.ResumeLayout(false);
         }
 
         #endregion
+
+        private System.Windows.Forms.GroupBox gbReport;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbHostel;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbResidentType;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cmbMonth;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.DataGridView dgvReport;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -24,13 +24,54 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.gbReport = new System.Windows.Forms.GroupBox();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            this.btnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
+            this.gbReport.SuspendLayout();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.gbReport.Location = new System.Drawing.Point(10, 10);
+            this.gbReport.Size = new System.Drawing.Size(1070, 480);
+            this.gbReport.Text = "Vehicle List";
+            this.btnRefresh.Location = new System.Drawing.Point(120, 20);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(75, 25);
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvReport.Location = new System.Drawing.Point(10, 55);
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.ReadOnly = true;
+            this.dgvReport.RowHeadersVisible = false;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.Size = new System.Drawing.Size(1050, 415);
+            this.gbReport.Controls.Add(this.btnRefresh);
+            this.gbReport.Controls.Add(this.dgvReport);
+            this.btnClose.Location = new System.Drawing.Point(1000, 498);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 25);
+            this.btnClose.Text = "Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.ClientSize = new System.Drawing.Size(1100, 538);
+            this.Controls.Add(this.gbReport);
+            this.Controls.Add(this.btnClose);
             this.Name = "rptVehileList";
             this.Text = "Vehicle List";
+            this.Load += new System.EventHandler(this.rptVehileList_Load);
+            this.gbReport.ResumeLayout(false);
+            this.gbReport.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.ResumeLayout(false);
         }
 
         #endregion
+
+        private System.Windows.Forms.GroupBox gbReport;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.DataGridView dgvReport;
+        private System.Windows.Forms.Button btnClose;
     }
 }
