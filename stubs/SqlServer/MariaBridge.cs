@@ -69,6 +69,9 @@ sealed class MariaBridge
     public async Task CallAsync(string proc, List<(string Name, object Value)> args, TokenWriter w, CancellationToken ct)
     {
         proc = proc.Split('.')[^1].Trim('[', ']');
+        // SQL Server takes names of up to 128 characters, MariaDB of 64: a longer name is created
+        // in db/ cut to 64 characters, and called so.
+        if (proc.Length > 64) proc = proc[..64];
         try
         {
             await using var conn = await OpenAsync();
