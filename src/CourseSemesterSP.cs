@@ -11,6 +11,108 @@ namespace CampusAutomation
     /// </summary>
     class CourseSemesterSP : DBConnection
     {
+        /// <summary>
+        /// Inserts a semester; an empty CourseSemesterId lets the procedure make the next id. A semester
+        /// without divisions (CourseDivision false) gets one division of its own name.
+        /// </summary>
+        public void CourseSemesterAdd(CourseSemesterInfo coursesemesterinfo)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("CourseSemesterAdd", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterId", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseSemesterId;
+                sqlparam = sqlcmd.Parameters.Add("@courseId", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseId;
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterName", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseSemesterName;
+                sqlparam = sqlcmd.Parameters.Add("@courseDivision", SqlDbType.Bit);
+                sqlparam.Value = coursesemesterinfo.CourseDivision;
+                sqlparam = sqlcmd.Parameters.Add("@durationInMonths", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.DurationInMonths;
+                sqlparam = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.Description;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
+        /// <summary>
+        /// Updates the semester with that CourseSemesterId.
+        /// </summary>
+        public void CourseSemesterEdit(CourseSemesterInfo coursesemesterinfo)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("CourseSemesterEdit", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterId", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseSemesterId;
+                sqlparam = sqlcmd.Parameters.Add("@courseId", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseId;
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterName", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.CourseSemesterName;
+                sqlparam = sqlcmd.Parameters.Add("@courseDivision", SqlDbType.Bit);
+                sqlparam.Value = coursesemesterinfo.CourseDivision;
+                sqlparam = sqlcmd.Parameters.Add("@durationInMonths", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.DurationInMonths;
+                sqlparam = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
+                sqlparam.Value = coursesemesterinfo.Description;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
+        /// <summary>
+        /// Deletes a semester with its divisions and its subjects.
+        /// </summary>
+        public void CourseSemesterDelete(string courseSemesterId)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("CourseSemesterDelete", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@courseSemesterId", SqlDbType.VarChar);
+                sqlparam.Value = courseSemesterId;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
         public CourseSemesterInfo CourseSemesterView(string courseSemesterId)
         {
             CourseSemesterInfo coursesemesterinfo = new CourseSemesterInfo();

@@ -11,6 +11,99 @@ namespace CampusAutomation
     class DepartmentSP : DBConnection
     {
         /// <summary>
+        /// Inserts a department; an empty DepartmentId lets the procedure make the next id.
+        /// </summary>
+        public void DepartmentAdd(DepartmentInfo departmentinfo)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("DepartmentAdd", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@departmentId", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.DepartmentId;
+                sqlparam = sqlcmd.Parameters.Add("@departmentName", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.DepartmentName;
+                sqlparam = sqlcmd.Parameters.Add("@phoneNumber", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.PhoneNumber;
+                sqlparam = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.Description;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
+        /// <summary>
+        /// Updates the department with that DepartmentId.
+        /// </summary>
+        public void DepartmentEdit(DepartmentInfo departmentinfo)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("DepartmentEdit", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@departmentId", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.DepartmentId;
+                sqlparam = sqlcmd.Parameters.Add("@departmentName", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.DepartmentName;
+                sqlparam = sqlcmd.Parameters.Add("@phoneNumber", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.PhoneNumber;
+                sqlparam = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
+                sqlparam.Value = departmentinfo.Description;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
+        /// <summary>
+        /// Deletes one department by id.
+        /// </summary>
+        public void DepartmentDelete(string departmentId)
+        {
+            try
+            {
+                if (sqlcon.State == ConnectionState.Closed)
+                {
+                    sqlcon.Open();
+                }
+                SqlCommand sqlcmd = new SqlCommand("DepartmentDelete", sqlcon);
+                sqlcmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter sqlparam = new SqlParameter();
+                sqlparam = sqlcmd.Parameters.Add("@departmentId", SqlDbType.VarChar);
+                sqlparam.Value = departmentId;
+                sqlcmd.ExecuteNonQuery();
+            }
+            catch (Exception e)
+            {
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
+        }
+
+        /// <summary>
         /// Every department, with the columns "Department Id" and "Department Name" first.
         /// </summary>
         public DataTable DepartmentViewAll()

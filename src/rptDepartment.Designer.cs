@@ -24,13 +24,64 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Location = new System.Drawing.Point(12, 12);
+            this.btnRefresh.Size = new System.Drawing.Size(85, 25);
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.TabIndex = 0;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(105, 12);
+            this.btnClose.Size = new System.Drawing.Size(85, 25);
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.TabIndex = 1;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // dgvReport
+            // 
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.Location = new System.Drawing.Point(12, 45);
+            this.dgvReport.Size = new System.Drawing.Size(736, 320);
+            this.dgvReport.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.dgvReport.RowHeadersVisible = false;
+            this.dgvReport.MultiSelect = false;
+            this.dgvReport.ReadOnly = true;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.TabIndex = 2;
+            // 
+            // rptDepartment
+            // 
+            this.ClientSize = new System.Drawing.Size(760, 377);
+            this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.dgvReport);
             this.Name = "rptDepartment";
             this.Text = "Department";
+            this.Load += new System.EventHandler(this.rptDepartment_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.DataGridView dgvReport;
     }
 }
