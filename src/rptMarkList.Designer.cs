@@ -24,13 +24,150 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbCourse = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbSemester = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbDivision = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cmbExam = new System.Windows.Forms.ComboBox();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 16);
+            this.label1.Text = "Course:";
+            this.label1.Name = "label1";
+            // 
+            // cmbCourse
+            // 
+            this.cmbCourse.Location = new System.Drawing.Point(142, 12);
+            this.cmbCourse.Size = new System.Drawing.Size(200, 21);
+            this.cmbCourse.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCourse.Name = "cmbCourse";
+            this.cmbCourse.TabIndex = 0;
+            this.cmbCourse.SelectedIndexChanged += new System.EventHandler(this.cmbCourse_SelectedIndexChanged);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(362, 16);
+            this.label2.Text = "Semester:";
+            this.label2.Name = "label2";
+            // 
+            // cmbSemester
+            // 
+            this.cmbSemester.Location = new System.Drawing.Point(492, 12);
+            this.cmbSemester.Size = new System.Drawing.Size(200, 21);
+            this.cmbSemester.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSemester.Name = "cmbSemester";
+            this.cmbSemester.TabIndex = 1;
+            this.cmbSemester.SelectedIndexChanged += new System.EventHandler(this.cmbSemester_SelectedIndexChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 47);
+            this.label3.Text = "Division:";
+            this.label3.Name = "label3";
+            // 
+            // cmbDivision
+            // 
+            this.cmbDivision.Location = new System.Drawing.Point(142, 43);
+            this.cmbDivision.Size = new System.Drawing.Size(200, 21);
+            this.cmbDivision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbDivision.Name = "cmbDivision";
+            this.cmbDivision.TabIndex = 2;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(362, 47);
+            this.label4.Text = "Exam:";
+            this.label4.Name = "label4";
+            // 
+            // cmbExam
+            // 
+            this.cmbExam.Location = new System.Drawing.Point(492, 43);
+            this.cmbExam.Size = new System.Drawing.Size(200, 21);
+            this.cmbExam.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbExam.Name = "cmbExam";
+            this.cmbExam.TabIndex = 3;
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Location = new System.Drawing.Point(12, 74);
+            this.btnRefresh.Size = new System.Drawing.Size(85, 25);
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.TabIndex = 4;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(105, 74);
+            this.btnClose.Size = new System.Drawing.Size(85, 25);
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.TabIndex = 5;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // dgvReport
+            // 
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.Location = new System.Drawing.Point(12, 107);
+            this.dgvReport.Size = new System.Drawing.Size(736, 300);
+            this.dgvReport.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.dgvReport.RowHeadersVisible = false;
+            this.dgvReport.MultiSelect = false;
+            this.dgvReport.ReadOnly = true;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.TabIndex = 6;
+            // 
+            // rptMarkList
+            // 
+            this.ClientSize = new System.Drawing.Size(760, 419);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cmbCourse);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbSemester);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cmbDivision);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.cmbExam);
+            this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.dgvReport);
             this.Name = "rptMarkList";
             this.Text = "Class Progress Card";
+            this.Load += new System.EventHandler(this.rptMarkList_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbCourse;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbSemester;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cmbDivision;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox cmbExam;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.DataGridView dgvReport;
     }
 }
