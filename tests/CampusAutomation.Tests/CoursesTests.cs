@@ -120,6 +120,7 @@ namespace CampusAutomation.Tests
             Assert.True(new CourseSemesterSP().CourseSemesterView(semesters.Rows[1][1].ToString()).CourseDivision);
 
             // Deleting the course takes its semesters and divisions with it.
+            Assert.True(new CourseSP().CourseIdCheckExistency(courseId));
             ClickRow(form, "dgvCourse", "Course Name", name);
             Ui.Click(form, "btnDelete");
             Assert.Equal(0, new CourseSemesterSP().CourseSemesterNameAccCourseId(courseId).Rows.Count);
