@@ -1,0 +1,225 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CampusAutomation.Tests
+{
+    /// <summary>Staff registration, attendance and discipline; student attendance, promotion, termination and year out.</summary>
+    public class AttendanceStaffTests
+    {
+        /// <summary>Rows of other modules made directly: the stand-in runs only batches that start with SELECT (and
+        /// takes no sp_executesql), so the batch leads with one and values go in as quoted literals.</summary>
+        class Db : DBConnection
+        {
+            public void Exec(string sql, params object[] values)
+            {
+                for (int i = values.Length - 1; i >= 0; i--)
+                    sql = sql.Replace("@p" + i, values[i] is DateTime ? ((DateTime)values[i]).ToString("\\'yyyy-MM-dd\\'") : "'" + values[i].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'");
+                using (SqlCommand cmd = new SqlCommand("SELECT 0 FROM DUAL WHERE 0; " + sql, sqlcon))
+                {
+                    sqlcon.Open();
+                    try { cmd.ExecuteNonQuery(); } finally { sqlcon.Close(); }
+                }
+            }
+        }
+
+        static readonly string Tag = "as" + DateTime.Now.Ticks % 100000000;
+        static int serial;
+        static string Next() { return Tag + "x" + (++serial); }
+
+        static void ClickRow(Form f, string grid, string column, string value)
+        {
+            DataGridView dgv = Ui.Get<DataGridView>(f, grid);
+            int row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value).Index;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
+
+        static string[] GridColumn(Form f, int column)
+        {
+            return Ui.Get<DataGridView>(f, "dgvReport").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>Registers a staff member through the registration screen; returns the new id.</summary>
+        static string Register(string name, string designation, string photoFile = "")
+        {
+            var f = App.Open<frmStaffRegistration>("registrationToolStripMenuItem1");
+            Ui.Click(f, "btnClear");
+            Ui.Set(f, "txtStaffName", name);
+            Ui.Set(f, "cmbDesignation", designation);
+            Ui.Get<ComboBox>(f, "cmbEmployeeType").Text = "Teaching Staff";
+            Ui.Get<ComboBox>(f, "cmbJobType").Text = "Permanent";
+            Ui.Get<ComboBox>(f, "cmbGender").Text = "Female";
+            Ui.Set(f, "txtPhoto", photoFile);
+            Ui.Click(f, "btnSave");
+            f.Close();
+            return new StaffSP().StaffViewAll().Rows.Cast<DataRow>().Single(r => r["StaffName"].ToString() == name)["StaffId"].ToString();
+        }
+
+        [Fact]
+        public void StaffRegistration_SavesPhotoEditsDeletesAndRefusesEmptyName()
+        {
+            Ui.Reset();
+            var f = App.Open<frmStaffRegistration>("registrationToolStripMenuItem1");
+            Ui.Click(f, "btnSave");
+            Assert.Contains("Enter the staff name", Ui.Messages);
+            f.Close();
+
+            string file = Path.Combine(Path.GetTempPath(), Tag + ".png");
+            using (Bitmap bitmap = new Bitmap(4, 4)) bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            string name = "Staff " + Next(), id = Register(name, "Lecturer " + Tag, file);
+            StaffInfo saved = new StaffSP().StaffView(id);
+            Assert.Equal("Lecturer " + Tag, saved.Designation);
+            Assert.False(saved.Gender);
+            Assert.Equal(File.ReadAllBytes(file), saved.Photo);
+
+            f = App.Open<frmStaffRegistration>("registrationToolStripMenuItem1");
+            ClickRow(f, "dgvStaff", "StaffId", id);
+            Assert.Equal(name, Ui.Get<TextBox>(f, "txtStaffName").Text);
+            Ui.Set(f, "cmbDesignation", "Professor " + Tag);
+            Ui.Click(f, "btnSave");
+            saved = new StaffSP().StaffView(id);
+            Assert.Equal("Professor " + Tag, saved.Designation);
+            Assert.NotNull(saved.Photo);
+
+            ClickRow(f, "dgvStaff", "StaffId", id);
+            Ui.Click(f, "btnDelete");
+            Assert.Null(new StaffSP().StaffView(id).StaffId);
+            f.Close();
+        }
+
+        [Fact]
+        public void StaffAttendance_SavesLeaveRefusesSecondEntryAndReports()
+        {
+            Ui.Reset();
+            string name = "Staff " + Next(), id = Register(name, "Clerk " + Tag);
+            DateTime day = new DateTime(2031, 3, 3);
+            var f = App.Open<frmStaffAttendance>("attendanceToolStripMenuItem1");
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.Get<DateTimePicker>(f, "dtpAttendanceDate").Value = day.AddDays(i);
+                Ui.Get<ComboBox>(f, "cmbStaff").SelectedValue = id;
+                Ui.Get<ComboBox>(f, "cmbLeaveType").Text = i == 0 ? "Casual Leave" : "Present";
+                Ui.Click(f, "btnSave");
+            }
+            Ui.Get<ComboBox>(f, "cmbStaff").SelectedValue = id;
+            Ui.Get<ComboBox>(f, "cmbLeaveType").Text = "Absent";
+            Ui.Click(f, "btnSave");
+            Assert.Contains("Attendance of this staff member is already entered for the day", Ui.Messages);
+            f.Close();
+            DataTable saved = new StaffAttendanceSP().StaffAttendanceViewbyStaff(id);
+            Assert.Equal(new[] { "Casual Leave", "Present" }, saved.Rows.Cast<DataRow>().Select(r => r["LeaveType"].ToString()));
+
+            var report = App.Open<rptStaffAttendance>("staffAttendanceToolStripMenuItem");
+            Ui.Get<DateTimePicker>(report, "dtpFrom").Value = day;
+            Ui.Get<DateTimePicker>(report, "dtpTo").Value = day.AddDays(1);
+            Ui.Click(report, "btnRefresh");
+            DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Single(r => r["Staff Name"].ToString() == name);
+            Assert.Equal("1 1", row["Present"] + " " + row["Leave"]);
+            Assert.Equal(2, new StaffAttendanceSP().StaffAttendanceTotalWorkingDays(day, day.AddDays(1)) >= 2 ? 2 : 0);
+            report.Close();
+
+            var detailed = App.Open<rptDetailedStaffAttendance>("detailedStafToolStripMenuItem");
+            Ui.Get<ComboBox>(detailed, "cmbStaff").SelectedValue = id;
+            Ui.Get<DateTimePicker>(detailed, "dtpFrom").Value = day;
+            Ui.Get<DateTimePicker>(detailed, "dtpTo").Value = day.AddDays(5);
+            Ui.Click(detailed, "btnRefresh");
+            Assert.Equal(new[] { "Casual Leave" }, GridColumn(detailed, 1));
+            detailed.Close();
+        }
+
+        [Fact]
+        public void StaffDiscipline_DismissalEndsServiceAndShowsInReports()
+        {
+            Ui.Reset();
+            string designation = "Driver " + Tag + serial, name = "Staff " + Next(), id = Register(name, designation);
+            AcademicYearInfo._fromDate = new DateTime(2031, 1, 1);
+            AcademicYearInfo._toDate = new DateTime(2031, 12, 31);
+            var f = App.Open<frmStaffStudentDiscipline>("disciplineToolStripMenuItem1");
+            Assert.StartsWith("Staff Discipline", f.Text);
+            Ui.Click(f, "btnSave");
+            Assert.Contains("Select the staff and the action taken", Ui.Messages);
+            Ui.Get<ComboBox>(f, "cmbPerson").SelectedValue = id;
+            Ui.Get<DateTimePicker>(f, "dtpDesciplineDate").Value = new DateTime(2031, 5, 6);
+            Ui.Get<ComboBox>(f, "cmbActionTaken").Text = "Dismiss";
+            Ui.Set(f, "txtFineAmount", "150");
+            Ui.Click(f, "btnSave");
+            f.Close();
+            Assert.Equal(new DateTime(2031, 5, 6), new StaffSP().StaffView(id).TerminationDate);
+
+            var staffList = App.Open<rptStaffList>("stallListToolStripMenuItem");
+            Ui.Get<ComboBox>(staffList, "cmbSearch").Text = "Designation";
+            Assert.DoesNotContain(name, GridColumn(staffList, 1));
+            staffList.Close();
+            var former = App.Open<rptOldStaffList>("exStaffListToolStripMenuItem");
+            Assert.Contains(name, ((DataTable)Ui.Get<DataGridView>(former, "dgvReport").DataSource).Rows.Cast<DataRow>().Select(r => r["StaffName"].ToString()));
+            former.Close();
+            var report = App.Open<rptStaffDiscipline>("staffDisciplineToolStripMenuItem");
+            Ui.Get<ComboBox>(report, "cmbSearch").Text = "All";
+            Ui.Click(report, "btnRefresh");
+            int row = Array.IndexOf(GridColumn(report, 1), name);
+            Assert.Equal("Dismiss 150.00", GridColumn(report, 3)[row] + " " + GridColumn(report, 6)[row]);
+            report.Close();
+        }
+
+        /// <summary>A student of a new division (course, semester and division made directly); returns { student, division, course }.</summary>
+        static string[] NewStudent(string division = null)
+        {
+            string k = Next(), course = "c" + k;
+            Db db = new Db();
+            if (division == null)
+            {
+                division = "d" + k;
+                db.Exec("INSERT INTO tbl_Course (CourseId, CourseName) VALUES (@p0, @p1)", course, "Course " + k);
+                db.Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName) VALUES (@p0, @p1, 'Sem 1')", "s" + k, course);
+                db.Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", division, "s" + k);
+            }
+            db.Exec("INSERT INTO tbl_Student (StudentId, SemesterDivisionId, AdmissionNumber, FirstName, LastName, Status) VALUES (@p0, @p1, @p2, @p3, 'Pupil', 'Active')",
+                "st" + k, division, "A" + k, "First" + k);
+            return new[] { "st" + k, division, course, "First" + k + " Pupil" };
+        }
+
+        [Fact]
+        public void StudentDiscipline_SuspensionShowsInStudentReport()
+        {
+            Ui.Reset();
+            string[] student = NewStudent();
+            string inCharge = Register("Staff " + Next(), "Teacher " + Tag);
+            AcademicYearInfo._academicYearId = "none" + Tag;
+            var f = App.Open<frmStaffStudentDiscipline>("disciplineToolStripMenuItem");
+            Assert.Equal("Student", Ui.Get<Label>(f, "lblPerson").Text);
+            Ui.Get<ComboBox>(f, "cmbPerson").SelectedValue = student[0];
+            Ui.Get<ComboBox>(f, "cmbActionTaken").Text = "Suspension";
+            Ui.Get<ComboBox>(f, "cmbStaffInCharge").SelectedValue = inCharge;
+            Ui.Get<DateTimePicker>(f, "dtpSuspensionFrom").Value = new DateTime(2031, 2, 2);
+            Ui.Get<DateTimePicker>(f, "dtpSuspensionTo").Value = new DateTime(2031, 2, 9);
+            Ui.Click(f, "btnSave");
+            f.Close();
+            var report = App.Open<rptStudentDicipline>("disciplineToolStripMenuItem2");
+            Ui.Get<ComboBox>(report, "cmbSearch").Text = "Action Taken";
+            Ui.Get<ComboBox>(report, "cmbAction").Text = "Suspension";
+            Ui.Click(report, "btnRefresh");
+            int row = Array.IndexOf(GridColumn(report, 1), "First" + student[0].Substring(2) + "  Pupil");
+            Assert.Equal("02/Feb/2031 09/Feb/2031", GridColumn(report, 4)[row] + " " + GridColumn(report, 5)[row]);
+            report.Close();
+        }
+
+        [Fact]
+        public void StaffList_ShowsActiveStaffOfADesignation()
+        {
+            Ui.Reset();
+            string designation = "Warden " + Tag, name = "Staff " + Next();
+            Register(name, designation);
+            var f = App.Open<rptStaffList>("stallListToolStripMenuItem");
+            Ui.Get<ComboBox>(f, "cmbSearch").Text = "Designation";
+            Ui.Get<ComboBox>(f, "cmbDepartment").Text = designation;
+            Assert.Contains(name, GridColumn(f, 1));
+            f.Close();
+        }
+    }
+}
