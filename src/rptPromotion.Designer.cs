@@ -24,13 +24,72 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.lblCourse = new System.Windows.Forms.Label();
+            this.cmbCourse = new System.Windows.Forms.ComboBox();
+            this.chkPassOut = new System.Windows.Forms.CheckBox();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).BeginInit();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.lblCourse.AutoSize = true;
+            this.lblCourse.Location = new System.Drawing.Point(12, 16);
+            this.lblCourse.Name = "lblCourse";
+            this.lblCourse.Text = "Course";
+            this.cmbCourse.Location = new System.Drawing.Point(132, 12);
+            this.cmbCourse.Name = "cmbCourse";
+            this.cmbCourse.Size = new System.Drawing.Size(220, 21);
+            this.cmbCourse.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.chkPassOut.Location = new System.Drawing.Point(502, 12);
+            this.chkPassOut.Name = "chkPassOut";
+            this.chkPassOut.Size = new System.Drawing.Size(220, 21);
+            this.chkPassOut.Text = "Passed out";
+            this.btnRefresh.Location = new System.Drawing.Point(12, 46);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(84, 25);
+            this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnClose.Location = new System.Drawing.Point(102, 46);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(84, 25);
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvReport.Location = new System.Drawing.Point(12, 80);
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.RowHeadersVisible = false;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.Size = new System.Drawing.Size(736, 248);
+            this.dgvReport.ReadOnly = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 340);
+            this.Controls.Add(this.dgvReport);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.chkPassOut);
+            this.Controls.Add(this.cmbCourse);
+            this.Controls.Add(this.lblCourse);
             this.Name = "rptPromotion";
             this.Text = "Promotion";
+            this.Load += new System.EventHandler(this.rptPromotion_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReport)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblCourse;
+        private System.Windows.Forms.ComboBox cmbCourse;
+        private System.Windows.Forms.CheckBox chkPassOut;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.DataGridView dgvReport;
     }
 }

@@ -121,7 +121,7 @@ namespace CampusAutomation.Tests
             Ui.Click(report, "btnRefresh");
             DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Single(r => r["Staff Name"].ToString() == name);
             Assert.Equal("1 1", row["Present"] + " " + row["Leave"]);
-            Assert.Equal(2, new StaffAttendanceSP().StaffAttendanceTotalWorkingDays(day, day.AddDays(1)) >= 2 ? 2 : 0);
+            Assert.Equal("Working Days: 2", Ui.Get<Label>(report, "lblWorkingDays").Text);
             report.Close();
 
             var detailed = App.Open<rptDetailedStaffAttendance>("detailedStafToolStripMenuItem");
@@ -220,6 +220,163 @@ namespace CampusAutomation.Tests
             Ui.Get<ComboBox>(f, "cmbDepartment").Text = designation;
             Assert.Contains(name, GridColumn(f, 1));
             f.Close();
+        }
+        /// <summary>Sets the settings row's DailyWiseAttendance (the row made if missing); returns the value it had.</summary>
+        static bool DailyWise(bool daily)
+        {
+            new Db().Exec("INSERT IGNORE INTO tbl_Settings (SettingsId, DailyWiseAttendance) VALUES ('1', 1)");
+            bool before = bool.Parse(new SettingsSP().SettingsViewAll().Rows[0].ItemArray[5].ToString());
+            new Db().Exec("UPDATE tbl_Settings SET DailyWiseAttendance = @p0", daily ? 1 : 0);
+            return before;
+        }
+
+        static Form OpenAttendanceReport()
+        {
+            Ui.Click(App.Main, "attendanceToolStripMenuItem2");
+            return App.Main.MdiChildren.Last();
+        }
+
+        [Fact]
+        public void StudentAttendance_DailyRefusesNonWorkingDayAndReportsAbsence()
+        {
+            Ui.Reset();
+            bool before = DailyWise(true);
+            try
+            {
+                string[] first = NewStudent(), second = NewStudent(first[1]);
+                var f = App.Open<frmStudentAttendence>("attendanceToolStripMenuItem");
+                Assert.False(Ui.Get<ComboBox>(f, "cmbSubject").Visible);
+                Ui.Get<ComboBox>(f, "cmbDivision").SelectedValue = first[1];
+                Ui.Get<DateTimePicker>(f, "dtpAttendanceDate").Value = new DateTime(2031, 3, 2);
+                Ui.Click(f, "btnSave");
+                Assert.Contains("Sunday is not a working day", Ui.Messages);
+                Ui.Get<DateTimePicker>(f, "dtpAttendanceDate").Value = new DateTime(2031, 3, 3);
+                Ui.Click(f, "btnRefresh");
+                DataGridView grid = Ui.Get<DataGridView>(f, "dgvAttendance");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["StudentId"].Value.ToString() == second[0]).Cells["Present"].Value = false;
+                Ui.Click(f, "btnSave");
+                f.Close();
+                DataTable master = new StudentAttendanceMasterSP().StudentAttendanceMasterViewForEdit(new DateTime(2031, 3, 3), 0, first[1]);
+                DataTable details = new StudentAttendanceDetailsSP().StudentAttendanceDetailsViewByMasterId(master.Rows[0]["StudentAttendanceMasterId"].ToString());
+                Assert.Equal("Daily", master.Rows[0]["AttendanceType"]);
+                Assert.Equal(new[] { first[0] + " True", second[0] + " False" }, details.Rows.Cast<DataRow>().Select(r => r["StudentId"] + " " + r["Present"]).OrderBy(x => x));
+
+                var report = (rptStudentAttendance)OpenAttendanceReport();
+                Ui.Get<ComboBox>(report, "cmbDivision").SelectedValue = first[1];
+                Ui.Get<DateTimePicker>(report, "dtpFrom").Value = new DateTime(2031, 3, 1);
+                Ui.Get<DateTimePicker>(report, "dtpTo").Value = new DateTime(2031, 3, 31);
+                Ui.Click(report, "btnRefresh");
+                DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Single(r => r["StudentId"].ToString() == second[0]);
+                Assert.Equal("1 0 1", row["Classes"] + " " + row["Present"] + " " + row["Absent"]);
+                report.Close();
+            }
+            finally { DailyWise(before); }
+        }
+
+        [Fact]
+        public void StudentAttendance_ByPeriodNeedsSubjectAndReportsBySubject()
+        {
+            Ui.Reset();
+            bool before = DailyWise(false);
+            try
+            {
+                string[] student = NewStudent();
+                string k = Next(), semester = "s" + student[1].Substring(1);
+                new Db().Exec("INSERT INTO tbl_Subject (SubjectId, SubjectName) VALUES (@p0, @p1)", "sub" + k, "Physics " + k);
+                new Db().Exec("INSERT INTO tbl_SemesterSubject (SemesterSubjectId, CourseSemesterId, SubjectId, SubjectCode) VALUES (@p0, @p1, @p2, 'P1')", "ss" + k, semester, "sub" + k);
+                var f = App.Open<frmStudentAttendence>("attendanceToolStripMenuItem");
+                Ui.Get<ComboBox>(f, "cmbDivision").SelectedValue = student[1];
+                Ui.Get<DateTimePicker>(f, "dtpAttendanceDate").Value = new DateTime(2031, 3, 4);
+                Ui.Click(f, "btnSave");
+                Assert.Contains("Select the class and the subject, and enter the period", Ui.Messages);
+                Ui.Get<ComboBox>(f, "cmbSubject").SelectedValue = "ss" + k;
+                Ui.Set(f, "txtPeriod", "2");
+                Ui.Click(f, "btnSave");
+                f.Close();
+                StudentAttendanceMasterInfo master = new StudentAttendanceMasterSP().StudentAttendanceMasterView(
+                    new StudentAttendanceMasterSP().StudentAttendanceMasterViewForEdit(new DateTime(2031, 3, 4), 2, student[1]).Rows[0][0].ToString());
+                Assert.Equal("ss" + k + " Subjectwise", master.SemesterSubjectId + " " + master.AttendanceType);
+
+                var report = (rptStudentSubjectwiseAttendance)OpenAttendanceReport();
+                Ui.Get<ComboBox>(report, "cmbDivision").SelectedValue = student[1];
+                Ui.Get<DateTimePicker>(report, "dtpFrom").Value = new DateTime(2031, 3, 1);
+                Ui.Get<DateTimePicker>(report, "dtpTo").Value = new DateTime(2031, 3, 31);
+                Ui.Click(report, "btnRefresh");
+                DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows[0];
+                Assert.Equal("Physics " + k + " 1 1", row["Subject"] + " " + row["Periods"] + " " + row["Present"]);
+                report.Close();
+            }
+            finally { DailyWise(before); }
+        }
+
+        static string[] Students(string division)
+        {
+            return ClassCombo.Students(division).Rows.Cast<DataRow>().Select(r => r["StudentId"].ToString()).OrderBy(x => x).ToArray();
+        }
+
+        [Fact]
+        public void Promotion_MovesClassAndDeleteMovesItBack()
+        {
+            Ui.Reset();
+            string[] first = NewStudent(), second = NewStudent(first[1]), next = NewStudent();
+            var f = App.Open<frmPromotion>("promotionToolStripMenuItem");
+            Ui.Get<ComboBox>(f, "cmbDivisionFrom").SelectedValue = first[1];
+            Ui.Get<ComboBox>(f, "cmbDivisionTo").SelectedValue = first[1];
+            Ui.Click(f, "btnSave");
+            Assert.Contains("Select the class to promote from, and another class to promote to (none for passing out)", Ui.Messages);
+            Ui.Get<ComboBox>(f, "cmbDivisionTo").SelectedValue = next[1];
+            Ui.Click(f, "btnSave");
+            Assert.Equal(new[] { first[0], next[0], second[0] }.OrderBy(x => x), Students(next[1]));
+            Assert.Empty(Students(first[1]));
+
+            var report = App.Open<rptPromotion>("promotionToolStripMenuItem1");
+            Ui.Get<ComboBox>(report, "cmbCourse").SelectedValue = first[2];
+            Ui.Click(report, "btnRefresh");
+            DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal("2", row["Students"].ToString());
+            report.Close();
+
+            ClickRow(f, "dgvPromotion", "PromotionId", row["PromotionId"].ToString());
+            Ui.Click(f, "btnDelete");
+            Assert.Equal(new[] { first[0], second[0] }.OrderBy(x => x), Students(first[1]));
+            f.Close();
+        }
+
+        [Fact]
+        public void TerminationAndYearOut_RecordLeavingAndRefuseSecondYearOut()
+        {
+            Ui.Reset();
+            string[] student = NewStudent(), other = NewStudent(student[1]);
+            var f = App.Open<frmTermination>("terminationToolStripMenuItem");
+            Ui.Get<ComboBox>(f, "cmbDivision").SelectedValue = student[1];
+            Ui.Get<ComboBox>(f, "cmbStudent").SelectedValue = student[0];
+            Ui.Set(f, "txtDescription", "Misconduct");
+            Ui.Click(f, "btnSave");
+            f.Close();
+            Assert.Equal(new[] { other[0] }, Students(student[1]));
+            var report = App.Open<rptTermination>("terminationToolStripMenuItem1");
+            Ui.Get<ComboBox>(report, "cmbCourse").SelectedValue = student[2];
+            Ui.Click(report, "btnRefresh");
+            Assert.Equal(new[] { student[3] + " Misconduct" }, ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Select(r => r["Student Name"] + " " + r["Reason"]));
+            report.Close();
+
+            var y = App.Open<frmYearOut>("yearOutToolStripMenuItem");
+            Ui.Get<ComboBox>(y, "cmbDivision").SelectedValue = other[1];
+            Ui.Get<ComboBox>(y, "cmbStudent").SelectedValue = other[0];
+            Ui.Click(y, "btnSave");
+            Assert.Empty(Students(other[1]));
+            new StudentSP().StudentEditStatus(other[0], "Active");
+            Ui.Get<ComboBox>(y, "cmbDivision").SelectedIndex = -1;
+            Ui.Get<ComboBox>(y, "cmbDivision").SelectedValue = other[1];
+            Ui.Get<ComboBox>(y, "cmbStudent").SelectedValue = other[0];
+            Ui.Click(y, "btnSave");
+            Assert.Contains("This student's year out from the class is already recorded", Ui.Messages);
+            y.Close();
+            var yearOut = App.Open<rptYearOut>("yearOutToolStripMenuItem1");
+            Ui.Get<ComboBox>(yearOut, "cmbCourse").SelectedValue = student[2];
+            Ui.Click(yearOut, "btnRefresh");
+            Assert.Single(((DataTable)Ui.Get<DataGridView>(yearOut, "dgvReport").DataSource).Rows);
+            yearOut.Close();
         }
     }
 }
