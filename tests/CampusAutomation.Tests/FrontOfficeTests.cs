@@ -13,10 +13,11 @@ namespace CampusAutomation.Tests
     {
         static readonly string Stamp = DateTime.Now.Ticks.ToString().Substring(8);
 
-        /// <summary>The logged-in year that the screens read: a whole century, id "FO".</summary>
+        /// <summary>The logged-in year that the screens read (set after the main window's Load): a whole century, id "FO".</summary>
         internal static void Year()
         {
             Ui.Reset();
+            App.Main.ToString();
             AcademicYearInfo._academicYearId = "FO";
             AcademicYearInfo._fromDate = new DateTime(2000, 1, 1);
             AcademicYearInfo._toDate = new DateTime(2099, 12, 31);
