@@ -43,12 +43,15 @@ namespace CampusAutomation.Tests
             Ui.Click(login, "btnLogin");
         }
 
-        /// <summary>Clicks the main window's menu item of that field name and returns the screen it opened.</summary>
+        /// <summary>
+        /// Clicks the main window's menu item of that field name and returns the screen it shows (a
+        /// handler that finds its screen open attaches a fresh copy that it never shows).
+        /// </summary>
         public static T Open<T>(string menuItem) where T : Form
         {
             MDICampusAutomation window = Main;
             Ui.Click(window, menuItem);
-            return window.MdiChildren.OfType<T>().Last();
+            return window.MdiChildren.OfType<T>().Last(f => f.Visible);
         }
     }
 }
