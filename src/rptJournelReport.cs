@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace CampusAutomation
@@ -8,6 +9,27 @@ namespace CampusAutomation
         public rptJournelReport()
         {
             InitializeComponent();
+        }
+
+        private void rptJournelReport_Load(object sender, EventArgs e)
+        {
+            dtpFromDate.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            LoadReport();
+        }
+
+        private void LoadReport()
+        {
+            dgvReport.DataSource = new JournalMasterSP().ReportJournelRegister(dtpFromDate.Value, dtpToDate.Value);
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            LoadReport();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace CampusAutomation
@@ -8,6 +9,27 @@ namespace CampusAutomation
         public rptReceiptRegister()
         {
             InitializeComponent();
+        }
+
+        private void rptReceiptRegister_Load(object sender, EventArgs e)
+        {
+            dtpFromDate.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            LoadReport();
+        }
+
+        private void LoadReport()
+        {
+            dgvReport.DataSource = new PaymentReceiptSP().PaymentReceiptViewBetweenDates(dtpFromDate.Value, dtpToDate.Value, false);
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            LoadReport();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

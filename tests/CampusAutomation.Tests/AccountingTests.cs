@@ -58,12 +58,12 @@ namespace CampusAutomation.Tests
                 Ui.Set(form, nameValues[i], nameValues[i + 1]);
         }
 
-        static string SaveVoucher(string menuItem, string type, string account, string cashBank, string amount, string costCentre = "")
+        static string SaveVoucher(string menuItem, string type, string account, string cashBank, string amount, string costCentre = "", string description = "")
         {
             frmReceiptVoucher form = Open<frmReceiptVoucher>(menuItem);
             string number = Ui.Get<TextBox>(form, "txtVoucherNo").Text;
             Ui.Get<DateTimePicker>(form, "dtpVoucherDate").Value = Day;
-            Fill(form, "cmbAccountType", type, "cmbAccount", account + Tag, "cmbCashBank", cashBank + Tag, "txtAmount", amount, "cmbCostCentre", costCentre);
+            Fill(form, "cmbAccountType", type, "cmbAccount", account + Tag, "cmbCashBank", cashBank + Tag, "txtAmount", amount, "cmbCostCentre", costCentre, "txtDescription", description);
             Ui.Click(form, "btnSave");
             return number;
         }
@@ -226,6 +226,125 @@ namespace CampusAutomation.Tests
             Ui.Click(form, "btnSave");
             Assert.False(new ContraSP().ContraView(voucher).Deposit);
             Assert.Equal(new[] { cash + " 900.00", bank + " 0.00" }, Postings(voucher, "Contra").Rows.Cast<DataRow>().Select(r => r["AccountId"] + " " + r["Debit"]));
+        }
+    
+        // ------------------------------------------------------------ registers and statements
+
+        static bool seeded;
+
+        /// <summary>
+        /// Vouchers of each account type on Day, entered through the voucher screens: described
+        /// N (no split), G (government) and M (management) with the run's tag; Fees is the only
+        /// account of the income group Fund.
+        /// </summary>
+        static void Seed()
+        {
+            if (seeded)
+                return;
+            seeded = true;
+            AccountGroupInfo fund = new AccountGroupInfo { AccountGroupId = "", AccountGroupUnder = "2", AccountGroupName = "Fund" + Tag, Description = "" };
+            new AccountGroupSP().AccountGroupAdd(fund);
+            NewAccount("Fees", new AccountGroupSP().AccountGroupViewAll().Rows.Cast<DataRow>().Single(r => r["AccountGroupName"].ToString() == "Fund" + Tag)[0].ToString());
+            NewAccount("Wages", "6");
+            NewAccount("Safe", "11");
+            NewAccount("Vault", "12");
+            try
+            {
+                SaveVoucher("receiptToolStripMenuItem", "NA", "Fees", "Safe", "700", "", "N" + Tag);
+                Settings(true, true);
+                foreach (string type in new[] { "Government", "Management" })
+                {
+                    string description = type.Substring(0, 1) + Tag;
+                    SaveVoucher("receiptToolStripMenuItem", type, "Fees", type == "Government" ? "Safe" : "Vault", type == "Government" ? "300" : "200", "Hall" + Tag, description);
+                    SaveVoucher("paymentToolStripMenuItem", type, "Wages", "Vault", "40", "", description);
+                    frmContraVoucher contra = Open<frmContraVoucher>("contraToolStripMenuItem");
+                    Ui.Get<DateTimePicker>(contra, "dtpVoucherDate").Value = Day;
+                    Fill(contra, "cmbAccountType", type, "cmbBankAccount", "Vault" + Tag, "cmbAccount", "Safe" + Tag, "txtAmount", "100", "txtDescription", description);
+                    Ui.Click(contra, "btnSave");
+                    frmJournelVoucher journal = Open<frmJournelVoucher>("journelToolStripMenuItem");
+                    Ui.Get<DateTimePicker>(journal, "dtpVoucherDate").Value = Day;
+                    Fill(journal, "cmbAccountType", type, "txtNarration", description, "cmbAccount", "Wages" + Tag, "txtDebit", "10");
+                    Ui.Click(journal, "btnAdd");
+                    Fill(journal, "cmbAccount", "Safe" + Tag, "txtCredit", "10");
+                    Ui.Click(journal, "btnAdd");
+                    Ui.Click(journal, "btnSave");
+                }
+            }
+            finally
+            {
+                Settings(false, false);
+            }
+        }
+
+        /// <summary>
+        /// Opens the report through its menu item (with the settings split as given, so the
+        /// government and management items show), sets its dates to Day and refreshes it.
+        /// </summary>
+        static DataGridView Report(string menuItem, bool split)
+        {
+            Seed();
+            Settings(split, false);
+            App.Main.DisableMenuItemAccordingToSettings();
+            try
+            {
+                Form form = Open<Form>(menuItem);
+                foreach (string dtp in new[] { "dtpDate", "dtpFromDate", "dtpToDate" })
+                {
+                    Control found = form.Controls.Find(dtp, true).FirstOrDefault();
+                    if (found != null)
+                        ((DateTimePicker)found).Value = Day;
+                }
+                if (form.Controls.Find("btnRefresh", true).Length > 0)
+                    Ui.Click(form, "btnRefresh");
+                return Ui.Get<DataGridView>(form, "dgvReport");
+            }
+            finally
+            {
+                Settings(false, false);
+                App.Main.DisableMenuItemAccordingToSettings();
+            }
+        }
+
+        [Theory]
+        [InlineData("dayBookToolStripMenuItem", false, "NGM", "")]
+        [InlineData("govToolStripMenuItem", true, "G", "NM")]
+        [InlineData("managementToolStripMenuItem6", true, "M", "NG")]
+        [InlineData("paymentRegisterToolStripMenuItem", false, "GM", "N")]
+        [InlineData("governmentRegisterToolStripMenuItem", true, "G", "M")]
+        [InlineData("managementRegisterToolStripMenuItem", true, "M", "G")]
+        [InlineData("receiptRegisterToolStripMenuItem", false, "NGM", "")]
+        [InlineData("governmentToolStripMenuItem1", true, "G", "NM")]
+        [InlineData("managementToolStripMenuItem1", true, "M", "NG")]
+        [InlineData("contraRegisterToolStripMenuItem", false, "GM", "N")]
+        [InlineData("governmentToolStripMenuItem", true, "G", "M")]
+        [InlineData("managementToolStripMenuItem", true, "M", "G")]
+        [InlineData("journalRegisterToolStripMenuItem", false, "GM", "N")]
+        [InlineData("costCentreRegisterToolStripMenuItem", false, "GM", "N")]
+        [InlineData("governmentToolStripMenuItem4", true, "G", "M")]
+        [InlineData("managementToolStripMenuItem3", true, "M", "G")]
+        public void Registers_ShowTheVouchersOfTheirAccountType(string menuItem, bool split, string shown, string hidden)
+        {
+            Ui.Reset();
+            DataGridView dgv = Report(menuItem, split);
+            Assert.All(shown, c => Assert.True(HasText(dgv, c + Tag), menuItem + " lacks " + c));
+            Assert.All(hidden, c => Assert.False(HasText(dgv, c + Tag), menuItem + " shows " + c));
+        }
+
+        [Theory]
+        [InlineData("trialBalanceToolStripMenuItem", false, "Fees", "1200.00")]
+        [InlineData("governmentToolStripMenuItem5", true, "Fees", "300.00")]
+        [InlineData("managementToolStripMenuItem4", true, "Fees", "200.00")]
+        [InlineData("incomeExpenditureStatementToolStripMenuItem", false, "Fund", "1200.00")]
+        [InlineData("governmentToolStripMenuItem6", true, "Fund", "300.00")]
+        [InlineData("managementToolStripMenuItem5", true, "Fund", "200.00")]
+        public void TrialBalanceAndIncome_SumTheIncomeOfTheirAccountType(string menuItem, bool split, string account, string income)
+        {
+            Ui.Reset();
+            AcademicYearInfo._toDate = Day;
+            DataGridView dgv = Report(menuItem, split);
+            string name = account + Tag;
+            string[] rows = dgv.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+            Assert.True(rows.Any(r => r.Split('|').Contains(name) && r.Split('|').Contains(income)), string.Join("\n", rows));
         }
     }
 }
