@@ -1466,9 +1466,7 @@ namespace CampusAutomation
 
                 SqlParameter param = new SqlParameter();
 
-                // The parameter name includes a trailing space. Any change must still bind to the
-                // procedure's declared parameter.
-                param = cmd1.SelectCommand.Parameters.Add("@semesterDivisionId ", System.Data.SqlDbType.VarChar);
+                param = cmd1.SelectCommand.Parameters.Add("@semesterDivisionId", System.Data.SqlDbType.VarChar);
                 param.Value = _Division;
 
                 #endregion parameter addings
@@ -1521,8 +1519,7 @@ namespace CampusAutomation
 
                 SqlParameter param = new SqlParameter();
 
-                // The same trailing space name is used as in StudentViewAllBySemesterDivisionId.
-                param = cmd1.SelectCommand.Parameters.Add("@semesterDivisionId ", System.Data.SqlDbType.VarChar);
+                param = cmd1.SelectCommand.Parameters.Add("@semesterDivisionId", System.Data.SqlDbType.VarChar);
                 param.Value = _Division;
 
                 #endregion parameter addings

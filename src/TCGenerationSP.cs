@@ -295,7 +295,7 @@ namespace CampusAutomation
                 SqlDataAdapter sda = new SqlDataAdapter("TcGeneratedStudentByAcademicYear", sqlcon);
                 sda.SelectCommand.CommandType = CommandType.StoredProcedure;
                  SqlParameter p = new SqlParameter();
-                 p = sda.SelectCommand.Parameters.Add("", SqlDbType.VarChar);
+                 p = sda.SelectCommand.Parameters.Add("@academicYearId", SqlDbType.VarChar);
                  p.Value = _AccYear;
                 sda.Fill(dt);
             }
