@@ -2,15 +2,8 @@ namespace CampusAutomation
 {
     partial class rptStudentClassWise
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -24,13 +17,98 @@ namespace CampusAutomation
 
         private void InitializeComponent()
         {
+            this.lblCourse = new System.Windows.Forms.Label();
+            this.cmbCourse = new System.Windows.Forms.ComboBox();
+            this.lblSemester = new System.Windows.Forms.Label();
+            this.cmbSemester = new System.Windows.Forms.ComboBox();
+            this.lblDivision = new System.Windows.Forms.Label();
+            this.cmbDivision = new System.Windows.Forms.ComboBox();
+            this.dgvReport = new System.Windows.Forms.DataGridView();
+            this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(640, 420);
+            this.lblCourse.Location = new System.Drawing.Point(12, 15);
+            this.lblCourse.Name = "lblCourse";
+            this.lblCourse.Size = new System.Drawing.Size(115, 15);
+            this.lblCourse.TabIndex = 0;
+            this.lblCourse.Text = "Course:";
+            this.cmbCourse.Location = new System.Drawing.Point(132, 12);
+            this.cmbCourse.Name = "cmbCourse";
+            this.cmbCourse.Size = new System.Drawing.Size(170, 20);
+            this.cmbCourse.TabIndex = 1;
+            this.cmbCourse.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.lblSemester.Location = new System.Drawing.Point(322, 15);
+            this.lblSemester.Name = "lblSemester";
+            this.lblSemester.Size = new System.Drawing.Size(115, 15);
+            this.lblSemester.TabIndex = 2;
+            this.lblSemester.Text = "Semester:";
+            this.cmbSemester.Location = new System.Drawing.Point(442, 12);
+            this.cmbSemester.Name = "cmbSemester";
+            this.cmbSemester.Size = new System.Drawing.Size(170, 20);
+            this.cmbSemester.TabIndex = 3;
+            this.cmbSemester.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.lblDivision.Location = new System.Drawing.Point(12, 42);
+            this.lblDivision.Name = "lblDivision";
+            this.lblDivision.Size = new System.Drawing.Size(115, 15);
+            this.lblDivision.TabIndex = 4;
+            this.lblDivision.Text = "Division:";
+            this.cmbDivision.Location = new System.Drawing.Point(132, 39);
+            this.cmbDivision.Name = "cmbDivision";
+            this.cmbDivision.Size = new System.Drawing.Size(170, 20);
+            this.cmbDivision.TabIndex = 5;
+            this.cmbDivision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.dgvReport.Location = new System.Drawing.Point(12, 72);
+            this.dgvReport.Name = "dgvReport";
+            this.dgvReport.Size = new System.Drawing.Size(700, 320);
+            this.dgvReport.TabIndex = 6;
+            this.dgvReport.AllowUserToAddRows = false;
+            this.dgvReport.AllowUserToDeleteRows = false;
+            this.dgvReport.ReadOnly = true;
+            this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvReport.BackgroundColor = System.Drawing.Color.White;
+            this.dgvReport.RowHeadersVisible = false;
+            this.btnRefresh.Location = new System.Drawing.Point(12, 400);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(80, 25);
+            this.btnRefresh.TabIndex = 7;
+            this.btnRefresh.Text = "&Refresh";
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnClose.Location = new System.Drawing.Point(97, 400);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(80, 25);
+            this.btnClose.TabIndex = 8;
+            this.btnClose.Text = "&Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(730, 440);
+            this.Controls.Add(this.lblCourse);
+            this.Controls.Add(this.cmbCourse);
+            this.Controls.Add(this.lblSemester);
+            this.Controls.Add(this.cmbSemester);
+            this.Controls.Add(this.lblDivision);
+            this.Controls.Add(this.cmbDivision);
+            this.Controls.Add(this.dgvReport);
+            this.Controls.Add(this.btnRefresh);
+            this.Controls.Add(this.btnClose);
             this.Name = "rptStudentClassWise";
             this.Text = "Class Register";
+            this.Load += new System.EventHandler(this.rptStudentClassWise_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label lblCourse;
+        private System.Windows.Forms.ComboBox cmbCourse;
+        private System.Windows.Forms.Label lblSemester;
+        private System.Windows.Forms.ComboBox cmbSemester;
+        private System.Windows.Forms.Label lblDivision;
+        private System.Windows.Forms.ComboBox cmbDivision;
+        private System.Windows.Forms.DataGridView dgvReport;
+        private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -1,0 +1,73 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace CampusAutomation
+{
+    /// <summary>
+    /// The course, semester and division combo boxes of the student screens: courses of the
+    /// academic year, then the semesters of the chosen course, then the divisions of the chosen
+    /// semester (a lone division is chosen at once). Changed is raised when the division changes.
+    /// </summary>
+    internal class ClassPicker
+    {
+        readonly ComboBox course, semester, division;
+        public event EventHandler Changed;
+
+        public ClassPicker(ComboBox cmbCourse, ComboBox cmbSemester, ComboBox cmbDivision)
+        {
+            course = cmbCourse;
+            semester = cmbSemester;
+            division = cmbDivision;
+            course.SelectedIndexChanged += delegate { Bind(semester, CourseId == "" ? null : new CourseSemesterSP().CourseSemesterNameAccCourseId(CourseId), 0, 1); };
+            semester.SelectedIndexChanged += delegate
+            {
+                Bind(division, Value(semester) == "" ? null : new SemesterDivisionSP().CourseDivisionNameAccSemesterId(Value(semester)), 0, 1);
+                if (division.Items.Count == 1) division.SelectedIndex = 0;
+            };
+            division.SelectedIndexChanged += delegate { if (Changed != null) Changed(this, EventArgs.Empty); };
+        }
+
+        public void Load()
+        {
+            Bind(course, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), 3, 0);
+        }
+
+        public string CourseId { get { return Value(course); } }
+        public string DivisionId { get { return Value(division); } }
+        /// <summary>Course, semester and division names, as printed on certificates.</summary>
+        public string ClassName { get { return (course.Text + " " + semester.Text + " " + division.Text).Trim(); } }
+
+        /// <summary>Shows the class of a record (ids as StudentCourseSemDetail returns them).</summary>
+        public void Select(string courseId, string semesterId, string divisionId)
+        {
+            course.SelectedValue = courseId;
+            semester.SelectedValue = semesterId;
+            division.SelectedValue = divisionId;
+        }
+
+        public void Clear()
+        {
+            course.SelectedIndex = -1;
+            Bind(semester, null, 0, 1);
+        }
+
+        static string Value(ComboBox cmb)
+        {
+            return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
+        }
+
+        public static void Bind(ComboBox cmb, DataTable table, int display, int value)
+        {
+            cmb.DataSource = null;
+            cmb.Items.Clear();
+            if (table != null && table.Columns.Count > Math.Max(display, value))
+            {
+                cmb.DisplayMember = table.Columns[display].ColumnName;
+                cmb.ValueMember = table.Columns[value].ColumnName;
+                cmb.DataSource = table;
+            }
+            cmb.SelectedIndex = -1;
+        }
+    }
+}
