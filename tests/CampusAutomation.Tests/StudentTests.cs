@@ -12,19 +12,22 @@ namespace CampusAutomation.Tests
     /// <summary>Student records (issue 6): registration, re-admission, class register, ID cards, certificates, TC and reports.</summary>
     public class StudentTests
     {
-        class Db : DBConnection
+        /// <summary>
+        /// Runs SQL on the shared database through stubs/sqlserver.sh (the stand-in runs procedures, not
+        /// INSERT batches); values go in as quoted literals.
+        /// </summary>
+        static void Exec(string sql, params object[] values)
         {
-            /// <summary>A plain batch (the stand-in runs batches, not sp_executesql): values go in as quoted literals.</summary>
-            public void Exec(string sql, params object[] values)
-            {
-                for (int i = values.Length - 1; i >= 0; i--)
-                    sql = sql.Replace("@p" + i, values[i] is DateTime ? ((DateTime)values[i]).ToString("\\'yyyy-MM-dd\\'") : "'" + values[i].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'");
-                using (SqlCommand cmd = new SqlCommand(sql, sqlcon))
-                {
-                    sqlcon.Open();
-                    try { cmd.ExecuteNonQuery(); } finally { sqlcon.Close(); }
-                }
-            }
+            for (int i = values.Length - 1; i >= 0; i--)
+                sql = sql.Replace("@p" + i, values[i] is DateTime ? ((DateTime)values[i]).ToString("\\'yyyy-MM-dd\\'") : "'" + values[i].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'");
+            string dir = AppDomain.CurrentDomain.BaseDirectory, script = "/work/main/stubs/sqlserver.sh";
+            for (; dir != null; dir = System.IO.Path.GetDirectoryName(dir))
+                if (System.IO.File.Exists(System.IO.Path.Combine(dir, "stubs/sqlserver.sh"))) { script = System.IO.Path.Combine(dir, "stubs/sqlserver.sh"); break; }
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(script, "sql") { UseShellExecute = false, RedirectStandardInput = true });
+            p.StandardInput.WriteLine(sql + ";");
+            p.StandardInput.Close();
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
         }
 
         static readonly string Tag = "t6" + DateTime.Now.Ticks % 100000000;
@@ -35,12 +38,11 @@ namespace CampusAutomation.Tests
         {
             App.Main.ToString(); // the main window sets the academic year as it loads
             string k = Tag + "x" + (++serial), year = "ay" + k;
-            Db db = new Db();
-            db.Exec("INSERT INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate, ToDate, TcSuffix, TcPrefix, TcIndex, OldYear, Closed, Description) VALUES (@p0, @p1, @p2, @p3, '/T', 'TC', '100', 0, 0, '')",
+            Exec("INSERT INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate, ToDate, TcSuffix, TcPrefix, TcIndex, OldYear, Closed, Description) VALUES (@p0, @p1, @p2, @p3, '/T', 'TC', '100', 0, 0, '')",
                 year, "Y" + k, DateTime.Today.AddMonths(-6), DateTime.Today.AddMonths(6));
-            db.Exec("INSERT INTO tbl_Course (CourseId, CourseName, AcademicYearId, StartingDate, NoOfSeats) VALUES (@p0, @p1, @p2, @p3, 60)", "c" + k, "Course " + k, year, DateTime.Today);
-            db.Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName, CourseDivision) VALUES (@p0, @p1, 'Sem 1', 0)", "s" + k, "c" + k);
-            db.Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", "d" + k, "s" + k);
+            Exec("INSERT INTO tbl_Course (CourseId, CourseName, AcademicYearId, StartingDate, NoOfSeats) VALUES (@p0, @p1, @p2, @p3, 60)", "c" + k, "Course " + k, year, DateTime.Today);
+            Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName, CourseDivision) VALUES (@p0, @p1, 'Sem 1', 0)", "s" + k, "c" + k);
+            Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", "d" + k, "s" + k);
             AcademicYearInfo._academicYearId = year;
             return new[] { "c" + k, "s" + k, "d" + k, year };
         }
