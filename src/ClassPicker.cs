@@ -19,18 +19,42 @@ namespace CampusAutomation
             course = cmbCourse;
             semester = cmbSemester;
             division = cmbDivision;
-            course.SelectedIndexChanged += delegate { Bind(semester, CourseId == "" ? null : new CourseSemesterSP().CourseSemesterNameAccCourseId(CourseId), 0, 1); };
-            semester.SelectedIndexChanged += delegate
-            {
-                Bind(division, Value(semester) == "" ? null : new SemesterDivisionSP().CourseDivisionNameAccSemesterId(Value(semester)), 0, 1);
-                if (division.Items.Count == 1) division.SelectedIndex = 0;
-            };
-            division.SelectedIndexChanged += delegate { if (Changed != null) Changed(this, EventArgs.Empty); };
+            course.SelectedIndexChanged += delegate { if (!binding) CourseChanged(); };
+            semester.SelectedIndexChanged += delegate { if (!binding) SemesterChanged(); };
+            division.SelectedIndexChanged += delegate { if (!binding) DivisionChanged(); };
+        }
+
+        // The combo boxes are bound with their events held back and each step is then run
+        // itself (Mono does not always raise SelectedIndexChanged when a list is cleared).
+        bool binding;
+
+        void CourseChanged()
+        {
+            BindQuietly(semester, CourseId == "" ? null : new CourseSemesterSP().CourseSemesterNameAccCourseId(CourseId), 0, 1);
+            SemesterChanged();
+        }
+
+        void SemesterChanged()
+        {
+            BindQuietly(division, Value(semester) == "" ? null : new SemesterDivisionSP().CourseDivisionNameAccSemesterId(Value(semester)), 0, 1);
+            if (division.Items.Count == 1) division.SelectedIndex = 0; else DivisionChanged();
+        }
+
+        void DivisionChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
+
+        void BindQuietly(ComboBox cmb, DataTable table, int display, int value)
+        {
+            binding = true;
+            try { Bind(cmb, table, display, value); } finally { binding = false; }
         }
 
         public void Load()
         {
-            Bind(course, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), 3, 0);
+            BindQuietly(course, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), 3, 0);
+            CourseChanged();
         }
 
         public string CourseId { get { return Value(course); } }
@@ -48,8 +72,8 @@ namespace CampusAutomation
 
         public void Clear()
         {
-            course.SelectedIndex = -1;
-            Bind(semester, null, 0, 1);
+            BindQuietly(course, course.DataSource as DataTable, 3, 0);
+            CourseChanged();
         }
 
         static string Value(ComboBox cmb)

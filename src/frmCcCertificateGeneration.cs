@@ -45,7 +45,14 @@ namespace CampusAutomation
 
         private void printDoc1_PrintPages(object sender, ref PrintPageEventArgs e)
         {
-            CertificatePrint.DrawCc(e.Graphics, new StudentSP().StudentView(StudentId), picker.ClassName, txtConduct.Text);
+            // drawn on the print thread of PrintC.PrintDoc, where an exception would end the program
+            try
+            {
+                CertificatePrint.DrawCc(e.Graphics, new StudentSP().StudentView(StudentId), picker.ClassName, txtConduct.Text);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

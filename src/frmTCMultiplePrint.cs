@@ -65,7 +65,13 @@ namespace CampusAutomation
             {
                 if (i > 0) printDoc1.NextPage();
                 DataTable table = tcSP.TCGenerationView(selected[i]);
-                if (table.Rows.Count > 0) CertificatePrint.DrawTc(e.Graphics, table.Rows[0]);
+                try
+                {
+                    if (table.Rows.Count > 0) CertificatePrint.DrawTc(e.Graphics, table.Rows[0]);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 

@@ -136,8 +136,15 @@ namespace CampusAutomation
 
         private void printDoc1_PrintPages(object sender, ref PrintPageEventArgs e)
         {
-            DataTable table = tcSP.TCGenerationView(tcId);
-            if (table.Rows.Count > 0) CertificatePrint.DrawTc(e.Graphics, table.Rows[0]);
+            // drawn on the print thread of PrintC.PrintDoc, where an exception would end the program
+            try
+            {
+                DataTable table = tcSP.TCGenerationView(tcId);
+                if (table.Rows.Count > 0) CertificatePrint.DrawTc(e.Graphics, table.Rows[0]);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void btnClear_Click(object sender, EventArgs e)

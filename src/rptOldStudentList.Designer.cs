@@ -409,6 +409,11 @@ namespace CampusAutomation
             this.ClientSize = new System.Drawing.Size(292, 266);
             this.Name = "rptOldStudentList";
             this.Load += new System.EventHandler(this.rptOldStudentList_Load_1);
+            this.Load += new System.EventHandler(this.rptOldStudentList_Load);
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_SelectedIndexChanged);
+            this.cmbSearch.TextChanged += new System.EventHandler(this.cmbSearch_TextChanged);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox4.ResumeLayout(false);

@@ -34,12 +34,12 @@ namespace CampusAutomation.Tests
         static int serial;
 
         /// <summary>A course with one semester of one division, and an academic year with its TC numbering, made for a test.</summary>
-        static string[] NewClass()
+        static string[] NewClass(string year = null)
         {
             App.Main.ToString(); // the main window sets the academic year as it loads
-            string k = Tag + "x" + (++serial), year = "ay" + k;
-            Exec("INSERT INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate, ToDate, TcSuffix, TcPrefix, TcIndex, OldYear, Closed, Description) VALUES (@p0, @p1, @p2, @p3, '/T', 'TC', '100', 0, 0, '')",
-                year, "Y" + k, DateTime.Today.AddMonths(-6), DateTime.Today.AddMonths(6));
+            string k = Tag + "x" + (++serial);
+            if (year == null) Exec("INSERT INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate, ToDate, TcSuffix, TcPrefix, TcIndex, OldYear, Closed, Description) VALUES (@p0, @p1, @p2, @p3, '/T', 'TC', '100', 0, 0, '')",
+                year = "ay" + k, "Y" + k, DateTime.Today.AddMonths(-6), DateTime.Today.AddMonths(6));
             Exec("INSERT INTO tbl_Course (CourseId, CourseName, AcademicYearId, StartingDate, NoOfSeats) VALUES (@p0, @p1, @p2, @p3, 60)", "c" + k, "Course " + k, year, DateTime.Today);
             Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName, CourseDivision) VALUES (@p0, @p1, 'Sem 1', 0)", "s" + k, "c" + k);
             Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", "d" + k, "s" + k);
@@ -59,6 +59,48 @@ namespace CampusAutomation.Tests
             DataGridView dgv = Ui.Get<DataGridView>(f, grid);
             int row = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value).Index;
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, row) });
+        }
+
+        /// <summary>
+        /// Pages that a screen's print document draws, driven page by page on a bitmap as a preview
+        /// does (Mono's PrintDocument.Print wants an installed printer).
+        /// </summary>
+        static int Pages(Form f)
+        {
+            var doc = Ui.Get<System.Drawing.Printing.PrintDocument>(f, "printDoc1");
+            Action<string, EventArgs> raise = (name, e) => typeof(System.Drawing.Printing.PrintDocument).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(doc, new object[] { e });
+            var page = new Rectangle(0, 0, 826, 1169);
+            int pages = 0;
+            using (var bitmap = new Bitmap(826, 1169))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                raise("OnBeginPrint", new System.Drawing.Printing.PrintEventArgs());
+                System.Drawing.Printing.PrintPageEventArgs e;
+                do
+                {
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, page, page, new System.Drawing.Printing.PageSettings());
+                    raise("OnPrintPage", e);
+                    pages++;
+                } while (e.HasMorePages && pages < 50);
+                raise("OnEndPrint", new System.Drawing.Printing.PrintEventArgs());
+            }
+            return pages;
+        }
+
+        /// <summary>Clicks the print button; the preview dialog that opens is closed. True when it opened.</summary>
+        static bool Preview(Form f)
+        {
+            bool shown = false;
+            Ui.OtherDialog = d => { if (!(d is PrintPreviewDialog)) return false; shown = true; d.Close(); return true; };
+            Ui.Click(f, "btnPrint");
+            Ui.OtherDialog = null;
+            return shown;
+        }
+
+        static DataTable Report(Form f)
+        {
+            Ui.Click(f, "btnRefresh");
+            return (DataTable)Ui.Get<DataGridView>(f, "dgvReport").DataSource;
         }
 
         /// <summary>Registers a student through the screen (as a user fills it) and returns the new id.</summary>
@@ -129,6 +171,165 @@ namespace CampusAutomation.Tests
             Assert.Equal(0, sp.GetAddmissionnumber(adm).Rows.Count);
             Assert.Equal(0, new StudentQualificationSP().StudentQualificationViewByStudentId(id).Rows.Count);
             f.Close();
+        }
+        [Fact]
+        public void ReadmissionTakesBackStudentWhoLeft()
+        {
+            Ui.Reset();
+            string[] cls = NewClass(), to = NewClass(cls[3]);
+            string id = Register(cls, Tag + "re");
+            new StudentSP().StudentEditStatus(id, "Inactive");
+            var f = App.Open<frmStudentReadmission>("reAdmissionToolStripMenuItem");
+            Ui.Click(f, "btnSave");
+            Assert.Equal("Select the student and the division.", Ui.Messages.Last());
+            ClickRow(f, "dgvStudents", "StudentId", id);
+            Pick(f, to);
+            Ui.Click(f, "btnSave");
+            f.Close();
+            StudentInfo s = new StudentSP().StudentView(id);
+            Assert.Equal(new object[] { "Active", true, to[2] }, new object[] { s.Status, s.Readmission, s.SemesterDivisionId });
+            Assert.Equal(1, new ClassRegisterSP().ClassRegisterViewAllTrueAccSemId(to[2]).Rows.Count);
+            Assert.Equal(0, new ClassRegisterSP().ClassRegisterViewAllTrueAccSemId(cls[2]).Rows.Count);
+            var r = App.Open<rptReAdmittedStudents>("readmissionToolStripMenuItem1");
+            Assert.Contains(Report(r).Rows.Cast<DataRow>(), row => row["StudentId"].ToString() == id);
+            r.Close();
+        }
+
+        [Fact]
+        public void ClassRegisterNumbersRollsAndIdCardsPrintThem()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            string zed = Register(cls, "Zed" + Tag, new Bitmap(30, 40)), abe = Register(cls, "Abe" + Tag);
+            var f = App.Open<frmClassRegister>("classRegisterToolStripMenuItem");
+            Pick(f, cls);
+            Ui.Set(f, "txtPrefix", "R");
+            Ui.Set(f, "txtSuffix", "/A");
+            Ui.Set(f, "txtStartingIndex", "x");
+            Ui.Click(f, "btnSave");
+            Assert.Equal("Select the division and enter the starting index.", Ui.Messages.Last());
+            Ui.Set(f, "txtStartingIndex", "5");
+            Ui.Click(f, "btnSave");
+            f.Close();
+            Assert.Equal(5, new ClassRegisterSettingSP().ClassRegisterSettingsView(cls[2]).StartingIndex);
+            var rolls = new ClassRegisterSP().ClassRegisterViewAllTrueAccSemId(cls[2]).Rows.Cast<DataRow>().ToDictionary(r => r["StudentId"].ToString(), r => r["RollNumber"].ToString());
+            Assert.Equal(new[] { "R5/A", "R6/A" }, new[] { rolls[abe], rolls[zed] });
+            var r2 = App.Open<rptStudentClassWise>("classRegisterToolStripMenuItem1");
+            Pick(r2, cls);
+            Assert.Equal(new[] { "R5/A", "R6/A" }, Report(r2).Rows.Cast<DataRow>().Select(r => r["RollNumber"].ToString()));
+            r2.Close();
+
+            var id = App.Open<frmIDCardGeneration>("iDCardGenerationToolStripMenuItem");
+            Ui.Get<ComboBox>(id, "cmbCourse").SelectedValue = cls[0];
+            Ui.Get<ComboBox>(id, "cmbSem").SelectedValue = cls[1];
+            DataGridView grid = Ui.Get<DataGridView>(id, "dgvSearch");
+            Assert.Equal(new[] { "R5/A", "R6/A" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            Ui.Get<CheckBox>(id, "cbxSelectAll").Checked = true;
+            Assert.Equal(1, Pages(id));
+            Assert.True(Preview(id));
+            id.Close();
+        }
+
+        [Fact]
+        public void TcIssueNumbersCertificatesAndPrintsThem()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            string a = Register(cls, "Tca" + Tag), b = Register(cls, "Tcb" + Tag);
+            var f = App.Open<frmTcGenerationForm>("tCIssueToolStripMenuItem1");
+            Assert.Equal("TC100/T", Ui.Get<TextBox>(f, "txtTcNumber").Text);
+            Pick(f, cls);
+            Ui.Click(f, "btnSave");
+            Assert.Equal("Select the student and enter the reason of leaving.", Ui.Messages.Last());
+            foreach (string student in new[] { a, b })
+            {
+                ClickRow(f, "dgvStudents", "StudentId", student);
+                Ui.Set(f, "txtReasonOfLeaving", "Course completed");
+                Ui.Click(f, "btnSave");
+                Pick(f, cls);
+            }
+            Assert.Equal("TC TC101/T saved.", Ui.Messages.Last());
+            Assert.Equal("TC102/T", Ui.Get<TextBox>(f, "txtTcNumber").Text);
+            Assert.Equal(0, Ui.Get<DataGridView>(f, "dgvStudents").Rows.Count);
+            Assert.Equal("Inactive", new StudentSP().StudentView(a).Status);
+            DataTable tcs = new TCGenerationSP().TcGeneratedStudentByAcademicYear(cls[3]);
+            string tcA = tcs.Select("StudentId = '" + a + "'")[0]["TcId"].ToString();
+            ClickRow(f, "dgvTC", "TcId", tcA);
+            Assert.Equal(1, Pages(f));
+            Assert.True(Preview(f));
+            Assert.Equal("True", new TCGenerationSP().TCGenerationView(tcA).Rows[0]["Printed"].ToString());
+            f.Close();
+
+            var m = App.Open<frmTCMultiplePrint>("multiplePrintingToolStripMenuItem");
+            Ui.Get<CheckBox>(m, "chkSelectAll").Checked = true;
+            Assert.True(Preview(m));
+            Assert.Equal(2, Pages(m));
+            m.Close();
+            Assert.All(new TCGenerationSP().TcGeneratedStudentByAcademicYear(cls[3]).Rows.Cast<DataRow>(), r => Assert.Equal("True", r["Printed"].ToString()));
+
+            var issued = App.Open<rptTCIssuedStudents>("tCIssuedStudentsToolStripMenuItem");
+            Ui.Set(issued, "txtName", "Tca" + Tag);
+            Assert.Equal("TC100/T", Report(issued).Rows.Cast<DataRow>().Single()["TcNumber"].ToString());
+            issued.Close();
+            new TCGenerationSP().TCGenerationDelete(tcA);
+            var pending = App.Open<rptTCIssuePendingList>("tCIssuePendingListToolStripMenuItem");
+            Pick(pending, cls);
+            Assert.Equal(new[] { a }, Report(pending).Rows.Cast<DataRow>().Select(r => r["StudentId"].ToString()));
+            pending.Close();
+            Assert.Equal("Active", new StudentSP().StudentView(a).Status);
+        }
+
+        [Fact]
+        public void ConductCertificateOfChosenStudentPrints()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            string a = Register(cls, "Cc" + Tag);
+            var f = App.Open<frmCcCertificateGeneration>("cCGenerationToolStripMenuItem");
+            Ui.Click(f, "btnPrint");
+            Assert.Equal("Select a student.", Ui.Messages.Last());
+            Pick(f, cls);
+            ClickRow(f, "dgvStudents", "StudentId", a);
+            Assert.Equal(1, Pages(f));
+            Assert.True(Preview(f));
+            f.Close();
+        }
+
+        [Fact]
+        public void StudentReportsListTheirRows()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            string a = Register(cls, "Rp" + Tag), old = Register(cls, "Old" + Tag);
+            new StudentSP().StudentEditStatus(old, "Inactive");
+            var list = App.Open<rptStudentList>("studentlistToolStripMenuItem");
+            Ui.Get<ComboBox>(list, "cmbSearch").SelectedItem = "Name";
+            Ui.Set(list, "txtValue", "Rp" + Tag);
+            DataRow row = Report(list).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "Rp" + Tag + " Kumar", "ARp" + Tag }, new[] { row[0], row[1] });
+            Ui.Get<ComboBox>(list, "cmbSearch").SelectedItem = "Gender";
+            Ui.Set(list, "txtValue", "Male");
+            Assert.Contains(Report(list).Rows.Cast<DataRow>(), r => r["StudentId"].ToString() == a);
+            Ui.Get<ComboBox>(list, "cmbStatus").SelectedItem = "Inactive";
+            Assert.DoesNotContain(Report(list).Rows.Cast<DataRow>(), r => r["StudentId"].ToString() == a);
+            list.Close();
+
+            var oldList = App.Open<rptOldStudentList>("oldStudentListToolStripMenuItem");
+            Ui.Get<ComboBox>(oldList, "cmbSearch").SelectedItem = "All";
+            Ui.Click(oldList, "btnRefresh");
+            Assert.Contains(Ui.Get<DataGridView>(oldList, "dgvReport").Rows.Cast<DataGridViewRow>(), r => (r.Cells[2].Value ?? "").ToString() == "AOld" + Tag);
+            oldList.Close();
+
+            StudentQualificationInfo q = new StudentQualificationInfo { StudentId = a, CourseName = "Plus Two", PreviousInstitue = "GHS", BoardOrUniversity = "State", YearOfPassing = "2024", Percentage = 80, Description = "" };
+            new StudentQualificationSP().StudentQualificationAdd(q);
+            new StudentDocumentsSP().StudentDocumentsAdd(new StudentDocumentsInfo { StudentId = a, DocumentName = "TC", Status = true, Description = "" });
+            var qr = App.Open<rptStudentQualification>("qualificationToolStripMenuItem");
+            Ui.Get<ComboBox>(qr, "cmbStudent").SelectedValue = a;
+            Assert.Equal("Plus Two", Report(qr).Rows[0]["CourseName"].ToString());
+            qr.Close();
+            var dr = App.Open<rptStudentDocuments>("documentToolStripMenuItem");
+            Assert.Contains(Report(dr).Rows.Cast<DataRow>(), r => r["StudentId"].ToString() == a && r["DocumentName"].ToString() == "TC");
+            dr.Close();
         }
     }
 }
