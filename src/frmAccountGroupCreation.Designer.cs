@@ -83,6 +83,7 @@ namespace CampusAutomation
             this.dgvGroups.ReadOnly = true;
             this.dgvGroups.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvGroups.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvGroups.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvGroups.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Load += new System.EventHandler(this.frmAccountGroupCreation_Load);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

@@ -151,6 +151,7 @@ namespace CampusAutomation
             this.dgvAccounts.ReadOnly = true;
             this.dgvAccounts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvAccounts.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvAccounts.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvAccounts.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Load += new System.EventHandler(this.frmAccoutCreation_Load);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

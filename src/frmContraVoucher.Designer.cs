@@ -146,6 +146,7 @@ namespace CampusAutomation
             this.dgvVouchers.ReadOnly = true;
             this.dgvVouchers.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvVouchers.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvVouchers.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvVouchers.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Load += new System.EventHandler(this.frmContraVoucher_Load);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

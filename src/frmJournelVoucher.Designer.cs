@@ -117,6 +117,7 @@ namespace CampusAutomation
             this.dgvDetails.ReadOnly = true;
             this.dgvDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvDetails.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvDetails.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvDetails.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.btnSave.Name = "btnSave";
             this.btnSave.Location = new System.Drawing.Point(12, 284);
@@ -142,6 +143,7 @@ namespace CampusAutomation
             this.dgvVouchers.ReadOnly = true;
             this.dgvVouchers.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvVouchers.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvVouchers.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvVouchers.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Load += new System.EventHandler(this.frmJournelVoucher_Load);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);

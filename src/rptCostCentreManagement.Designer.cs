@@ -55,6 +55,7 @@ namespace CampusAutomation
             this.dgvReport.ReadOnly = true;
             this.dgvReport.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvReport.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvReport.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvReport.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Load += new System.EventHandler(this.rptCostCentreManagement_Load);
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
