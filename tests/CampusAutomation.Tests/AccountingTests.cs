@@ -47,7 +47,8 @@ namespace CampusAutomation.Tests
         static T Open<T>(string menuItem) where T : Form
         {
             foreach (Form child in App.Main.MdiChildren)
-                child.Close();
+                if (!(child is frmQuickLaunch))
+                    child.Close();
             T form = App.Open<T>(menuItem);
             return form;
         }

@@ -50,7 +50,8 @@ namespace CampusAutomation.Tests
             if (AcademicYearInfo._academicYearId == null)
                 AcademicYearInfo._academicYearId = "1";
             foreach (Form child in App.Main.MdiChildren)
-                child.Close();
+                if (!(child is frmQuickLaunch))
+                    child.Close();
             return App.Open<T>(menuItem);
         }
 

@@ -152,6 +152,7 @@ namespace CampusAutomation.Tests
         {
             Ui.Reset();
             string name = "T" + DateTime.Now.Ticks;
+            string current = AcademicYearInfo._academicYearId;
             frmAcademicYear years = App.Open<frmAcademicYear>("accademicYearToolStripMenuItem");
             Ui.Set(years, "txtAcademicYearName", name);
             Ui.Get<DateTimePicker>(years, "dtpFromDate").Value = new DateTime(1990, 6, 1);
@@ -160,7 +161,7 @@ namespace CampusAutomation.Tests
             DataRow added = new AcademicYearSP().AcademicYearViewAll().Rows.Cast<DataRow>().Single(r => r["AcademicYearName"].ToString() == name);
             string id = added["AcademicYearId"].ToString();
             Assert.Equal(new DateTime(1990, 6, 1), added["FromDate"]);
-            Assert.Equal("1", AcademicYearInfo._academicYearId);
+            Assert.Equal(current, AcademicYearInfo._academicYearId);
             Assert.True(On("selectInstituteToolStripMenuItem"));
 
             frmSelectInstitute select = App.Open<frmSelectInstitute>("selectInstituteToolStripMenuItem");
