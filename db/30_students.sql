@@ -911,11 +911,19 @@ DROP PROCEDURE IF EXISTS studentViewAllForMail$$
 CREATE PROCEDURE studentViewAllForMail(
     IN p_student TINYINT(1))
 BEGIN
-    SELECT s.StudentId, CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName,
-        CASE WHEN p_student = 1 THEN s.StudentEmail ELSE s.ParentEmail END AS Email, s.AdmissionNumber
-    FROM tbl_Student s
-    WHERE s.Status = 'Active' AND IFNULL(CASE WHEN p_student = 1 THEN s.StudentEmail ELSE s.ParentEmail END, '') <> ''
-    ORDER BY StudentName;
+    -- The students' addresses, or with p_student off the addresses of the staff in service.
+    IF p_student = 1 THEN
+        SELECT s.StudentId, CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName,
+            s.StudentEmail AS Email, s.AdmissionNumber
+        FROM tbl_Student s
+        WHERE s.Status = 'Active' AND IFNULL(s.StudentEmail, '') <> ''
+        ORDER BY StudentName;
+    ELSE
+        SELECT StaffId, StaffName, EmailId AS Email, Designation
+        FROM tbl_Staff
+        WHERE TerminationDate IS NULL AND IFNULL(EmailId, '') <> ''
+        ORDER BY StaffName;
+    END IF;
 END$$
 
 DROP PROCEDURE IF EXISTS StudentQualificationAdd$$

@@ -210,7 +210,7 @@ namespace CampusAutomation.Tests
         }
 
         [Fact]
-        public void SendMail_WritesTheMessageToTheStudentsAddresses()
+        public void SendMail_ListsStudentsOrStaffAndWritesTheMessageToTheirAddresses()
         {
             Ui.Reset();
             string folder = "/tmp/campus-automation-test-mail", address = "s" + DateTime.Now.Ticks + "@college.example";
@@ -227,10 +227,17 @@ namespace CampusAutomation.Tests
             studentSP.StudentAddWithoutPhoto(student);
             student.StudentId = studentSP.StudentViewAll().Rows.Cast<DataRow>()
                 .Single(r => r["AdmissionNumber"].ToString() == student.AdmissionNumber)["StudentId"].ToString();
+            StaffSP staffSP = new StaffSP();
+            StaffInfo staff = new StaffInfo { StaffId = "M" + DateTime.Now.Ticks, StaffName = "Mail", EmailId = "t" + address, DateOfBirth = DateTime.Today, JoiningDate = DateTime.Today };
             try
             {
                 frmSendMail mail = App.Open<frmSendMail>("sendMailToolStripMenuItem");
                 Assert.Contains(address, Ui.Get<ListBox>(mail, "lstRecipients").Items.Cast<string>());
+                staffSP.StaffAdd(staff, false);
+                Ui.Get<RadioButton>(mail, "rdoStaff").Checked = true;
+                Assert.Contains(staff.EmailId, Ui.Get<ListBox>(mail, "lstRecipients").Items.Cast<string>());
+                Assert.DoesNotContain(address, Ui.Get<ListBox>(mail, "lstRecipients").Items.Cast<string>());
+                Ui.Get<RadioButton>(mail, "rdoStudents").Checked = true;
                 Ui.Click(mail, "btnSend");
                 Assert.Equal("Enter the subject.", Ui.Messages.Last());
                 Ui.Set(mail, "txtSubject", "Holiday " + address);
@@ -243,6 +250,7 @@ namespace CampusAutomation.Tests
             finally
             {
                 studentSP.StudentDelete(student.StudentId);
+                staffSP.StaffDelete(staff.StaffId);
             }
         }
 
