@@ -10,7 +10,7 @@ export NTLM_USER_FILE="$PWD/stubs/ntlm_user" MONO_IOMAP=all PATH="$PWD/stubs/bin
 cd tests/CampusAutomation.Tests/bin/Debug/net48
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 if [ -z "$DISPLAY" ]; then
-    xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
+    timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
 else
-    mono "$runner" CampusAutomation.Tests.dll "$@"
+    timeout 1800 mono "$runner" CampusAutomation.Tests.dll "$@"
 fi
