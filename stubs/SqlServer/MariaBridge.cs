@@ -21,7 +21,6 @@ sealed class MariaBridge
         RegexOptions.IgnoreCase);
     static readonly Regex Restore = new(@"^\s*RESTORE\s+DATABASE\s+(\[[^\]]*\]|\S+)\s+FROM\s+DISK\s*=\s*N?'((?:[^']|'')*)'",
         RegexOptions.IgnoreCase);
-    static readonly Regex Select = new(@"^\s*SELECT\b", RegexOptions.IgnoreCase);
 
     public MariaBridge(Config cfg)
     {
@@ -160,7 +159,7 @@ sealed class MariaBridge
         return new Col(name, ColKind.NVarCharMax);
     }
 
-    /// <summary>A SQL batch: BACKUP / RESTORE DATABASE, a SELECT passed through, anything else just DONE.</summary>
+    /// <summary>A SQL batch: BACKUP / RESTORE DATABASE are carried out, anything else just DONE.</summary>
     public async Task BatchAsync(string sql, TokenWriter w, CancellationToken ct)
     {
         try
@@ -168,12 +167,6 @@ sealed class MariaBridge
             Match m;
             if ((m = Backup.Match(sql)).Success) await BackupAsync(m.Groups[2].Value.Replace("''", "'"));
             else if ((m = Restore.Match(sql)).Success) await RestoreAsync(m.Groups[2].Value.Replace("''", "'"));
-            else if (Select.IsMatch(sql))
-            {
-                await using var conn = await OpenAsync();
-                await using var cmd = new MySqlCommand(sql, conn);
-                await WriteResultsAsync(cmd, w, TokenWriter.Done, ct);
-            }
             w.DoneToken(TokenWriter.Done, 0, 0, 0);
         }
         catch (Exception e)

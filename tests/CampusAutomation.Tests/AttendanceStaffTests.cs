@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -13,22 +12,6 @@ namespace CampusAutomation.Tests
     /// <summary>Staff registration, attendance and discipline; student attendance, promotion, termination and year out.</summary>
     public class AttendanceStaffTests
     {
-        /// <summary>Rows of other modules made directly: the stand-in runs only batches that start with SELECT (and
-        /// takes no sp_executesql), so the batch leads with one and values go in as quoted literals.</summary>
-        class Db : DBConnection
-        {
-            public void Exec(string sql, params object[] values)
-            {
-                for (int i = values.Length - 1; i >= 0; i--)
-                    sql = sql.Replace("@p" + i, values[i] is DateTime ? ((DateTime)values[i]).ToString("\\'yyyy-MM-dd\\'") : "'" + values[i].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'");
-                using (SqlCommand cmd = new SqlCommand("SELECT 0 FROM DUAL WHERE 0; " + sql, sqlcon))
-                {
-                    sqlcon.Open();
-                    try { cmd.ExecuteNonQuery(); } finally { sqlcon.Close(); }
-                }
-            }
-        }
-
         static readonly string Tag = "as" + DateTime.Now.Ticks % 100000000;
         static int serial;
         static string Next() { return Tag + "x" + (++serial); }
@@ -167,21 +150,12 @@ namespace CampusAutomation.Tests
             report.Close();
         }
 
-        /// <summary>A student of a new division (course, semester and division made directly); returns { student, division, course }.</summary>
+        /// <summary>A student of the division (of a new class when none); returns { student, division, course, name, semester }.</summary>
         static string[] NewStudent(string division = null)
         {
-            string k = Next(), course = "c" + k;
-            Db db = new Db();
-            if (division == null)
-            {
-                division = "d" + k;
-                db.Exec("INSERT INTO tbl_Course (CourseId, CourseName) VALUES (@p0, @p1)", course, "Course " + k);
-                db.Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName) VALUES (@p0, @p1, 'Sem 1')", "s" + k, course);
-                db.Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", division, "s" + k);
-            }
-            db.Exec("INSERT INTO tbl_Student (StudentId, SemesterDivisionId, AdmissionNumber, FirstName, LastName, Status) VALUES (@p0, @p1, @p2, @p3, 'Pupil', 'Active')",
-                "st" + k, division, "A" + k, "First" + k);
-            return new[] { "st" + k, division, course, "First" + k + " Pupil" };
+            string[] cls = division == null ? Data.Class() : new[] { null, null, division };
+            string first = Data.Unique("First");
+            return new[] { Data.Student(cls[2], first), cls[2], cls[0], first + " Pupil", cls[1] };
         }
 
         [Fact]
@@ -204,7 +178,7 @@ namespace CampusAutomation.Tests
             Ui.Get<ComboBox>(report, "cmbSearch").Text = "Action Taken";
             Ui.Get<ComboBox>(report, "cmbAction").Text = "Suspension";
             Ui.Click(report, "btnRefresh");
-            int row = Array.IndexOf(GridColumn(report, 1), "First" + student[0].Substring(2) + "  Pupil");
+            int row = Array.IndexOf(GridColumn(report, 1), student[3].Replace(" ", "  "));
             Assert.Equal("02/Feb/2031 09/Feb/2031", GridColumn(report, 4)[row] + " " + GridColumn(report, 5)[row]);
             report.Close();
         }
@@ -221,12 +195,13 @@ namespace CampusAutomation.Tests
             Assert.Contains(name, GridColumn(f, 1));
             f.Close();
         }
-        /// <summary>Sets the settings row's DailyWiseAttendance (the row made if missing); returns the value it had.</summary>
+        /// <summary>Sets the settings row's DailyWiseAttendance; returns the value it had.</summary>
         static bool DailyWise(bool daily)
         {
-            new Db().Exec("INSERT IGNORE INTO tbl_Settings (SettingsId, DailyWiseAttendance) VALUES ('1', 1)");
-            bool before = bool.Parse(new SettingsSP().SettingsViewAll().Rows[0].ItemArray[5].ToString());
-            new Db().Exec("UPDATE tbl_Settings SET DailyWiseAttendance = @p0", daily ? 1 : 0);
+            SettingsInfo settings = new SettingsSP().SettingsView("1");
+            bool before = settings.DailyWiseAttendance;
+            settings.DailyWiseAttendance = daily;
+            new SettingsSP().SettingsEdit(settings);
             return before;
         }
 
@@ -281,9 +256,9 @@ namespace CampusAutomation.Tests
             try
             {
                 string[] student = NewStudent();
-                string k = Next(), semester = "s" + student[1].Substring(1);
-                new Db().Exec("INSERT INTO tbl_Subject (SubjectId, SubjectName) VALUES (@p0, @p1)", "sub" + k, "Physics " + k);
-                new Db().Exec("INSERT INTO tbl_SemesterSubject (SemesterSubjectId, CourseSemesterId, SubjectId, SubjectCode) VALUES (@p0, @p1, @p2, 'P1')", "ss" + k, semester, "sub" + k);
+                string k = Next();
+                new SubjectSP().SubjectAdd(new SubjectInfo { SubjectId = "sub" + k, SubjectName = "Physics " + k });
+                new SemesterSubjectSP().SemesterSubjectAdd(new SemesterSubjectInfo { SemesterSubjectId = "ss" + k, CourseSemesterId = student[4], SubjectId = "sub" + k, SubjectCode = "P1" });
                 var f = App.Open<frmStudentAttendence>("attendanceToolStripMenuItem");
                 Ui.Get<ComboBox>(f, "cmbDivision").SelectedValue = student[1];
                 Ui.Get<DateTimePicker>(f, "dtpAttendanceDate").Value = new DateTime(2031, 3, 4);

@@ -1,8 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
-using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CampusAutomation;
@@ -15,30 +12,6 @@ namespace CampusAutomation.Tests
     public class FeeTests
     {
         static readonly string S = "F" + DateTime.Now.Ticks.ToString().Substring(9);
-
-        /// <summary>
-        /// Rows of other modules (course, semester, division, student), written with the database
-        /// client of stubs/sqlserver.sh (CAMPUS_SQL_SCRIPT names another copy): the stand-in runs
-        /// only procedures and SELECTs. The values are the tests' own constants, quoted here.
-        /// </summary>
-        static void Insert(string table, params object[] values)
-        {
-            string script = Environment.GetEnvironmentVariable("CAMPUS_SQL_SCRIPT");
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); script == null && dir != null; dir = dir.Parent)
-                if (File.Exists(Path.Combine(dir.FullName, "stubs/sqlserver.sh")))
-                    script = Path.Combine(dir.FullName, "stubs/sqlserver.sh");
-            string sql = "INSERT INTO " + table + " VALUES (" + string.Join(",", values.Select(v => v == null ? "NULL" : v is bool ? ((bool)v ? "1" : "0")
-                : v is DateTime ? "'" + ((DateTime)v).ToString("yyyy-MM-dd") + "'" : v is decimal || v is int ? Convert.ToString(v, CultureInfo.InvariantCulture)
-                : "'" + v.ToString().Replace("'", "''") + "'")) + ");";
-            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + script + "\" sql") { RedirectStandardInput = true, UseShellExecute = false };
-            using (Process process = Process.Start(start))
-            {
-                process.StandardInput.WriteLine(sql);
-                process.StandardInput.Close();
-                process.WaitForExit();
-                Assert.Equal(0, process.ExitCode);
-            }
-        }
 
         static string Id(DataTable dtbl, int column, string value, int id = 0)
         {
@@ -91,9 +64,7 @@ namespace CampusAutomation.Tests
         public void StructureIsCollectedWithNumberedReceiptsReportedAndRefunded()
         {
             Year();
-            Insert("tbl_Course", "C" + S, null, "FO", "Course" + S, null, null, null, null, null, 60, null);
-            Insert("tbl_CourseSemester", "CS" + S, "C" + S, "Sem 1", false, "6", null);
-            Insert("tbl_SemesterDivision", "D" + S, "CS" + S, "A", null);
+            string[] cls = Data.Class();
             FeeHeadSP heads = new FeeHeadSP();
             heads.FeeHeadAdd(new FeeHeadInfo { FeeHeadId = "", AccountId = "ACC" + S, FeeHeadName = "Tuition" + S, Description = "" });
             heads.FeeHeadAdd(new FeeHeadInfo { FeeHeadId = "", AccountId = "ACC" + S, FeeHeadName = "Caution" + S, Description = "" });
@@ -102,35 +73,33 @@ namespace CampusAutomation.Tests
             new ConversionRateSP().ConversionRateAdd(new ConversionRateInfo { ConversionRateId = "", CurrencyId = euro, ConversionRate = 2m, ConversionDate = new DateTime(2000, 1, 1), Description = "" });
 
             frmFeeStructure structure = Open<frmFeeStructure>("feeStructureToolStripMenuItem");
-            Ui.Get<ComboBox>(structure, "cmbCourse").SelectedValue = "C" + S;
+            Ui.Get<ComboBox>(structure, "cmbCourse").SelectedValue = cls[0];
             Ui.Get<ComboBox>(structure, "cmbCurrency").SelectedValue = euro;
             Ui.Set(structure, "txtFeeStructureName", "Regular" + S);
             foreach (string line in new[] { "Tuition:1000:50:False", "Caution:500:0:True" })
             {
                 string[] f = line.Split(':');
                 Ui.Get<ComboBox>(structure, "cmbFeeHead").SelectedValue = Id(heads.FeeHeadViewAll(), 1, f[0] + S);
-                Ui.Get<ComboBox>(structure, "cmbCourseSemester").SelectedValue = "CS" + S;
+                Ui.Get<ComboBox>(structure, "cmbCourseSemester").SelectedValue = cls[1];
                 Ui.Set(structure, "txtAmount", f[1]);
                 Ui.Set(structure, "txtFineAmount", f[2]);
                 Ui.Get<DateTimePicker>(structure, "dtpFineDate").Value = new DateTime(2001, 1, 1);
                 Ui.Get<CheckBox>(structure, "chkRefund").Checked = bool.Parse(f[3]);
                 Ui.Click(structure, "btnSave");
             }
-            string fs = Id(new FeeStructureSP().FeestructureNameAccCourseId("C" + S), 1, "Regular" + S);
+            string fs = Id(new FeeStructureSP().FeestructureNameAccCourseId(cls[0]), 1, "Regular" + S);
             DataTable details = new FeeStructureDetailsSP().FeeStructureDetailsViewAllByFeeStructureId(fs);
             Assert.Equal(new[] { 1, 1 }, details.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["NumberOfInstallment"])));
             rptFeeStructure structureReport = Open<rptFeeStructure>("feeStructureToolStripMenuItem1");
-            Ui.Get<ComboBox>(structureReport, "cmbCourse").SelectedValue = "C" + S;
+            Ui.Get<ComboBox>(structureReport, "cmbCourse").SelectedValue = cls[0];
             Ui.Click(structureReport, "btnRefresh");
             Assert.Equal(2, ((DataTable)Ui.Get<DataGridView>(structureReport, "dgvReport").DataSource).Rows.Count);
 
-            Insert("tbl_Student", "ST" + S, "D" + S, fs, "ADM" + S, DateTime.Today, null, true, "Ravi" + S, null, "K",
-                null, null, null, null, null, null, null, null, null, null, null, "Active", null, null, null, null, null, null, null, null, null, null,
-                false, false, null, 0m, false, false, "FO", null);
+            Data.Student(cls[2], "Ravi" + S, "K", "ADM" + S, fs);
             frmFeeCollection collection = Open<frmFeeCollection>("feeCollectionToolStripMenuItem");
-            Ui.Get<ComboBox>(collection, "cmbCourse").SelectedValue = "C" + S;
-            Ui.Get<ComboBox>(collection, "cmbCourseSemester").SelectedValue = "CS" + S;
-            Ui.Get<ComboBox>(collection, "cmbSemesterDivision").SelectedValue = "D" + S;
+            Ui.Get<ComboBox>(collection, "cmbCourse").SelectedValue = cls[0];
+            Ui.Get<ComboBox>(collection, "cmbCourseSemester").SelectedValue = cls[1];
+            Ui.Get<ComboBox>(collection, "cmbSemesterDivision").SelectedValue = cls[2];
             Pick(collection, "dgvDue", "Fee Head", "Tuition" + S);
             Assert.Equal("50.00", Ui.Get<TextBox>(collection, "txtFineAmount").Text);
             Ui.Set(collection, "cmbAccountType", "Government");
@@ -138,8 +107,8 @@ namespace CampusAutomation.Tests
             Pick(collection, "dgvDue", "Fee Head", "Caution" + S);
             Ui.Set(collection, "cmbAccountType", "Management");
             Ui.Click(collection, "btnSave");
-            DataTable paid = new FeeCollectionSP().FeeCollectionDtlsView("D" + S, true);
-            Assert.Equal(0, new FeeCollectionSP().FeeCollectionDtlsView("D" + S, false).Rows.Count);
+            DataTable paid = new FeeCollectionSP().FeeCollectionDtlsView(cls[2], true);
+            Assert.Equal(0, new FeeCollectionSP().FeeCollectionDtlsView(cls[2], false).Rows.Count);
             Func<string, DataRow> paidFor = head => Row(paid, "Fee Head", head + S);
             Assert.NotEqual(paidFor("Tuition")["Receipt No"], paidFor("Caution")["Receipt No"]);
             Assert.Contains("Saved. Receipt number " + paidFor("Caution")["Receipt No"] + ".", Ui.Messages);
@@ -185,17 +154,15 @@ namespace CampusAutomation.Tests
             Ui.Click(collection, "btnSave");
             Assert.Equal("Choose a fee from the list.", Ui.Messages.Last());
 
-            Insert("tbl_SemesterDivision", "DD" + S, "CSD" + S, "B", null);
-            Insert("tbl_FeeStructureDetails", "FD" + S, "H" + S, "FS" + S, 1, false, null);
-            Insert("tbl_InstallmentDetails", "I" + S, "FD" + S, "CSD" + S, 300m, null, 0m, null);
-            Insert("tbl_Student", "SD" + S, "DD" + S, "FS" + S, "AD" + S, DateTime.Today, null, true, "Mini", null, null,
-                null, null, null, null, null, null, null, null, null, null, null, "Active", null, null, null, null, null, null, null, null, null, null,
-                false, false, null, 0m, false, false, "FO", null);
-            sp.FeeCollectionAdd(new FeeCollectionInfo { FeeCollectionId = "", StudentId = "SD" + S, FeeInstallmentId = "I" + S, PaidAmount = 120m, ReceiptNumber = "R" + S, CollectionDate = DateTime.Today, PaymentMode = "Cash", AccountType = "", Description = "" });
+            string[] cls = Data.Class();
+            new FeeStructureDetailsSP().FeeStructureDetailsAdd(new FeeStructureDetailsInfo { FeeStructureDetailsId = "FD" + S, FeeHeadId = "H" + S, FeeStructureId = "FS" + S, NumberOfInstallment = 1 });
+            new InstallmentDetailsSP().InstallmentDetailsAdd(new InstallmentDetailsInfo { FeeInstallmentId = "I" + S, FeeStructureDetailsId = "FD" + S, CourseSemesterId = cls[1], Amount = 300m, FineDate = new DateTime(1753, 1, 1) });
+            string student = Data.Student(cls[2], "Mini", null, "AD" + S, "FS" + S);
+            sp.FeeCollectionAdd(new FeeCollectionInfo { FeeCollectionId = "", StudentId = student, FeeInstallmentId = "I" + S, PaidAmount = 120m, ReceiptNumber = "R" + S, CollectionDate = DateTime.Today, PaymentMode = "Cash", AccountType = "", Description = "" });
             rptCourseFeeDueList due = Open<rptCourseFeeDueList>("courseFeeDueReportToolStripMenuItem");
             Ui.Click(due, "btnRefresh");
             Assert.Equal("Choose the course, semester and division.", Ui.Messages.Last());
-            Assert.Equal(180m, (decimal)sp.CourseFeeDueViewAll("DD" + S).Rows.Cast<DataRow>().Single()["Due"]);
+            Assert.Equal(180m, (decimal)sp.CourseFeeDueViewAll(cls[2]).Rows.Cast<DataRow>().Single()["Due"]);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,43 +7,9 @@ using Xunit;
 
 namespace CampusAutomation.Tests
 {
-    /// <summary>
-    /// Helpers of the hostel and transport tests. Students and staff belong to other modules, so
-    /// their rows are written straight into their tables; the stand-in runs a plain batch only when
-    /// it starts with SELECT and takes no sp_executesql, so the values (made here) go in as literals.
-    /// </summary>
-    class Residents : DBConnection
+    /// <summary>Helpers of the hostel and transport tests: screens, grids and reports as a user drives them.</summary>
+    static class Residents
     {
-        static readonly string Tag = (DateTime.Now.Ticks % 100000000).ToString();
-        static int serial;
-
-        public static string Unique(string name)
-        {
-            return name + Tag + "x" + (++serial);
-        }
-
-        void Exec(string sql)
-        {
-            using (SqlCommand cmd = new SqlCommand("SELECT 0 FROM DUAL WHERE 0; " + sql, sqlcon))
-            {
-                sqlcon.Open();
-                try { cmd.ExecuteNonQuery(); } finally { sqlcon.Close(); }
-            }
-        }
-
-        /// <summary>A student named "name Resident"; returns the id.</summary>
-        public static string Student(string name)
-        {
-            new Residents().Exec("INSERT INTO tbl_Student (StudentId, FirstName, LastName, Gender, Status) VALUES ('" + name + "', '" + name + "', 'Resident', 1, 'Active')");
-            return name;
-        }
-
-        public static string Staff(string name)
-        {
-            new Residents().Exec("INSERT INTO tbl_Staff (StaffId, StaffName, Designation, Gender) VALUES ('" + name + "', '" + name + "', 'Warden', 1)");
-            return name;
-        }
-
         public static T Open<T>(string menuItem) where T : Form
         {
             if (AcademicYearInfo._academicYearId == null)
@@ -110,15 +75,15 @@ namespace CampusAutomation.Tests
         static Stay NewStay(decimal fee, int dueDay, decimal fine)
         {
             Stay s = new Stay();
-            string hostel = Residents.Unique("Hostel");
+            string hostel = Data.Unique("Hostel");
             new HostelSP().HostelAdd(new HostelInfo { HostelId = "", HostelName = hostel, HostelType = "Boys", HostelFee = fee, DueDay = dueDay, FineAmount = fine, Description = "" });
             s.Hostel = Residents.IdOf(new HostelSP().HostelViewAll(), "HostelName", hostel);
             new HostelBlockSP().HostelBlockAdd(new HostelBlockInfo { HostelBlockId = "", HostelId = s.Hostel, BlockName = "A", Description = "" });
             s.Block = new HostelBlockSP().HostelBlockViewAllByHostelId(s.Hostel).Rows[0][0].ToString();
             new HostelRoomsSP().HostelRoomsAdd(new HostelRoomsInfo { HostelRoomId = "", HostelBlockId = s.Block, RoomName = "1", NumberOfBeds = 1, Description = "" });
             s.Room = new HostelRoomsSP().HostelRoomViewAllByBlockId(s.Block).Rows[0][0].ToString();
-            s.Name = Residents.Student(Residents.Unique("Stu"));
-            new HostelAllocationSP().HostelAllocationAdd(new HostelAllocationInfo { HostelAllocationId = "", StudentId = s.Name, StaffId = "", HostelRoomId = s.Room, AllocationDate = DateTime.Today, Description = "" });
+            string student = Data.Student(null, s.Name = Data.Unique("Stu"), "Resident");
+            new HostelAllocationSP().HostelAllocationAdd(new HostelAllocationInfo { HostelAllocationId = "", StudentId = student, StaffId = "", HostelRoomId = s.Room, AllocationDate = DateTime.Today, Description = "" });
             s.Allocation = Residents.IdOf(new HostelAllocationSP().HostelAllocationViewAll(), "Resident", s.Name);
             return s;
         }
@@ -137,8 +102,8 @@ namespace CampusAutomation.Tests
         public void MasterScreen_BuildsHostelBlockRoomAndFillsFreeBedsWithStudentsAndStaff()
         {
             Ui.Reset();
-            string hostel = Residents.Unique("Hostel");
-            string student = Residents.Student(Residents.Unique("Stu")), staff = Residents.Staff(Residents.Unique("Stf"));
+            string hostel = Data.Unique("Hostel");
+            string student = Data.Unique("Stu"), studentId = Data.Student(null, student, "Resident"), staff = Data.Staff(Data.Unique("Stf"));
             frmHostelMaster form = Residents.Open<frmHostelMaster>("mastersToolStripMenuItem");
             Ui.Click(form, "btnSaveHostel");
             Assert.Equal("Hostel name is required.", Ui.Messages.Last());
@@ -163,7 +128,7 @@ namespace CampusAutomation.Tests
             Assert.Equal(2, new HostelRoomsSP().HostelRoomsView(roomId).NumberOfBeds);
 
             // Two beds, two residents: then neither the block nor the room is offered as free.
-            Allocate(form, 0, student, hostelId, blockId, roomId);
+            Allocate(form, 0, studentId, hostelId, blockId, roomId);
             Allocate(form, 1, staff, hostelId, blockId, roomId);
             Assert.Equal(0, new HostelRoomsSP().HostelViewAllRoomsFree(blockId).Rows.Count);
             Assert.Equal(0, new HostelBlockSP().HostelViewAllBlocksFree(hostelId).Rows.Count);

@@ -152,7 +152,7 @@ namespace CampusAutomation.Tests
         {
             Ui.Reset();
             string name = "T" + DateTime.Now.Ticks;
-            string current = AcademicYearInfo._academicYearId;
+            string current = AcademicYearInfo._academicYearId = "1"; // a stored year: other tests leave ids of none
             frmAcademicYear years = App.Open<frmAcademicYear>("accademicYearToolStripMenuItem");
             Ui.Set(years, "txtAcademicYearName", name);
             Ui.Get<DateTimePicker>(years, "dtpFromDate").Value = new DateTime(1990, 6, 1);

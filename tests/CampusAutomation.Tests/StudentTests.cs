@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -12,39 +11,17 @@ namespace CampusAutomation.Tests
     /// <summary>Student records (issue 6): registration, re-admission, class register, ID cards, certificates, TC and reports.</summary>
     public class StudentTests
     {
-        /// <summary>
-        /// Runs SQL on the shared database through stubs/sqlserver.sh (the stand-in runs procedures, not
-        /// INSERT batches); values go in as quoted literals.
-        /// </summary>
-        static void Exec(string sql, params object[] values)
-        {
-            for (int i = values.Length - 1; i >= 0; i--)
-                sql = sql.Replace("@p" + i, values[i] is DateTime ? ((DateTime)values[i]).ToString("\\'yyyy-MM-dd\\'") : "'" + values[i].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'");
-            string dir = AppDomain.CurrentDomain.BaseDirectory, script = "/work/main/stubs/sqlserver.sh";
-            for (; dir != null; dir = System.IO.Path.GetDirectoryName(dir))
-                if (System.IO.File.Exists(System.IO.Path.Combine(dir, "stubs/sqlserver.sh"))) { script = System.IO.Path.Combine(dir, "stubs/sqlserver.sh"); break; }
-            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(script, "sql") { UseShellExecute = false, RedirectStandardInput = true });
-            p.StandardInput.WriteLine(sql + ";");
-            p.StandardInput.Close();
-            p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
-        }
-
         static readonly string Tag = "t6" + DateTime.Now.Ticks % 100000000;
-        static int serial;
 
-        /// <summary>A course with one semester of one division, and an academic year with its TC numbering, made for a test.</summary>
+        /// <summary>A class (Data.Class) of a new academic year with its TC numbering, or of the year given; returns { course, semester, division, year }.</summary>
         static string[] NewClass(string year = null)
         {
             App.Main.ToString(); // the main window sets the academic year as it loads
-            string k = Tag + "x" + (++serial);
-            if (year == null) Exec("INSERT INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate, ToDate, TcSuffix, TcPrefix, TcIndex, OldYear, Closed, Description) VALUES (@p0, @p1, @p2, @p3, '/T', 'TC', '100', 0, 0, '')",
-                year = "ay" + k, "Y" + k, DateTime.Today.AddMonths(-6), DateTime.Today.AddMonths(6));
-            Exec("INSERT INTO tbl_Course (CourseId, CourseName, AcademicYearId, StartingDate, NoOfSeats) VALUES (@p0, @p1, @p2, @p3, 60)", "c" + k, "Course " + k, year, DateTime.Today);
-            Exec("INSERT INTO tbl_CourseSemester (CourseSemesterId, CourseId, CourseSemesterName, CourseDivision) VALUES (@p0, @p1, 'Sem 1', 0)", "s" + k, "c" + k);
-            Exec("INSERT INTO tbl_SemesterDivision (SemesterDivisionId, CourseSemesterId, SemesterDivisionName) VALUES (@p0, @p1, 'A')", "d" + k, "s" + k);
+            if (year == null)
+                new AcademicYearSP().AcademicYearAdd(new AcademicYearInfo { AcademicYearId = year = Data.Unique("ay"), AcademicYearName = "Y" + year, FromDate = DateTime.Today.AddMonths(-6),
+                    ToDate = DateTime.Today.AddMonths(6), TcSuffix = "/T", TcPrefix = "TC", TcIndex = "100", Description = "" });
             AcademicYearInfo._academicYearId = year;
-            return new[] { "c" + k, "s" + k, "d" + k, year };
+            return Data.Class().Concat(new[] { year }).ToArray();
         }
 
         static void Pick(Form f, string[] cls)

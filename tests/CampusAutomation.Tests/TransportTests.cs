@@ -21,15 +21,15 @@ namespace CampusAutomation.Tests
         static Trip NewTrip(bool staff)
         {
             Trip t = new Trip();
-            string vehicle = Residents.Unique("Bus");
+            string vehicle = Data.Unique("Bus");
             new VehicleSP().VehicleAdd(new VehicleInfo { VehicleId = "", VehicleName = vehicle, DriverName = "D", Capacity = 5, Description = "" });
             t.Vehicle = new VehicleSP().CheckVehicleName(vehicle);
             new VehicleRouteSP().VehicleRouteAdd(new VehicleRouteInfo { VehicleRouteId = "", VehicleId = t.Vehicle, RouteName = "East", Description = "" });
             string route = new VehicleRouteSP().CheckRouteName(t.Vehicle, "East");
             new RouteBoardingPointSP().RouteBoardingPointAdd(new RouteBoardingPointInfo { RouteBoardingPointId = "", VehicleRouteId = route, BoardingPointName = vehicle + "Stop", Amount = 400, Description = "" });
             t.Point = new RouteBoardingPointSP().RouteBoardingPointViewByName(vehicle + "Stop", route);
-            t.Name = staff ? Residents.Staff(Residents.Unique("Stf")) : Residents.Student(Residents.Unique("Stu"));
-            new VehicleAllocationSP().VehicleAllocationAdd(new VehicleAllocationInfo { VehicleAllocationId = "", StudentId = staff ? "" : t.Name, StaffId = staff ? t.Name : "", RouteBoardingPointId = t.Point, AllocationDate = DateTime.Today, Allocation = true, Description = "" });
+            string id = staff ? Data.Staff(t.Name = Data.Unique("Stf")) : Data.Student(null, t.Name = Data.Unique("Stu"), "Resident");
+            new VehicleAllocationSP().VehicleAllocationAdd(new VehicleAllocationInfo { VehicleAllocationId = "", StudentId = staff ? "" : id, StaffId = staff ? id : "", RouteBoardingPointId = t.Point, AllocationDate = DateTime.Today, Allocation = true, Description = "" });
             t.Allocation = Residents.IdOf(new VehicleAllocationSP().VehicleAllocationViewAll(), "Passenger", t.Name);
             return t;
         }
@@ -58,8 +58,8 @@ namespace CampusAutomation.Tests
         public void MasterScreen_BuildsVehicleRouteAndBoardingPointAndSeatsPassengersUpToCapacity()
         {
             Ui.Reset();
-            string vehicle = Residents.Unique("Bus"), point = vehicle + "Gate";
-            string student = Residents.Student(Residents.Unique("Stu")), staff = Residents.Staff(Residents.Unique("Stf"));
+            string vehicle = Data.Unique("Bus"), point = vehicle + "Gate";
+            string student = Data.Unique("Stu"), studentId = Data.Student(null, student, "Resident"), staff = Data.Staff(Data.Unique("Stf"));
             SettingsInfo old = Settings(true, 0);
             try
             {
@@ -87,7 +87,7 @@ namespace CampusAutomation.Tests
                 Assert.Equal(500m, new RouteBoardingPointSP().RouteBoardingPointView(pointId).Amount);
 
                 // Capacity 1: the student gets the seat, the staff member is refused.
-                Allocate(form, 0, student, pointId);
+                Allocate(form, 0, studentId, pointId);
                 Allocate(form, 1, staff, pointId);
                 Assert.Equal("The vehicle is full.", Ui.Messages.Last());
                 Assert.Equal(student + " Resident", new VehicleSP().TransportGetAllDetailsByVehicleId(vehicleId).Rows.Cast<DataRow>().Single()["Passenger"]);
