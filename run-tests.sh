@@ -9,8 +9,13 @@ dotnet build tests/CampusAutomation.Tests -nologo -v q
 export NTLM_USER_FILE="$PWD/stubs/ntlm_user" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH"
 cd tests/CampusAutomation.Tests/bin/Debug/net48
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
-if [ -z "$DISPLAY" ]; then
-    timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
-else
-    timeout 1800 mono "$runner" CampusAutomation.Tests.dll "$@"
-fi
+run() {
+    if [ -z "$DISPLAY" ]; then
+        timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
+    else
+        timeout 1800 mono "$runner" CampusAutomation.Tests.dll "$@"
+    fi
+}
+# Mono's libgdiplus now and then aborts the process in a finalizer (exit 134 or 139, after or
+# between tests); the run is then made once more.
+run "$@" || { status=$?; [ $status -eq 134 ] || [ $status -eq 139 ] || exit $status; echo "mono aborted ($status); running the tests again"; run "$@"; }
