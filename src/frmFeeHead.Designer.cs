@@ -27,7 +27,7 @@ namespace CampusAutomation
             this.lblFeeHeadName = new System.Windows.Forms.Label();
             this.txtFeeHeadName = new System.Windows.Forms.TextBox();
             this.lblAccountId = new System.Windows.Forms.Label();
-            this.txtAccountId = new System.Windows.Forms.TextBox();
+            this.cmbAccount = new System.Windows.Forms.ComboBox();
             this.lblDescription = new System.Windows.Forms.Label();
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.Button();
@@ -57,16 +57,17 @@ namespace CampusAutomation
             // 
             this.lblAccountId.AutoSize = true;
             this.lblAccountId.Location = new System.Drawing.Point(342, 15);
-            this.lblAccountId.Text = "Account Id";
+            this.lblAccountId.Text = "Account";
             this.lblAccountId.Name = "lblAccountId";
             this.lblAccountId.TabIndex = 2;
             // 
-            // txtAccountId
+            // cmbAccount
             // 
-            this.txtAccountId.Location = new System.Drawing.Point(460, 12);
-            this.txtAccountId.Size = new System.Drawing.Size(190, 21);
-            this.txtAccountId.Name = "txtAccountId";
-            this.txtAccountId.TabIndex = 3;
+            this.cmbAccount.Location = new System.Drawing.Point(460, 12);
+            this.cmbAccount.Size = new System.Drawing.Size(190, 21);
+            this.cmbAccount.Name = "cmbAccount";
+            this.cmbAccount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAccount.TabIndex = 3;
             // 
             // lblDescription
             // 
@@ -139,7 +140,7 @@ namespace CampusAutomation
             this.Controls.Add(this.lblFeeHeadName);
             this.Controls.Add(this.txtFeeHeadName);
             this.Controls.Add(this.lblAccountId);
-            this.Controls.Add(this.txtAccountId);
+            this.Controls.Add(this.cmbAccount);
             this.Controls.Add(this.lblDescription);
             this.Controls.Add(this.txtDescription);
             this.Controls.Add(this.btnSave);
@@ -160,7 +161,7 @@ namespace CampusAutomation
         private System.Windows.Forms.Label lblFeeHeadName;
         private System.Windows.Forms.TextBox txtFeeHeadName;
         private System.Windows.Forms.Label lblAccountId;
-        private System.Windows.Forms.TextBox txtAccountId;
+        private System.Windows.Forms.ComboBox cmbAccount;
         private System.Windows.Forms.Label lblDescription;
         private System.Windows.Forms.TextBox txtDescription;
         private System.Windows.Forms.Button btnSave;

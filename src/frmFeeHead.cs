@@ -20,13 +20,17 @@ namespace CampusAutomation
 
         private void frmFeeHead_Load(object sender, EventArgs e)
         {
+            cmbAccount.DataSource = new AccountSP().AccountViewAll();
+            cmbAccount.DisplayMember = "AccountName";
+            cmbAccount.ValueMember = "AccountId";
             Clear();
         }
 
         private void Clear()
         {
             strId = "";
-            txtFeeHeadName.Text = txtAccountId.Text = txtDescription.Text = "";
+            txtFeeHeadName.Text = txtDescription.Text = "";
+            cmbAccount.SelectedIndex = -1;
             dgvFeeHead.DataSource = feeHeadSP.FeeHeadViewAll();
         }
 
@@ -44,7 +48,7 @@ namespace CampusAutomation
             }
             FeeHeadInfo info = new FeeHeadInfo();
             info.FeeHeadId = strId;
-            info.AccountId = txtAccountId.Text.Trim();
+            info.AccountId = cmbAccount.SelectedValue == null ? "" : cmbAccount.SelectedValue.ToString();
             info.FeeHeadName = txtFeeHeadName.Text.Trim();
             info.Description = txtDescription.Text.Trim();
             if (strId == "")
@@ -85,7 +89,7 @@ namespace CampusAutomation
             FeeHeadInfo info = feeHeadSP.FeeHeadView(dgvFeeHead.Rows[e.RowIndex].Cells[0].Value.ToString());
             strId = info.FeeHeadId;
             txtFeeHeadName.Text = info.FeeHeadName;
-            txtAccountId.Text = info.AccountId;
+            cmbAccount.SelectedValue = info.AccountId ?? "";
             txtDescription.Text = info.Description;
         }
     }

@@ -41,7 +41,7 @@ namespace CampusAutomation
             this.lblPhoneNumber = new System.Windows.Forms.Label();
             this.txtPhoneNumber = new System.Windows.Forms.TextBox();
             this.lblAccountId = new System.Windows.Forms.Label();
-            this.txtAccountId = new System.Windows.Forms.TextBox();
+            this.cmbAccount = new System.Windows.Forms.ComboBox();
             this.lblAccountType = new System.Windows.Forms.Label();
             this.cmbAccountType = new System.Windows.Forms.ComboBox();
             this.lblDescription = new System.Windows.Forms.Label();
@@ -180,16 +180,17 @@ namespace CampusAutomation
             // 
             this.lblAccountId.AutoSize = true;
             this.lblAccountId.Location = new System.Drawing.Point(12, 127);
-            this.lblAccountId.Text = "Account Id";
+            this.lblAccountId.Text = "Account";
             this.lblAccountId.Name = "lblAccountId";
             this.lblAccountId.TabIndex = 16;
             // 
-            // txtAccountId
+            // cmbAccount
             // 
-            this.txtAccountId.Location = new System.Drawing.Point(130, 124);
-            this.txtAccountId.Size = new System.Drawing.Size(190, 21);
-            this.txtAccountId.Name = "txtAccountId";
-            this.txtAccountId.TabIndex = 17;
+            this.cmbAccount.Location = new System.Drawing.Point(130, 124);
+            this.cmbAccount.Size = new System.Drawing.Size(190, 21);
+            this.cmbAccount.Name = "cmbAccount";
+            this.cmbAccount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAccount.TabIndex = 17;
             // 
             // lblAccountType
             // 
@@ -292,7 +293,7 @@ namespace CampusAutomation
             this.Controls.Add(this.lblPhoneNumber);
             this.Controls.Add(this.txtPhoneNumber);
             this.Controls.Add(this.lblAccountId);
-            this.Controls.Add(this.txtAccountId);
+            this.Controls.Add(this.cmbAccount);
             this.Controls.Add(this.lblAccountType);
             this.Controls.Add(this.cmbAccountType);
             this.Controls.Add(this.lblDescription);
@@ -329,7 +330,7 @@ namespace CampusAutomation
         private System.Windows.Forms.Label lblPhoneNumber;
         private System.Windows.Forms.TextBox txtPhoneNumber;
         private System.Windows.Forms.Label lblAccountId;
-        private System.Windows.Forms.TextBox txtAccountId;
+        private System.Windows.Forms.ComboBox cmbAccount;
         private System.Windows.Forms.Label lblAccountType;
         private System.Windows.Forms.ComboBox cmbAccountType;
         private System.Windows.Forms.Label lblDescription;

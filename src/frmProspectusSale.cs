@@ -20,6 +20,9 @@ namespace CampusAutomation
 
         private void frmProspectusSale_Load(object sender, EventArgs e)
         {
+            cmbAccount.DataSource = new AccountSP().AccountViewAll();
+            cmbAccount.DisplayMember = "AccountName";
+            cmbAccount.ValueMember = "AccountId";
             cmbAccountType.Items.AddRange(new object[] { "Government", "Management" });
             Clear();
         }
@@ -37,8 +40,9 @@ namespace CampusAutomation
         {
             strId = "";
             txtFormNumber.Text = txtAmount.Text = txtFirstName.Text = txtMiddleName.Text = txtLastName.Text = "";
-            txtPhoneNumber.Text = txtAccountId.Text = txtDescription.Text = cmbProspectusType.Text = "";
+            txtPhoneNumber.Text = txtDescription.Text = cmbProspectusType.Text = "";
             cmbAccountType.SelectedIndex = -1;
+            cmbAccount.SelectedIndex = -1;
             dtpSaleDate.Value = DateTime.Today;
             LoadGrid();
         }
@@ -58,7 +62,7 @@ namespace CampusAutomation
             }
             ProspectusSaleInfo info = new ProspectusSaleInfo();
             info.ProspectusSaleId = strId;
-            info.AccountId = txtAccountId.Text.Trim();
+            info.AccountId = cmbAccount.SelectedValue == null ? "" : cmbAccount.SelectedValue.ToString();
             info.AcademicYearId = AcademicYearInfo._academicYearId;
             info.AccountType = cmbAccountType.Text;
             info.ProspectusType = cmbProspectusType.Text.Trim();
@@ -103,7 +107,7 @@ namespace CampusAutomation
                 return;
             ProspectusSaleInfo info = prospectusSaleSP.ProspectusSaleView(dgvProspectusSale.Rows[e.RowIndex].Cells[0].Value.ToString());
             strId = info.ProspectusSaleId;
-            txtAccountId.Text = info.AccountId;
+            cmbAccount.SelectedValue = info.AccountId ?? "";
             cmbAccountType.Text = info.AccountType;
             cmbProspectusType.Text = info.ProspectusType;
             txtFormNumber.Text = info.FormNumber;

@@ -32,12 +32,12 @@ namespace CampusAutomation.Tests
             Year();
             frmFeeHead head = Open<frmFeeHead>("feeHeadToolStripMenuItem");
             Ui.Set(head, "txtFeeHeadName", "Library" + S);
-            Ui.Set(head, "txtAccountId", "A1");
+            Ui.Get<ComboBox>(head, "cmbAccount").SelectedValue = "1";
             Ui.Click(head, "btnSave");
             Ui.Set(head, "txtFeeHeadName", "Library" + S);
             Ui.Click(head, "btnSave");
             Assert.Equal("This fee head already exists.", Ui.Messages.Last());
-            Assert.Equal("A1", new FeeHeadSP().FeeHeadView(Id(new FeeHeadSP().FeeHeadViewAll(), 1, "Library" + S)).AccountId);
+            Assert.Equal("1", new FeeHeadSP().FeeHeadView(Id(new FeeHeadSP().FeeHeadViewAll(), 1, "Library" + S)).AccountId);
 
             frmCurrencyMaster currency = Open<frmCurrencyMaster>("currencyCreationToolStripMenuItem");
             Ui.Set(currency, "txtCurrencyName", "Dollar" + S);
