@@ -9,6 +9,9 @@ dotnet build tests/CampusAutomation.Tests -nologo -v q
 export NTLM_USER_FILE="$PWD/stubs/ntlm_user" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH"
 cd tests/CampusAutomation.Tests/bin/Debug/net48
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+# A home of their own: Mono keeps Windows Forms settings there (a file dialog's last folder, which
+# may no longer exist), and the tests start from none.
+export HOME="$(mktemp -d)"
 run() {
     if [ -z "$DISPLAY" ]; then
         timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" CampusAutomation.Tests.dll "$@"
