@@ -709,10 +709,16 @@ BEGIN
     SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.StudentId FROM tbl_Student s WHERE s.AdmissionNumber = p_admissionNumber;
 END$$
 
-DROP PROCEDURE IF EXISTS StudentViewAllForReport$$
-CREATE PROCEDURE StudentViewAllForReport(
+DROP PROCEDURE IF EXISTS StudentReportRows$$
+-- The rows of the student list reports: the students of a status (and year, when one is given),
+-- narrowed by one filter; the ...ForReport procedures below call it with theirs.
+CREATE PROCEDURE StudentReportRows(
     IN p_academicYearId VARCHAR(255),
-    IN p_status VARCHAR(255))
+    IN p_status VARCHAR(255),
+    IN p_filter VARCHAR(255),
+    IN p_value VARCHAR(255),
+    IN p_dateFrom DATETIME,
+    IN p_dateTo DATETIME)
 BEGIN
     SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
         cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
@@ -726,8 +732,25 @@ BEGIN
     LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
     LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
     LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId)
+    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND CASE p_filter
+        WHEN 'Name' THEN CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) LIKE CONCAT('%', IFNULL(p_value, ''), '%')
+        WHEN 'AdmissionNumber' THEN s.AdmissionNumber = p_value
+        WHEN 'Date' THEN DATE(s.AdmissionDate) BETWEEN DATE(p_dateFrom) AND DATE(p_dateTo)
+        WHEN 'Gender' THEN s.Gender = (p_value IN ('1', 'True', 'Male', 'Yes'))
+        WHEN 'Category' THEN s.Category = p_value
+        WHEN 'Quota' THEN s.Quota = p_value
+        WHEN 'BloodGroup' THEN s.BloodGroup = p_value
+        WHEN 'FeeConcession' THEN s.FeeConssesion = (p_value IN ('1', 'True', 'Male', 'Yes'))
+        ELSE TRUE END
     ORDER BY StudentName;
+END$$
+
+DROP PROCEDURE IF EXISTS StudentViewAllForReport$$
+CREATE PROCEDURE StudentViewAllForReport(
+    IN p_academicYearId VARCHAR(255),
+    IN p_status VARCHAR(255))
+BEGIN
+    CALL StudentReportRows(p_academicYearId, p_status, '', NULL, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllNameForReport$$
@@ -736,20 +759,7 @@ CREATE PROCEDURE StudentViewAllNameForReport(
     IN p_status VARCHAR(255),
     IN p_firstName VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) LIKE CONCAT('%', IFNULL(p_firstName, ''), '%')
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'Name', p_firstName, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllAdmissionNoForReport$$
@@ -758,20 +768,7 @@ CREATE PROCEDURE StudentViewAllAdmissionNoForReport(
     IN p_status VARCHAR(255),
     IN p_admissionNumber VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.AdmissionNumber = p_admissionNumber
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'AdmissionNumber', p_admissionNumber, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllStudentDatewiseForReport$$
@@ -781,20 +778,7 @@ CREATE PROCEDURE StudentViewAllStudentDatewiseForReport(
     IN p_dateFrom DATETIME,
     IN p_dateto DATETIME)
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND DATE(s.AdmissionDate) BETWEEN DATE(p_dateFrom) AND DATE(p_dateto)
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'Date', NULL, p_dateFrom, p_dateto);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllGenderwiseForReport$$
@@ -803,20 +787,7 @@ CREATE PROCEDURE StudentViewAllGenderwiseForReport(
     IN p_status VARCHAR(255),
     IN p_gender VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.Gender = (p_gender IN ('1', 'True', 'Male', 'Yes'))
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'Gender', p_gender, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllCategorywiseForReport$$
@@ -825,20 +796,7 @@ CREATE PROCEDURE StudentViewAllCategorywiseForReport(
     IN p_status VARCHAR(255),
     IN p_category VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.Category = p_category
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'Category', p_category, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllQuotawiseForReport$$
@@ -847,20 +805,7 @@ CREATE PROCEDURE StudentViewAllQuotawiseForReport(
     IN p_status VARCHAR(255),
     IN p_quota VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.Quota = p_quota
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'Quota', p_quota, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllBloodGroupwiseForReport$$
@@ -869,20 +814,7 @@ CREATE PROCEDURE StudentViewAllBloodGroupwiseForReport(
     IN p_status VARCHAR(255),
     IN p_bloodGroup VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.BloodGroup = p_bloodGroup
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'BloodGroup', p_bloodGroup, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS StudentViewAllFeeConcessionwiseForReport$$
@@ -891,20 +823,7 @@ CREATE PROCEDURE StudentViewAllFeeConcessionwiseForReport(
     IN p_status VARCHAR(255),
     IN p_feeConssesion VARCHAR(255))
 BEGIN
-    SELECT CONCAT_WS(' ', s.FirstName, NULLIF(s.MiddleName, ''), NULLIF(s.LastName, '')) AS StudentName, s.AdmissionNumber, s.AdmissionDate, c.CourseName,
-        cs.CourseSemesterName, d.SemesterDivisionName, s.StudentId, f.FeeStructureName, s.Gender,
-        s.BloodGroup, s.DateOfBirth, s.FatherOrGuardianName, s.Relationship, s.Occupation,
-        s.AnualIncome, s.MothersName, s.Nationality, s.Religion, s.Caste, s.Category, s.Quota,
-        s.PhoneNumber, s.MobileNumber, s.StudentEmail, s.ParentEmail, s.PermanentAddress,
-        s.PermanentPostalCode, s.PermanentCountry, s.TemporaryAddress, s.TemporaryPostalCode,
-        s.TemporaryCountry
-    FROM tbl_Student s
-    LEFT JOIN tbl_SemesterDivision d ON d.SemesterDivisionId = s.SemesterDivisionId
-    LEFT JOIN tbl_CourseSemester cs ON cs.CourseSemesterId = d.CourseSemesterId
-    LEFT JOIN tbl_Course c ON c.CourseId = cs.CourseId
-    LEFT JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
-    WHERE s.Status = p_status AND (IFNULL(p_academicYearId, '') = '' OR s.AcademicYearId = p_academicYearId) AND s.FeeConssesion = (p_feeConssesion IN ('1', 'True', 'Male', 'Yes'))
-    ORDER BY StudentName;
+    CALL StudentReportRows(p_academicYearId, p_status, 'FeeConcession', p_feeConssesion, NULL, NULL);
 END$$
 
 DROP PROCEDURE IF EXISTS studentViewAllForMail$$
