@@ -6,6 +6,9 @@ namespace CampusAutomation
 {
     public partial class rptCostCentre : Form
     {
+        /// <summary>The account type shown: "NA" for every type; the Government and Management screens set theirs.</summary>
+        protected string accountType = "NA";
+
         public rptCostCentre()
         {
             InitializeComponent();
@@ -27,11 +30,11 @@ namespace CampusAutomation
             CostCentreDetailsSP spCostCentre = new CostCentreDetailsSP();
             if (cmbCostCentre.Text == "All")
             {
-                dgvReport.DataSource = spCostCentre.CostCentreDetailsViewAll("NA");
+                dgvReport.DataSource = spCostCentre.CostCentreDetailsViewAll(accountType);
             }
             else
             {
-                dgvReport.DataSource = spCostCentre.CostCentreDetailsViewByName(cmbCostCentre.Text, "NA");
+                dgvReport.DataSource = spCostCentre.CostCentreDetailsViewByName(cmbCostCentre.Text, accountType);
             }
         }
 

@@ -6,6 +6,9 @@ namespace CampusAutomation
 {
     public partial class rptDayBook : Form
     {
+        /// <summary>The account type shown: "NA" for every type; the Government and Management screens set theirs.</summary>
+        protected string accountType = "NA";
+
         public rptDayBook()
         {
             InitializeComponent();
@@ -27,11 +30,11 @@ namespace CampusAutomation
             AccountPostingSP spAccountPosting = new AccountPostingSP();
             if (cmbParticular.Text == "All")
             {
-                dgvReport.DataSource = spAccountPosting.DayBookViewAll(dtpDate.Value, "NA", InstituteInfo._currencyId);
+                dgvReport.DataSource = spAccountPosting.DayBookViewAll(dtpDate.Value, accountType, InstituteInfo._currencyId);
             }
             else
             {
-                dgvReport.DataSource = spAccountPosting.DayBookViewAllByParticular(dtpDate.Value, "NA", InstituteInfo._currencyId, cmbParticular.Text);
+                dgvReport.DataSource = spAccountPosting.DayBookViewAllByParticular(dtpDate.Value, accountType, InstituteInfo._currencyId, cmbParticular.Text);
             }
         }
 

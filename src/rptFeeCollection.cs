@@ -9,6 +9,9 @@ namespace CampusAutomation
     /// </summary>
     public partial class rptFeeCollection : Form
     {
+        /// <summary>The account type shown: "NA" for every type; the Government and Management screens set theirs.</summary>
+        protected string accountType = "NA";
+
         public rptFeeCollection()
         {
             InitializeComponent();
@@ -23,9 +26,9 @@ namespace CampusAutomation
         {
             FeeCollectionSP feeCollectionSP = new FeeCollectionSP();
             if (cmbFeeHead.SelectedIndex == -1)
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDates(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, "NA");
+                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDates(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, accountType);
             else
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDatesAndFeeHead(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, FeeComboFill.Value(cmbFeeHead), "NA");
+                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDatesAndFeeHead(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, FeeComboFill.Value(cmbFeeHead), accountType);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

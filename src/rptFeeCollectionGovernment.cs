@@ -1,36 +1,16 @@
-using System;
-using System.Windows.Forms;
-
 namespace CampusAutomation
 {
     /// <summary>
     /// Fees collected between two dates of the government account, for all fee heads or one; amounts in the
     /// institute's currency.
     /// </summary>
-    public partial class rptFeeCollectionGovernment : Form
+    public class rptFeeCollectionGovernment : rptFeeCollection
     {
         public rptFeeCollectionGovernment()
         {
-            InitializeComponent();
-        }
-
-        private void rptFeeCollectionGovernment_Load(object sender, EventArgs e)
-        {
-            FeeComboFill.FeeHeads(cmbFeeHead);
-        }
-
-        private void btnRefresh_Click(object sender, EventArgs e)
-        {
-            FeeCollectionSP feeCollectionSP = new FeeCollectionSP();
-            if (cmbFeeHead.SelectedIndex == -1)
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDates(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, "Government");
-            else
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDatesAndFeeHead(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, FeeComboFill.Value(cmbFeeHead), "Government");
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
+            Name = "rptFeeCollectionGovernment";
+            Text = "Government";
+            accountType = "Government";
         }
     }
 }

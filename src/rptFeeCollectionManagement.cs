@@ -1,36 +1,16 @@
-using System;
-using System.Windows.Forms;
-
 namespace CampusAutomation
 {
     /// <summary>
     /// Fees collected between two dates of the management account, for all fee heads or one; amounts in the
     /// institute's currency.
     /// </summary>
-    public partial class rptFeeCollectionManagement : Form
+    public class rptFeeCollectionManagement : rptFeeCollection
     {
         public rptFeeCollectionManagement()
         {
-            InitializeComponent();
-        }
-
-        private void rptFeeCollectionManagement_Load(object sender, EventArgs e)
-        {
-            FeeComboFill.FeeHeads(cmbFeeHead);
-        }
-
-        private void btnRefresh_Click(object sender, EventArgs e)
-        {
-            FeeCollectionSP feeCollectionSP = new FeeCollectionSP();
-            if (cmbFeeHead.SelectedIndex == -1)
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDates(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, "Management");
-            else
-                dgvReport.DataSource = feeCollectionSP.FeeCollectionViewAllByDatesAndFeeHead(dtpFromDate.Value.Date, dtpToDate.Value.Date, InstituteInfo._currencyId, FeeComboFill.Value(cmbFeeHead), "Management");
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
+            Name = "rptFeeCollectionManagement";
+            Text = "Management";
+            accountType = "Management";
         }
     }
 }

@@ -1,48 +1,12 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-
 namespace CampusAutomation
 {
-    public partial class rptManagementDayBook : Form
+    public class rptManagementDayBook : rptDayBook
     {
         public rptManagementDayBook()
         {
-            InitializeComponent();
-        }
-
-        private void rptManagementDayBook_Load(object sender, EventArgs e)
-        {
-            cmbParticular.Items.Add("All");
-            foreach (DataRow dr in new AccountPostingSP().ParticularViewAll().Rows)
-            {
-                cmbParticular.Items.Add(dr[0].ToString());
-            }
-            cmbParticular.SelectedIndex = 0;
-            LoadReport();
-        }
-
-        private void LoadReport()
-        {
-            AccountPostingSP spAccountPosting = new AccountPostingSP();
-            if (cmbParticular.Text == "All")
-            {
-                dgvReport.DataSource = spAccountPosting.DayBookViewAll(dtpDate.Value, "Management", InstituteInfo._currencyId);
-            }
-            else
-            {
-                dgvReport.DataSource = spAccountPosting.DayBookViewAllByParticular(dtpDate.Value, "Management", InstituteInfo._currencyId, cmbParticular.Text);
-            }
-        }
-
-        private void btnRefresh_Click(object sender, EventArgs e)
-        {
-            LoadReport();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
+            Name = "rptManagementDayBook";
+            Text = "Management";
+            accountType = "Management";
         }
     }
 }

@@ -6,6 +6,9 @@ namespace CampusAutomation
 {
     public partial class rptTrialBalance : Form
     {
+        /// <summary>The account type shown: "NA" for every type; the Government and Management screens set theirs.</summary>
+        protected string accountType = "NA";
+
         public rptTrialBalance()
         {
             InitializeComponent();
@@ -29,7 +32,7 @@ namespace CampusAutomation
         {
             // One row an account (its net credit or debit), then the totals, which agree when
             // every voucher balances.
-            DataTable dtbl = new AccountPostingSP().TrialBlanceView(dtpToDate.Value, dtpFromDate.Value, "NA", InstituteInfo._currencyId, cmbAccountGroup.SelectedValue == null ? "0" : cmbAccountGroup.SelectedValue.ToString());
+            DataTable dtbl = new AccountPostingSP().TrialBlanceView(dtpToDate.Value, dtpFromDate.Value, accountType, InstituteInfo._currencyId, cmbAccountGroup.SelectedValue == null ? "0" : cmbAccountGroup.SelectedValue.ToString());
             decimal credit = 0, debit = 0;
             foreach (DataRow dr in dtbl.Rows)
             {
