@@ -1324,7 +1324,8 @@ DROP PROCEDURE IF EXISTS TCNumberView$$
 CREATE PROCEDURE TCNumberView(
     IN p_academicYearId VARCHAR(255))
 BEGIN
-    -- the next TC number of the year: prefix, (starting index + TCs already issued that year), suffix
+    -- the next TC number of the year: prefix, (starting index + TCs already issued that year), suffix,
+    -- stepping past numbers the year already holds
     DECLARE v_prefix VARCHAR(255) DEFAULT '';
     DECLARE v_suffix VARCHAR(255) DEFAULT '';
     DECLARE v_index INT DEFAULT 1;
@@ -1333,6 +1334,9 @@ BEGIN
         INTO v_prefix, v_suffix, v_index
     FROM tbl_AcademicYear WHERE AcademicYearId = p_academicYearId LIMIT 1;
     SELECT COUNT(*) INTO v_count FROM tbl_TCGeneration WHERE AccademicYearId = p_academicYearId;
+    WHILE EXISTS (SELECT 1 FROM tbl_TCGeneration WHERE AccademicYearId = p_academicYearId AND TcNumber = CONCAT(v_prefix, v_index + v_count, v_suffix)) DO
+        SET v_count = v_count + 1;
+    END WHILE;
     SELECT CONCAT(v_prefix, v_index + v_count, v_suffix);
 END$$
 

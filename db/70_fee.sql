@@ -448,17 +448,21 @@ BEGIN
 END $$
 
 -- The installments of a division's students on their fee structures, for the division's semester:
--- paid = 0 gives those not collected yet (fine counted after the fine date), paid = 1 the collections.
+-- paid = 0 gives those not fully collected yet, with what is still due on each (fine counted after
+-- the fine date), paid = 1 the collections.
 DROP PROCEDURE IF EXISTS StudentFeeCollectionDetails $$
 CREATE PROCEDURE StudentFeeCollectionDetails(p_semesterDivisionId VARCHAR(255), p_paid TINYINT(1))
 BEGIN
   SELECT s.StudentId, i.FeeInstallmentId, c.FeeCollectionId, s.AdmissionNumber AS `Admission No`, CONCAT_WS(' ', s.FirstName, s.MiddleName, s.LastName) AS `Student`,
          h.FeeHeadName AS `Fee Head`, i.Amount, IF(c.FeeCollectionId IS NULL, IF(CURDATE() > DATE(i.FineDate), IFNULL(i.FineAmount,0), 0), c.FineAmount) AS `Fine`,
-         IFNULL(c.PaidAmount, 0) AS `Paid`, c.ReceiptNumber AS `Receipt No`, c.CollectionDate AS `Collection Date`, f.CurrencyId, h.AccountId
+         IFNULL(c.PaidAmount, IFNULL(t.Collected, 0)) AS `Paid`, c.ReceiptNumber AS `Receipt No`, c.CollectionDate AS `Collection Date`, f.CurrencyId, h.AccountId,
+         i.Amount - IFNULL(t.Collected, 0) AS `Due`
   FROM tbl_Student s JOIN tbl_SemesterDivision v ON v.SemesterDivisionId = s.SemesterDivisionId JOIN tbl_FeeStructure f ON f.FeeStructureId = s.FeeStructureId
   JOIN tbl_FeeStructureDetails d ON d.FeeStructureId = f.FeeStructureId JOIN tbl_InstallmentDetails i ON i.FeeStructureDetailsId = d.FeeStructureDetailsId AND i.CourseSemesterId = v.CourseSemesterId
-  LEFT JOIN tbl_FeeHead h ON h.FeeHeadId = d.FeeHeadId LEFT JOIN tbl_FeeCollection c ON c.StudentId = s.StudentId AND c.FeeInstallmentId = i.FeeInstallmentId
-  WHERE s.SemesterDivisionId = p_semesterDivisionId AND (c.FeeCollectionId IS NULL) = (IFNULL(p_paid,0) = 0)
+  LEFT JOIN tbl_FeeHead h ON h.FeeHeadId = d.FeeHeadId LEFT JOIN tbl_FeeCollection c ON c.StudentId = s.StudentId AND c.FeeInstallmentId = i.FeeInstallmentId AND IFNULL(p_paid,0) <> 0
+  LEFT JOIN (SELECT StudentId, FeeInstallmentId, SUM(PaidAmount) AS Collected FROM tbl_FeeCollection GROUP BY StudentId, FeeInstallmentId) t
+    ON t.StudentId = s.StudentId AND t.FeeInstallmentId = i.FeeInstallmentId
+  WHERE s.SemesterDivisionId = p_semesterDivisionId AND IF(IFNULL(p_paid,0) = 0, i.Amount > IFNULL(t.Collected, 0), c.FeeCollectionId IS NOT NULL)
   ORDER BY s.AdmissionNumber, h.FeeHeadName, CAST(i.FeeInstallmentId AS UNSIGNED), CAST(c.FeeCollectionId AS UNSIGNED);
 END $$
 

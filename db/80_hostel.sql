@@ -533,11 +533,16 @@ END$$
 
 -- Paid (p_paid) or due list of a month: the students (p_student) or staff of a hostel (empty id:
 -- all) with the fee they paid that month in the academic year, or, for the dues, the active
--- residents who have not paid it, with the hostel fee they owe. p_searchTxt narrows by name.
+-- residents allocated by the end of that month who have not paid it, with the hostel fee they owe.
+-- p_searchTxt narrows by name.
 DROP PROCEDURE IF EXISTS HostelFeeCollectionSearchDtlsView$$
 CREATE PROCEDURE HostelFeeCollectionSearchDtlsView(p_hostelId VARCHAR(255), p_student TINYINT(1), p_paid TINYINT(1), p_month VARCHAR(255),
     p_searchTxt VARCHAR(255), p_academicYearId VARCHAR(255))
 BEGIN
+    -- the last day of the month in the academic year (months before the year's first month fall in its next calendar year)
+    DECLARE v_monthEnd DATE;
+    SELECT LAST_DAY(STR_TO_DATE(CONCAT(p_month, ' 1 ', YEAR(FromDate) + (MONTH(STR_TO_DATE(CONCAT(p_month, ' 1 2000'), '%M %d %Y')) < MONTH(FromDate))), '%M %d %Y'))
+        INTO v_monthEnd FROM tbl_AcademicYear WHERE AcademicYearId = p_academicYearId;
     IF IFNULL(p_paid, 1) THEN
         SELECT v.Resident AS `Name`, v.HostelName AS `Hostel`, v.RoomName AS `Room`, f.Month, f.CollectionDate AS `Collection Date`,
             f.MessFee AS `Mess Fee`, f.HostelFee AS `Hostel Fee`, f.Fine, f.MessFee + f.HostelFee + f.Fine AS `Total`,
@@ -551,7 +556,7 @@ BEGIN
             v.DueDay AS `Due Day`, v.FineAmount AS `Fine After Due Day`
         FROM vw_HostelResident v
         WHERE v.IsStudent = IFNULL(p_student, 1) AND (IFNULL(p_hostelId, '') = '' OR v.HostelId = p_hostelId) AND v.Status = 1
-          AND v.Resident LIKE CONCAT('%', IFNULL(p_searchTxt, ''), '%')
+          AND DATE(v.AllocationDate) <= v_monthEnd AND v.Resident LIKE CONCAT('%', IFNULL(p_searchTxt, ''), '%')
           AND NOT EXISTS (SELECT 1 FROM tbl_HostelFeeCollection f WHERE f.HostelAllocationId = v.HostelAllocationId
                           AND f.Month = p_month AND f.AcademicYearId = p_academicYearId)
         ORDER BY v.HostelName, v.Resident;

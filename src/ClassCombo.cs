@@ -19,7 +19,7 @@ namespace CampusAutomation
                 cmb.DisplayMember = text;
                 cmb.ValueMember = value;
             }
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         public static string Value(ComboBox cmb)

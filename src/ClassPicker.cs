@@ -91,7 +91,27 @@ namespace CampusAutomation
                 cmb.ValueMember = table.Columns[value].ColumnName;
                 cmb.DataSource = table;
             }
-            cmb.SelectedIndex = -1;
+            Unselect(cmb);
+        }
+
+        /// <summary>
+        /// Leaves the lists with nothing chosen. On a list bound to a table, Mono's binding moves a
+        /// first SelectedIndex = -1 from any item but the first to item 0; a second one clears it.
+        /// </summary>
+        public static void Unselect(params ComboBox[] lists)
+        {
+            foreach (ComboBox cmb in lists)
+            {
+                cmb.SelectedIndex = -1;
+                cmb.SelectedIndex = -1;
+            }
+        }
+
+        /// <summary>Chooses the item of that value, or none when the value is empty or not listed.</summary>
+        public static void Choose(ComboBox cmb, string value)
+        {
+            if (!string.IsNullOrEmpty(value) && cmb.DataSource != null) cmb.SelectedValue = value;
+            if (cmb.SelectedValue == null || cmb.SelectedValue.ToString() != value) Unselect(cmb);
         }
     }
 }

@@ -170,7 +170,7 @@ namespace CampusAutomation
                     // Excel is closed once the page is written, so the browser opens the saved
                     // file rather than the workbook.
                     oXL.Quit();
-                    System.Diagnostics.Process.Start("IExplore.exe", System.Windows.Forms.Application.StartupPath + "\\Report.html");
+                    System.Diagnostics.Process.Start("IExplore.exe", System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Report.html"));
                 }
 
 

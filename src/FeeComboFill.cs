@@ -20,7 +20,7 @@ namespace CampusAutomation
                 cmb.ValueMember = dtbl.Columns[value].ColumnName;
                 cmb.DataSource = dtbl;
             }
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         /// <summary>The selected value, or "" when nothing is chosen.</summary>

@@ -179,7 +179,7 @@ namespace CampusAutomation
         {
             // Opens the help file through hh.exe, which must be on the search path; the file is
             // expected beside the executable in the startup folder.
-            System.Diagnostics.Process.Start("hh.exe", Application.StartupPath + @"\a2ZCampusHelp.chm");
+            System.Diagnostics.Process.Start("hh.exe", System.IO.Path.Combine(Application.StartupPath, "a2ZCampusHelp.chm"));
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace CampusAutomation
             cmbUnder.DataSource = spAccountGroup.AccountGroupViewAll();
             cmbUnder.DisplayMember = "AccountGroupName";
             cmbUnder.ValueMember = "AccountGroupId";
-            cmbUnder.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbUnder);
             dgvGroups.DataSource = spAccountGroup.AccountGroupViewAllForGrid();
         }
 

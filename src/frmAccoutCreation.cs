@@ -32,7 +32,7 @@ namespace CampusAutomation
                 txt.Text = "";
             }
             chkCredit.Checked = false;
-            cmbAccountGroup.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAccountGroup);
             dgvAccounts.DataSource = new AccountSP().AccountViewAll();
         }
 

@@ -44,8 +44,8 @@ namespace CampusAutomation
             dtpVoucherDate.Value = DateTime.Today;
             dtpChequeDate.Value = DateTime.Today;
             cmbAccountType.SelectedIndex = 0;
-            cmbBankAccount.SelectedIndex = -1;
-            cmbAccount.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbBankAccount);
+            ClassPicker.Unselect(cmbAccount);
             chkDeposit.Checked = true;
             txtAmount.Text = "";
             txtChequeNo.Text = "";

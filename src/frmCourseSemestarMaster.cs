@@ -38,7 +38,7 @@ namespace CampusAutomation
         void ClearCourse()
         {
             courseId = "";
-            cmbDepartment.SelectedIndex = cmbCourseType.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbDepartment, cmbCourseType);
             txtCourseName.Text = txtCourseStreamName.Text = txtCourseSector.Text = txtNoOfSeats.Text = txtDescription.Text = "";
             dtpStartingDate.Value = DateTime.Today;
             dtpDiscontinuationDate.Checked = false;

@@ -6,7 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Create Institute and Edit Institute: the institute in use (InstituteInfo._instituteId) is
-    /// shown for editing; Clear starts a new one. Save adds or edits (the logo is kept).
+    /// shown for editing; Clear empties the fields. Save adds one while none exists, else edits
+    /// (the logo is kept).
     /// </summary>
     public partial class frmCreateInstitute : Form
     {
@@ -106,7 +107,10 @@ namespace CampusAutomation
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            instituteId = "";
+            // Only while no institute exists does Save add one (Create Institute is locked by
+            // Demo()); with one in place the screen edits it.
+            if (dgvInstitute.Rows.Count == 0)
+                instituteId = "";
             foreach (Control control in Controls)
                 if (control is TextBox)
                     control.Text = "";

@@ -26,7 +26,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dtbl;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         static decimal Number(object value)
@@ -51,7 +51,7 @@ namespace CampusAutomation
         {
             examMasterId = "";
             txtExamName.Text = txtDescription.Text = "";
-            cmbExamType.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbExamType);
             FillSubjects();
             dgvExam.DataSource = examMasterSP.ExamMasterViewAllAccAcademicYear(AcademicYearInfo._academicYearId);
             if (dgvExam.Columns.Count > 6)

@@ -106,7 +106,7 @@ namespace CampusAutomation
             Close();
         }
 
-        /// <summary>Picks a due fee: its amount and any fine become the amounts to collect.</summary>
+        /// <summary>Picks a due fee: what is still due on it and any fine become the amounts to collect.</summary>
         private void dgvDue_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
@@ -117,7 +117,7 @@ namespace CampusAutomation
             strInstallmentId = row["FeeInstallmentId"].ToString();
             strCurrencyId = row["CurrencyId"].ToString();
             strAccountId = row["AccountId"].ToString();
-            txtPaidAmount.Text = decimal.Parse(row["Amount"].ToString()).ToString("0.00");
+            txtPaidAmount.Text = decimal.Parse(row["Due"].ToString()).ToString("0.00");
             txtFineAmount.Text = decimal.Parse(row["Fine"].ToString()).ToString("0.00");
         }
 

@@ -30,7 +30,7 @@ namespace CampusAutomation
         {
             strId = "";
             txtFeeHeadName.Text = txtDescription.Text = "";
-            cmbAccount.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAccount);
             dgvFeeHead.DataSource = feeHeadSP.FeeHeadViewAll();
         }
 
@@ -89,7 +89,7 @@ namespace CampusAutomation
             FeeHeadInfo info = feeHeadSP.FeeHeadView(dgvFeeHead.Rows[e.RowIndex].Cells[0].Value.ToString());
             strId = info.FeeHeadId;
             txtFeeHeadName.Text = info.FeeHeadName;
-            cmbAccount.SelectedValue = info.AccountId ?? "";
+            ClassPicker.Choose(cmbAccount, info.AccountId);
             txtDescription.Text = info.Description;
         }
     }

@@ -36,7 +36,7 @@ namespace CampusAutomation
         {
             strId = "";
             txtFeeStructureName.Text = txtDescription.Text = "";
-            cmbCourse.SelectedIndex = cmbCurrency.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbCourse, cmbCurrency);
             ClearLine();
             dgvFeeStructure.DataSource = feeStructureSP.FeeStructureViewAll(AcademicYearInfo._academicYearId);
         }
@@ -44,7 +44,7 @@ namespace CampusAutomation
         private void ClearLine()
         {
             strInstallmentId = "";
-            cmbFeeHead.SelectedIndex = cmbCourseSemester.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbFeeHead, cmbCourseSemester);
             chkRefund.Checked = false;
             txtAmount.Text = txtFineAmount.Text = "";
             dtpFineDate.Value = DateTime.Today;

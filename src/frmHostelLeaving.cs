@@ -38,7 +38,7 @@ namespace CampusAutomation
             cmbAllocation.DisplayMember = "Resident";
             cmbAllocation.ValueMember = "HostelAllocationId";
             cmbAllocation.DataSource = allocations;
-            cmbAllocation.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAllocation);
         }
 
         void btnSave_Click(object sender, EventArgs e)

@@ -28,7 +28,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dt;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         static string Id(ComboBox cmb)
@@ -112,7 +112,7 @@ namespace CampusAutomation
         {
             hostelId = "";
             txtHostelName.Text = txtHostelFee.Text = txtDueDay.Text = txtFineAmount.Text = txtHostelDescription.Text = "";
-            cmbHostelType.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbHostelType);
         }
 
         void dgvHostel_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -158,7 +158,7 @@ namespace CampusAutomation
         void btnClearBlock_Click(object sender, EventArgs e)
         {
             blockId = "";
-            cmbBlockHostel.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbBlockHostel);
             txtBlockName.Text = txtBlockDescription.Text = "";
         }
 
@@ -203,7 +203,7 @@ namespace CampusAutomation
         void btnClearRoom_Click(object sender, EventArgs e)
         {
             roomId = "";
-            cmbRoomBlock.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbRoomBlock);
             txtRoomName.Text = txtNumberOfBeds.Text = txtRoomDescription.Text = "";
         }
 
@@ -273,8 +273,8 @@ namespace CampusAutomation
         void btnClearAllocation_Click(object sender, EventArgs e)
         {
             allocationId = "";
-            cmbResident.SelectedIndex = -1;
-            cmbAllocationHostel.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbResident);
+            ClassPicker.Unselect(cmbAllocationHostel);
             dtpAllocationDate.Value = DateTime.Today;
             txtAllocationDescription.Text = "";
         }
@@ -289,7 +289,7 @@ namespace CampusAutomation
             cmbResidentType.SelectedIndex = staff ? 1 : 0;
             cmbResident.SelectedValue = staff ? info.StaffId : info.StudentId;
             HostelBlockInfo block = blockSP.HostelBlockView(roomSP.HostelRoomsView(info.HostelRoomId).HostelBlockId);
-            cmbAllocationHostel.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAllocationHostel);
             cmbAllocationHostel.SelectedValue = block.HostelId;
             cmbAllocationBlock.SelectedValue = block.HostelBlockId;
             cmbAllocationRoom.SelectedValue = info.HostelRoomId;

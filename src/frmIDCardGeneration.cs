@@ -579,9 +579,9 @@ namespace CampusAutomation
                 // and semester handlers do nothing at -1, and the division handler only clears the
                 // grid again.
                 dgvSearch.Rows.Clear();
-                cmbCourse.SelectedIndex = -1;
-                cmbSem.SelectedIndex = -1;
-                cmbDivision.SelectedIndex = -1;
+                ClassPicker.Unselect(cmbCourse);
+                ClassPicker.Unselect(cmbSem);
+                ClassPicker.Unselect(cmbDivision);
                 cbxSelectAll.Checked = false;
             }
             catch (Exception)
@@ -1475,7 +1475,7 @@ namespace CampusAutomation
         /// </summary>
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("hh.exe", Application.StartupPath + @"\a2ZCampusHelp.chm");
+            System.Diagnostics.Process.Start("hh.exe", System.IO.Path.Combine(Application.StartupPath, "a2ZCampusHelp.chm"));
 
         }
     }

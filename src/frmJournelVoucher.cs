@@ -53,7 +53,7 @@ namespace CampusAutomation
 
         private void ClearLine()
         {
-            cmbAccount.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAccount);
             txtDebit.Text = "";
             txtCredit.Text = "";
         }

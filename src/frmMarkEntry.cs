@@ -25,7 +25,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dtbl;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         static string Value(ComboBox cmb)
@@ -156,7 +156,7 @@ namespace CampusAutomation
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            cmbCourse.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbCourse);
             cmbSemester.DataSource = cmbDivision.DataSource = cmbExam.DataSource = cmbSubject.DataSource = null;
             dgvMarks.DataSource = null;
         }

@@ -28,7 +28,7 @@ namespace CampusAutomation
         void Clear()
         {
             promotionId = "";
-            cmbDivisionFrom.SelectedIndex = cmbDivisionTo.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbDivisionFrom, cmbDivisionTo);
             cmbDivisionFrom.Enabled = cmbDivisionTo.Enabled = true;
             dtpPromotionDate.Value = DateTime.Today;
             txtDescription.Text = "";
@@ -88,8 +88,7 @@ namespace CampusAutomation
             PromotionInfo info = new PromotionSP().PromotionView(dgvPromotion.Rows[e.RowIndex].Cells["PromotionId"].Value.ToString());
             promotionId = info.PromotionId;
             cmbDivisionFrom.SelectedValue = info.SemesterDivisionIdFrom;
-            if (info.SemesterDivisionIdTo == "") cmbDivisionTo.SelectedIndex = -1;
-            else cmbDivisionTo.SelectedValue = info.SemesterDivisionIdTo;
+            ClassPicker.Choose(cmbDivisionTo, info.SemesterDivisionIdTo);
             cmbDivisionFrom.Enabled = cmbDivisionTo.Enabled = false;
             dtpPromotionDate.Value = info.PromotionDate;
             txtDescription.Text = info.Description;

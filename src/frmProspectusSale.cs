@@ -41,8 +41,8 @@ namespace CampusAutomation
             strId = "";
             txtFormNumber.Text = txtAmount.Text = txtFirstName.Text = txtMiddleName.Text = txtLastName.Text = "";
             txtPhoneNumber.Text = txtDescription.Text = cmbProspectusType.Text = "";
-            cmbAccountType.SelectedIndex = -1;
-            cmbAccount.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAccountType);
+            ClassPicker.Unselect(cmbAccount);
             dtpSaleDate.Value = DateTime.Today;
             LoadGrid();
         }
@@ -107,7 +107,7 @@ namespace CampusAutomation
                 return;
             ProspectusSaleInfo info = prospectusSaleSP.ProspectusSaleView(dgvProspectusSale.Rows[e.RowIndex].Cells[0].Value.ToString());
             strId = info.ProspectusSaleId;
-            cmbAccount.SelectedValue = info.AccountId ?? "";
+            ClassPicker.Choose(cmbAccount, info.AccountId);
             cmbAccountType.Text = info.AccountType;
             cmbProspectusType.Text = info.ProspectusType;
             txtFormNumber.Text = info.FormNumber;

@@ -55,8 +55,8 @@ namespace CampusAutomation
             dtpVoucherDate.Value = DateTime.Today;
             dtpChequeDate.Value = DateTime.Today;
             cmbAccountType.SelectedIndex = 0;
-            cmbAccount.SelectedIndex = -1;
-            cmbCashBank.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbAccount);
+            ClassPicker.Unselect(cmbCashBank);
             cmbCostCentre.Text = "";
             txtAmount.Text = "";
             txtChequeNo.Text = "";

@@ -36,8 +36,8 @@ namespace CampusAutomation
         void Clear()
         {
             attendanceId = "";
-            cmbStaff.SelectedIndex = -1;
-            cmbLeaveType.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbStaff);
+            ClassPicker.Unselect(cmbLeaveType);
             txtDescription.Text = "";
             LoadGrid();
         }

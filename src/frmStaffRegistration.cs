@@ -71,7 +71,7 @@ namespace CampusAutomation
             foreach (Control control in Controls)
             {
                 if (control is TextBox) control.Text = "";
-                if (control is ComboBox) ((ComboBox)control).SelectedIndex = -1;
+                if (control is ComboBox) ClassPicker.Unselect((ComboBox)control);
                 if (control is CheckBox) ((CheckBox)control).Checked = false;
                 if (control is DateTimePicker) ((DateTimePicker)control).Value = DateTime.Today;
             }
@@ -134,7 +134,7 @@ namespace CampusAutomation
             StaffInfo info = new StaffSP().StaffView(dgvStaff.Rows[e.RowIndex].Cells["StaffId"].Value.ToString());
             staffId = info.StaffId;
             txtStaffName.Text = info.StaffName;
-            if (info.DepartmentId != "" && cmbDepartment.ValueMember != "") cmbDepartment.SelectedValue = info.DepartmentId;
+            ClassPicker.Choose(cmbDepartment, info.DepartmentId);
             cmbDesignation.Text = info.Designation;
             dtpDateOfBirth.Value = info.DateOfBirth;
             cmbEmployeeType.Text = info.EmployeeType;

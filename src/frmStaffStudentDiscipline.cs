@@ -87,9 +87,9 @@ namespace CampusAutomation
         void Clear()
         {
             desciplineId = "";
-            cmbPerson.SelectedIndex = -1;
-            cmbActionTaken.SelectedIndex = -1;
-            cmbStaffInCharge.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbPerson);
+            ClassPicker.Unselect(cmbActionTaken);
+            ClassPicker.Unselect(cmbStaffInCharge);
             dtpDesciplineDate.Value = dtpSuspensionFrom.Value = dtpSuspensionTo.Value = DateTime.Today;
             txtFineAmount.Text = "0";
             chkPaid.Checked = false;
@@ -136,7 +136,7 @@ namespace CampusAutomation
             cmbPerson.SelectedValue = isStudent ? info.StudentId : info.StaffId;
             dtpDesciplineDate.Value = info.DesciplineDate;
             cmbActionTaken.Text = info.ActionTaken;
-            cmbStaffInCharge.SelectedValue = info.StaffInCharge;
+            ClassPicker.Choose(cmbStaffInCharge, info.StaffInCharge);
             dtpSuspensionFrom.Value = info.SuspensionFrom == DateTime.MinValue ? DateTime.Today : info.SuspensionFrom;
             dtpSuspensionTo.Value = info.SuspensionTo == DateTime.MinValue ? DateTime.Today : info.SuspensionTo;
             txtFineAmount.Text = info.FineAmount.ToString("0.00");

@@ -22,11 +22,15 @@ namespace CampusAutomation
             picker = new ClassPicker(cmbCourse, cmbSemester, cmbDivision);
             cmbCourse.SelectedIndexChanged += delegate
             {
-                ClassPicker.Bind(cmbFeeStructure, picker.CourseId == "" ? null : new FeeStructureSP().FeestructureNameAccCourseId(picker.CourseId), 0, 1);
+                ClassPicker.Bind(cmbFeeStructure, picker.CourseId == "" ? null : new FeeStructureSP().FeestructureNameAccCourseId(picker.CourseId), 1, 0);
             };
             cmbGender.Items.AddRange(new object[] { "Male", "Female" });
             dgvQualification.ReadOnly = dgvDocuments.ReadOnly = false;
-            dgvQualification.AllowUserToAddRows = dgvDocuments.AllowUserToAddRows = true;
+            // Mono's grid puts what is typed into its new-row line in a row of its own, not in the
+            // table: the tables keep a blank row at their end for the next entry instead.
+            dgvQualification.AllowUserToAddRows = dgvDocuments.AllowUserToAddRows = false;
+            dgvQualification.CellEndEdit += BlankRow;
+            dgvDocuments.CellEndEdit += BlankRow;
             dgvQualification.AllowUserToDeleteRows = dgvDocuments.AllowUserToDeleteRows = true;
         }
 
@@ -58,6 +62,16 @@ namespace CampusAutomation
         {
             StudentScreens.Show(dgvQualification, new StudentQualificationSP().StudentQualificationViewByStudentId(id), "QualificationId", "StudentId");
             StudentScreens.Show(dgvDocuments, new StudentDocumentsSP().StudentDocumentViewByStudentId(id), "StudentDocumentId", "StudentId");
+            BlankRow(dgvQualification, null);
+            BlankRow(dgvDocuments, null);
+        }
+
+        /// <summary>Adds a blank row at the end of a grid's table unless its last row is blank.</summary>
+        void BlankRow(object sender, DataGridViewCellEventArgs e)
+        {
+            DataTable table = ((DataGridView)sender).DataSource as DataTable;
+            if (table != null && (table.Rows.Count == 0 || Array.Exists(table.Rows[table.Rows.Count - 1].ItemArray, v => v != DBNull.Value)))
+                table.Rows.Add();
         }
 
         private void btnPhoto_Click(object sender, EventArgs e)
@@ -216,7 +230,7 @@ namespace CampusAutomation
             DataTable course = studentSP.StudentViewCoursedetailsbyId(id);
             if (course.Rows.Count > 0)
                 picker.Select(course.Rows[0]["CourseId"].ToString(), course.Rows[0]["CourseSemesterId"].ToString(), info.SemesterDivisionId);
-            if (cmbFeeStructure.DataSource != null) cmbFeeStructure.SelectedValue = info.FeeStructureId ?? "";
+            ClassPicker.Choose(cmbFeeStructure, info.FeeStructureId);
             txtAdmissionNumber.Text = info.AdmissionNumber;
             dtpAdmissionDate.Value = info.AdmissionDate;
             picPhoto.Image = StudentScreens.ToImage(info.Photo);

@@ -20,7 +20,7 @@ namespace CampusAutomation
         void ClearFields()
         {
             subjectId = "";
-            cmbDepartment.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbDepartment);
             txtSubjectName.Text = txtShortName.Text = txtDescription.Text = "";
             dgvSubject.DataSource = subjectSP.SubjectViewAll();
             if (dgvSubject.Columns.Count > 1)

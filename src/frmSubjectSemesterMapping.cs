@@ -25,7 +25,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dtbl;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         static decimal Number(TextBox txt)
@@ -38,7 +38,7 @@ namespace CampusAutomation
         void ClearFields()
         {
             semesterSubjectId = "";
-            cmbSubject.SelectedIndex = cmbElectiveSubject.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbSubject, cmbElectiveSubject);
             foreach (TextBox txt in new TextBox[] { txtSubjectCode, txtSubjectComponents, txtTotalHours, txtInternalMarksMin, txtInternalMarksMax, txtExternalMarksMin, txtExternalMarksMax, txtDescription, txtElectiveCode })
             {
                 txt.Text = "";

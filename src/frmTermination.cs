@@ -76,7 +76,7 @@ namespace CampusAutomation
             DataGridViewRow row = dgvTermination.Rows[e.RowIndex];
             promotionId = row.Cells["PromotionId"].Value.ToString();
             studentId = row.Cells["StudentId"].Value.ToString();
-            cmbStudent.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbStudent);
             cmbStudent.Enabled = false;
             dtpDate.Value = (DateTime)row.Cells["Date"].Value;
             txtDescription.Text = row.Cells["Reason"].Value.ToString();

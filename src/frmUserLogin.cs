@@ -45,7 +45,8 @@ namespace CampusAutomation
             // back up, restore and change password, never Create Institute.
             main.Demo();
             main.EnableAfterLogin();
-            MDICampusAutomation.FrmQL.Enabled = true;
+            // The shortcuts open any screen and change the list that all users share: Admin only.
+            MDICampusAutomation.FrmQL.Enabled = UserInfo._userType == "Admin";
             Close();
         }
 

@@ -32,7 +32,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dt;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         static string Id(ComboBox cmb)
@@ -167,7 +167,7 @@ namespace CampusAutomation
         void btnClearRoute_Click(object sender, EventArgs e)
         {
             routeId = "";
-            cmbRouteVehicle.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbRouteVehicle);
             txtRouteName.Text = txtRouteDescription.Text = "";
         }
 
@@ -212,7 +212,7 @@ namespace CampusAutomation
         void btnClearBoardingPoint_Click(object sender, EventArgs e)
         {
             pointId = "";
-            cmbBoardingRoute.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbBoardingRoute);
             txtBoardingPointName.Text = txtBoardingDescription.Text = "";
             txtAmount.Text = boardingPointwise ? "" : vehicleFee.ToString();
         }
@@ -241,9 +241,10 @@ namespace CampusAutomation
         {
             if (Missing(cmbPassenger, "Passenger") || Missing(cmbAllocationBoardingPoint, "Boarding point"))
                 return;
-            // A new passenger needs a seat: the vehicle's active passengers must be fewer than its capacity.
+            // A passenger not on the vehicle yet (new, or moved from another) needs a seat: the vehicle's active passengers must be fewer than its capacity.
             string vehicle = points.Select("RouteBoardingPointId = '" + Id(cmbAllocationBoardingPoint).Replace("'", "''") + "'")[0]["VehicleId"].ToString();
-            if (allocationId == "" && vehicleSP.TransportGetAllDetailsByVehicleId(vehicle).Rows.Count >= vehicleSP.VehicleView(vehicle).Capacity)
+            DataTable passengers = vehicleSP.TransportGetAllDetailsByVehicleId(vehicle);
+            if (passengers.Select("VehicleAllocationId = '" + allocationId + "'").Length == 0 && passengers.Rows.Count >= vehicleSP.VehicleView(vehicle).Capacity)
             {
                 MessageBox.Show("The vehicle is full.", "Campus Automation");
                 return;
@@ -278,8 +279,8 @@ namespace CampusAutomation
         {
             allocationId = "";
             allocationActive = true;
-            cmbPassenger.SelectedIndex = -1;
-            cmbAllocationBoardingPoint.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbPassenger);
+            ClassPicker.Unselect(cmbAllocationBoardingPoint);
             dtpAllocationDate.Value = DateTime.Today;
             txtAllocationDescription.Text = "";
         }

@@ -36,14 +36,14 @@ namespace CampusAutomation
             cmb.DataSource = dtbl;
             cmb.DisplayMember = display;
             cmb.ValueMember = dtbl.Columns[0].ColumnName;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         private void Clear()
         {
             strId = "";
             txtVisitorsName.Text = txtAddress.Text = txtPhoneNumber.Text = txtEnquiryDescription.Text = txtDescription.Text = "";
-            cmbStudent.SelectedIndex = cmbStaff.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbStudent, cmbStaff);
             dtpVisitorsEnquiryDate.Value = DateTime.Today;
             dgvVisitorsEnquiry.DataSource = visitorsEnquirySP.VisitorsEnquiryViewAll(AcademicYearInfo._fromDate, AcademicYearInfo._toDate);
         }
@@ -98,11 +98,8 @@ namespace CampusAutomation
                 return;
             VisitorsEnquiryInfo info = visitorsEnquirySP.VisitorsEnquiryView(dgvVisitorsEnquiry.Rows[e.RowIndex].Cells[0].Value.ToString());
             strId = info.VisitorsEnquiryId;
-            cmbStudent.SelectedIndex = cmbStaff.SelectedIndex = -1;
-            if (info.StudentId != "" && cmbStudent.DataSource != null)
-                cmbStudent.SelectedValue = info.StudentId;
-            if (info.StaffId != "" && cmbStaff.DataSource != null)
-                cmbStaff.SelectedValue = info.StaffId;
+            ClassPicker.Choose(cmbStudent, info.StudentId);
+            ClassPicker.Choose(cmbStaff, info.StaffId);
             dtpVisitorsEnquiryDate.Value = info.VisitorsEnquiryDate;
             txtVisitorsName.Text = info.VisitorsName;
             txtAddress.Text = info.Address;

@@ -19,7 +19,7 @@ namespace CampusAutomation
             cmbCourse.DisplayMember = "Course Name";
             cmbCourse.ValueMember = "Course Id";
             cmbCourse.DataSource = new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today);
-            cmbCourse.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbCourse);
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)

@@ -655,7 +655,7 @@ namespace CampusAutomation
         private void btnClear_Click(object sender, EventArgs e)
         {
             cmbExportType.SelectedIndex = -1;
-            cmbCourseName.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbCourseName);
             // Clearing cmbSearch fires its handler with empty Text, which takes the "Coursewise"
             // branch and shows cmbCourseName again. The next line must therefore come after this
             // one so the course box ends up hidden.

@@ -296,7 +296,7 @@ namespace CampusAutomation
         {
             this.cmbExportType.SelectedIndex = -1;
             // Changing the selection fires the course handler, which reloads the grid.
-            this.cmbCourseName.SelectedIndex = -1;
+            ClassPicker.Unselect(this.cmbCourseName);
             // Setting this to -1 fires cmbSearch_SelectedIndexChanged, whose non-"All" branch
             // makes cmbCourseName visible. The next line must come after this one to hide it
             // again.

@@ -18,7 +18,7 @@ namespace CampusAutomation
             cmbStaff.DataSource = new StaffSP().StaffViewAll();
             cmbStaff.DisplayMember = "StaffName";
             cmbStaff.ValueMember = "StaffId";
-            cmbStaff.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbStaff);
             dtpFrom.Value = new DateTime(DateTime.Today.Year, 1, 1);
             dtpTo.Value = DateTime.Today;
         }

@@ -287,7 +287,7 @@ namespace CampusAutomation
                 this.dgvReport[2, this.dgvReport.Rows.Count - 1].Value = "INCOME";
                 this.dgvReport[3, this.dgvReport.Rows.Count - 1].Value = groupTotal.ToString();
                 this.dgvReport.Rows[this.dgvReport.Rows.Count - 1].DefaultCellStyle.Font = font;
-                this._Income += groupTotal;
+                this._Expense += groupTotal;
             }
             else if (_totExp < _totInCome)
             {
@@ -299,7 +299,7 @@ namespace CampusAutomation
                 this.dgvReport[2, this.dgvReport.Rows.Count - 1].Value = "";
                 this.dgvReport[3, this.dgvReport.Rows.Count - 1].Value = "";
                 this.dgvReport.Rows[this.dgvReport.Rows.Count - 1].DefaultCellStyle.Font = font;
-                this._Expense += groupTotal;
+                this._Income += groupTotal;
             }
             else if (_totInCome == _totExp)
             {

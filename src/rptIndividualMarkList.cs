@@ -714,11 +714,11 @@ namespace CampusAutomation
         {
             try
             {
-                cmbExamName.SelectedIndex = -1;
-                cmbCourse.SelectedIndex = -1;
-                cmbSemester.SelectedIndex = -1;
-                cmbDivision.SelectedIndex = -1;
-                cmbStudent.SelectedIndex = -1;
+                ClassPicker.Unselect(cmbExamName);
+                ClassPicker.Unselect(cmbCourse);
+                ClassPicker.Unselect(cmbSemester);
+                ClassPicker.Unselect(cmbDivision);
+                ClassPicker.Unselect(cmbStudent);
                 dgvReport.Rows.Clear();
                 this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
                 cmbExportType.SelectedIndex = -1;

@@ -24,7 +24,7 @@ namespace CampusAutomation
                 cmbDepartment.DisplayMember = "Department Name";
                 cmbDepartment.ValueMember = "Department Id";
             }
-            cmbDepartment.SelectedIndex = -1;
+            ClassPicker.Unselect(cmbDepartment);
             btnRefresh_Click(sender, e);
         }
 

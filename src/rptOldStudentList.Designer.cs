@@ -406,8 +406,15 @@ namespace CampusAutomation
             // 
             // rptOldStudentList
             // 
-            this.ClientSize = new System.Drawing.Size(292, 266);
+            this.ClientSize = new System.Drawing.Size(995, 665);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.dgvReport);
+            this.Controls.Add(this.cblxStudentList);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.imgA2z);
+            this.Controls.Add(this.label5);
             this.Name = "rptOldStudentList";
+            this.Text = "Old StudentList";
             this.Load += new System.EventHandler(this.rptOldStudentList_Load_1);
             this.Load += new System.EventHandler(this.rptOldStudentList_Load);
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);

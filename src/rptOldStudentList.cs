@@ -137,8 +137,8 @@ namespace CampusAutomation
             // The 3D border marks an empty result. It is replaced by no border only when rows come
             // back.
             dgvReport.BorderStyle = BorderStyle.Fixed3D;
-            // Only "All" fills dtable. Every other mode leaves it empty, so the grid stays
-            // cleared.
+            // Each mode lists the inactive students that match its value (txtname, the dates, or
+            // cmbgender); no mode chosen leaves the grid cleared.
             if (cmbSearch.Text == "All")
             {
                 dtable = studentSP.StudentViewAllForReport(AccYrId, "Inactive");
@@ -147,8 +147,23 @@ namespace CampusAutomation
             {
                 if (txtname.Text != "")
                 {
+                    dtable = studentSP.StudentViewAllNameForReport(AccYrId, "Inactive", txtname.Text);
                 }
             }
+            if (cmbSearch.Text == "Admissionnumberwise")
+                dtable = studentSP.StudentViewAllAdmissionNoForReport(AccYrId, "Inactive", txtname.Text);
+            if (cmbSearch.Text == "Datewise")
+                dtable = studentSP.StudentViewAllStudentDatewiseForReport(AccYrId, "Inactive", dtpfromdate.Value, dtptodate.Value);
+            if (cmbSearch.Text == "Genderwise")
+                dtable = studentSP.StudentViewAllGenderwiseForReport(AccYrId, "Inactive", cmbgender.Text);
+            if (cmbSearch.Text == "Categorywise")
+                dtable = studentSP.StudentViewAllCategorywiseForReport(AccYrId, "Inactive", cmbgender.Text);
+            if (cmbSearch.Text == "Quotawise")
+                dtable = studentSP.StudentViewAllQuotawiseForReport(AccYrId, "Inactive", cmbgender.Text);
+            if (cmbSearch.Text == "BloodGroupwise")
+                dtable = studentSP.StudentViewAllBloodGroupwiseForReport(AccYrId, "Inactive", cmbgender.Text);
+            if (cmbSearch.Text == "Feeconcessionwise")
+                dtable = studentSP.StudentViewAllFeeConcessionwiseForReport(AccYrId, "Inactive", cmbgender.Text);
             if (dtable.Rows.Count > 0)
             {
                 dgvReport.BorderStyle = BorderStyle.None;
@@ -282,8 +297,20 @@ namespace CampusAutomation
         #endregion
 
         #region LoadCombo
+        /// <summary>
+        /// cmbgender takes the value of the gender, category, quota, blood group and fee concession
+        /// modes: Male/Female and Yes/No are offered, the others are typed.
+        /// </summary>
         private void LoadCombo()
         {
+            cmbgender.Items.Clear();
+            cmbgender.Text = "";
+            if (cmbSearch.Text == "Genderwise")
+                cmbgender.Items.AddRange(new object[] { "Male", "Female" });
+            if (cmbSearch.Text == "Feeconcessionwise")
+                cmbgender.Items.AddRange(new object[] { "Yes", "No" });
+            cmbgender.Visible = cmbSearch.Text == "Genderwise" || cmbSearch.Text == "Categorywise" || cmbSearch.Text == "Quotawise"
+                || cmbSearch.Text == "BloodGroupwise" || cmbSearch.Text == "Feeconcessionwise";
         }
         #endregion
 

@@ -21,7 +21,7 @@ namespace CampusAutomation
             cmb.DisplayMember = display;
             cmb.ValueMember = value;
             cmb.DataSource = dtbl;
-            cmb.SelectedIndex = -1;
+            ClassPicker.Unselect(cmb);
         }
 
         private void rptRankList_Load(object sender, EventArgs e)

@@ -359,6 +359,7 @@ namespace CampusAutomation
             this.cmbAction.Size = new Size(0x8a, 0x15);
             this.cmbAction.TabIndex = 1;
             this.cmbAction.TextChanged += new EventHandler(this.cmbAction_TextChanged);
+            this.cmbAction.SelectedIndexChanged += new EventHandler(this.cmbAction_TextChanged);
             this.cmbSearch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSearch.FormattingEnabled = true;
             this.cmbSearch.Items.AddRange(new object[] { "All", "Action Taken" });
@@ -367,6 +368,7 @@ namespace CampusAutomation
             this.cmbSearch.Size = new Size(0x8a, 0x15);
             this.cmbSearch.TabIndex = 0;
             this.cmbSearch.TextChanged += new EventHandler(this.cmbSearch_TextChanged);
+            this.cmbSearch.SelectedIndexChanged += new EventHandler(this.cmbSearch_TextChanged);
             this.btnClear.BackColor = Color.Transparent;
             this.btnClear.BackgroundImage = (Image) resources.GetObject("btnClear.BackgroundImage");
             this.btnClear.BackgroundImageLayout = ImageLayout.Center;

@@ -447,7 +447,7 @@ namespace CampusAutomation
                 // When a search type was chosen, clearing it fires that combo's change handler,
                 // which hides the second combo and reloads an empty grid.
                 cmbSearch.SelectedIndex = -1;
-                cmbDepartment.SelectedIndex = -1;
+                ClassPicker.Unselect(cmbDepartment);
                 LoadCheckListbox();
                 int cnt = dgvReport.RowCount;
                 if (cnt < 0)

@@ -86,6 +86,7 @@ namespace CampusAutomation
             this.cmbAction.Size = new System.Drawing.Size(138, 21);
             this.cmbAction.TabIndex = 1;
             this.cmbAction.TextChanged += new System.EventHandler(this.cmbAction_TextChanged);
+            this.cmbAction.SelectedIndexChanged += new System.EventHandler(this.cmbAction_TextChanged);
             // 
             // cmbSearch
             // 
@@ -100,6 +101,7 @@ namespace CampusAutomation
             this.cmbSearch.TabIndex = 0;
             this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_SelectedIndexChanged);
             this.cmbSearch.TextChanged += new System.EventHandler(this.cmbSearch_TextChanged);
+            this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_TextChanged);
             // 
             // btnClear
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -329,6 +330,20 @@ namespace CampusAutomation.Tests
             DataGridView dgv = Report(menuItem, split);
             Assert.All(shown, c => Assert.True(HasText(dgv, c + Tag), menuItem + " lacks " + c));
             Assert.All(hidden, c => Assert.False(HasText(dgv, c + Tag), menuItem + " shows " + c));
+        }
+
+        [Fact]
+        public void IncomeStatement_BothTotalsReadTheSameAndExportOpensTheHtmlFile()
+        {
+            Ui.Reset();
+            AcademicYearInfo._toDate = Day;
+            DataGridView dgv = Report("incomeExpenditureStatementToolStripMenuItem", false);
+            DataGridViewRow total = dgv.Rows[dgv.Rows.Count - 1];
+            Assert.Equal("TOTAL", total.Cells[0].Value);
+            Assert.Equal(total.Cells[1].Value, total.Cells[3].Value);
+            Form form = dgv.FindForm();
+            Ui.Get<ComboBox>(form, "cmbExportType").SelectedItem = "Html";
+            Assert.True(File.Exists(Ui.Started("IExplore.exe", () => Ui.Click(form, "btnExport"))));
         }
 
         [Theory]

@@ -175,9 +175,10 @@ namespace CampusAutomation.Tests
             Ui.Click(f, "btnSave");
             f.Close();
             var report = App.Open<rptStudentDicipline>("disciplineToolStripMenuItem2");
-            Ui.Get<ComboBox>(report, "cmbSearch").Text = "Action Taken";
-            Ui.Get<ComboBox>(report, "cmbAction").Text = "Suspension";
-            Ui.Click(report, "btnRefresh");
+            ComboBox search = Ui.Get<ComboBox>(report, "cmbSearch"), action = Ui.Get<ComboBox>(report, "cmbAction");
+            search.SelectedIndex = search.FindStringExact("Action Taken");
+            Assert.True(action.Visible);
+            action.SelectedIndex = action.FindStringExact("Suspension");
             int row = Array.IndexOf(GridColumn(report, 1), student[3].Replace(" ", "  "));
             Assert.Equal("02/Feb/2031 09/Feb/2031", GridColumn(report, 4)[row] + " " + GridColumn(report, 5)[row]);
             report.Close();

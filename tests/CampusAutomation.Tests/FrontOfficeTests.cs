@@ -97,6 +97,26 @@ namespace CampusAutomation.Tests
         }
 
         [Fact]
+        public void VisitWithNoStaffChosenAfterOneWithStaffStoresNoStaff()
+        {
+            Year();
+            Data.Staff(Data.Unique("Desk"));
+            Data.Staff(Data.Unique("Desk"));
+            foreach (frmVisitorsEnquiry open in App.Main.MdiChildren.OfType<frmVisitorsEnquiry>().ToList())
+                open.Close();
+            frmVisitorsEnquiry form = App.Open<frmVisitorsEnquiry>("visitorsToolStripMenuItem");
+            Ui.Get<ComboBox>(form, "cmbStaff").SelectedIndex = 1;
+            Ui.Set(form, "txtVisitorsName", "Guest" + Stamp);
+            Ui.Click(form, "btnSave");
+            Ui.Set(form, "txtVisitorsName", "Courier" + Stamp);
+            Ui.Click(form, "btnSave");
+            DataTable visits = new VisitorsEnquirySP().VisitorsEnquiryViewAll(AcademicYearInfo._fromDate, AcademicYearInfo._toDate);
+            Func<string, string> staffOf = name => new VisitorsEnquirySP().VisitorsEnquiryView(Row(visits, "Visitor", name + Stamp)["Id"].ToString()).StaffId;
+            Assert.NotEqual("", staffOf("Guest"));
+            Assert.Equal("", staffOf("Courier"));
+        }
+
+        [Fact]
         public void PhoneCallIsSavedAndListedByStatusNameAndDates()
         {
             Year();

@@ -173,6 +173,7 @@ namespace CampusAutomation.Tests
         public void FeeScreen_ProposesFeeAndFineAfterDueDayAndReportsPaidAndDue()
         {
             Ui.Reset();
+            AcademicYearInfo._academicYearId = "1";
             Stay s = NewStay(3000, 10, 100);
             frmHostelFeeCollection form = Residents.Open<frmHostelFeeCollection>("feeCollectionToolStripMenuItem1");
             DateTimePicker date = Ui.Get<DateTimePicker>(form, "dtpCollectionDate");
@@ -194,6 +195,14 @@ namespace CampusAutomation.Tests
             Assert.Single(Residents.Report("hostelFeeCollectionToolStripMenuItem", "cmbHostel", s.Hostel).Rows);
             Assert.Empty(Residents.Report("hostelFeeDueListToolStripMenuItem", "cmbHostel", s.Hostel, "cmbMonth", 2).Rows);
             Assert.Single(Residents.Report("hostelFeeDueListToolStripMenuItem", "cmbHostel", s.Hostel, "cmbMonth", 3, "txtSearch", s.Name).Rows);
+
+            // allocated in the year's second month: its first month is not due, the second is
+            DateTime from = new AcademicYearSP().AcademicYearView("1").FromDate;
+            HostelAllocationInfo allocation = new HostelAllocationSP().HostelAllocationView(s.Allocation);
+            allocation.AllocationDate = from.AddMonths(1);
+            new HostelAllocationSP().HostelAllocationEdit(allocation);
+            Assert.Empty(Residents.Report("hostelFeeDueListToolStripMenuItem", "cmbHostel", s.Hostel, "cmbMonth", from.Month - 1).Rows);
+            Assert.Single(Residents.Report("hostelFeeDueListToolStripMenuItem", "cmbHostel", s.Hostel, "cmbMonth", from.AddMonths(1).Month - 1).Rows);
         }
     }
 }

@@ -80,6 +80,7 @@ namespace CampusAutomation.Tests
                 Assert.False(On("classRegisterToolStripMenuItem") || On("staffToolStripMenuItem") || On("userSettingsToolStripMenuItem")
                     || On("settingsToolStripMenuItem") || On("createInstituteToolStripMenuItem") || On("backUpRestoreToolStripMenuItem"));
                 Assert.True(On("changePasswordToolStripMenuItem1"));
+                Assert.False(MDICampusAutomation.FrmQL.Enabled);
 
                 frmChangePassword change = App.Open<frmChangePassword>("changePasswordToolStripMenuItem1");
                 Ui.Set(change, "txtOldPassword", "wrong");
@@ -141,9 +142,16 @@ namespace CampusAutomation.Tests
             Ui.Click(form, "btnSave");
             Assert.Equal(phone, instituteSP.InstituteView("1").PhoneNumber1);
             Assert.Equal(1m, new InstituteSP().InstituteCount());
+            InstituteInfo saved = instituteSP.InstituteView("1");
             Ui.Click(form, "btnClear");
             Ui.Click(form, "btnSave");
             Assert.Equal("Enter the institute name.", Ui.Messages.Last());
+            // Create Institute is locked by the demo: with an institute in place, Clear and Save edit it
+            Ui.Set(form, "txtInstituteName", "Second " + newPhone);
+            Ui.Click(form, "btnSave");
+            Assert.Equal(1m, instituteSP.InstituteCount());
+            Assert.Equal("Second " + newPhone, instituteSP.InstituteView("1").InstituteName);
+            instituteSP.InstituteEditWithoutLogo(saved);
             Assert.Equal("1", InstituteInfo._instituteId);
         }
 
@@ -259,7 +267,8 @@ namespace CampusAutomation.Tests
         {
             Ui.Reset();
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "a2ZCampusHelp.chm")));
-            Ui.Click(App.Main, "contentsToolStripMenuItem");
+            // the viewer is given the file in the program's folder (the tests run from the runner's)
+            Assert.Equal(Path.Combine(Application.StartupPath, "a2ZCampusHelp.chm"), Ui.Started("hh.exe", () => Ui.Click(App.Main, "contentsToolStripMenuItem")));
             frmAboutUs about = App.Open<frmAboutUs>("aboutToolStripMenuItem");
             Assert.Equal("Campus Automation", Ui.Get<Label>(about, "lblTitle").Text);
             Assert.Equal("Version 1.0.0.0", Ui.Get<Label>(about, "lblVersion").Text);

@@ -149,6 +149,75 @@ namespace CampusAutomation.Tests
             Assert.Equal(0, new StudentQualificationSP().StudentQualificationViewByStudentId(id).Rows.Count);
             f.Close();
         }
+        /// <summary>Types a value into the last (empty) row of a grid, as a user does.</summary>
+        static void Type(DataGridView dgv, string column, string text)
+        {
+            dgv.Focus();
+            dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells[column];
+            dgv.BeginEdit(true);
+            dgv.EditingControl.Text = text;
+            dgv.EndEdit();
+        }
+
+        [Fact]
+        public void RegistrationGridsTakeTheNextStudentsRowsAfterASave()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            var f = App.Open<frmStudentRegistration>("registrationToolStripMenuItem");
+            DataGridView qualifications = Ui.Get<DataGridView>(f, "dgvQualification");
+            foreach (string first in new[] { "Gra" + Tag, "Grb" + Tag })
+            {
+                Pick(f, cls);
+                Ui.Set(f, "txtAdmissionNumber", "A" + first);
+                Ui.Set(f, "txtFirstName", first);
+                Type(qualifications, "CourseName", "Plus Two " + first);
+                Ui.Click(f, "btnSave");
+                Assert.Equal("Saved successfully.", Ui.Messages.Last());
+                Assert.Equal(1, qualifications.Rows.Count);
+            }
+            string b = new StudentSP().GetAddmissionnumber("AGrb" + Tag).Rows[0]["StudentId"].ToString();
+            Assert.Equal("Plus Two Grb" + Tag, new StudentQualificationSP().StudentQualificationViewByStudentId(b).Rows[0]["CourseName"]);
+            ClickRow(f, "dgvStudents", "StudentId", b);
+            Assert.Equal(new[] { "Plus Two Grb" + Tag, "" }, qualifications.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CourseName"].Value)));
+            f.Close();
+        }
+
+        [Fact]
+        public void RegisteredStudentOwesItsFeeStructureAndPaysItsBalance()
+        {
+            Ui.Reset();
+            string[] cls = NewClass();
+            string fs = "FS" + Tag + "reg";
+            new FeeStructureSP().FeeStructureAdd(new FeeStructureInfo { FeeStructureId = fs, CourseId = cls[0], CurrencyId = "", FeeStructureName = "Regular " + Tag, Description = "" });
+            new FeeStructureDetailsSP().FeeStructureDetailsAdd(new FeeStructureDetailsInfo { FeeStructureDetailsId = "FD" + Tag + "reg", FeeHeadId = "", FeeStructureId = fs, NumberOfInstallment = 1 });
+            new InstallmentDetailsSP().InstallmentDetailsAdd(new InstallmentDetailsInfo { FeeInstallmentId = "I" + Tag + "reg", FeeStructureDetailsId = "FD" + Tag + "reg", CourseSemesterId = cls[1], Amount = 20000m, FineDate = new DateTime(2999, 1, 1) });
+            var f = App.Open<frmStudentRegistration>("registrationToolStripMenuItem");
+            Pick(f, cls);
+            Ui.Get<ComboBox>(f, "cmbFeeStructure").SelectedValue = fs;
+            Ui.Set(f, "txtAdmissionNumber", "AFee" + Tag);
+            Ui.Set(f, "txtFirstName", "Fee" + Tag);
+            Ui.Click(f, "btnSave");
+            f.Close();
+            string id = new StudentSP().GetAddmissionnumber("AFee" + Tag).Rows[0]["StudentId"].ToString();
+            Assert.Equal(fs, new StudentSP().StudentView(id).FeeStructureId);
+
+            var collection = App.Open<frmFeeCollection>("feeCollectionToolStripMenuItem");
+            Ui.Get<ComboBox>(collection, "cmbCourse").SelectedValue = cls[0];
+            Ui.Get<ComboBox>(collection, "cmbCourseSemester").SelectedValue = cls[1];
+            Ui.Get<ComboBox>(collection, "cmbSemesterDivision").SelectedValue = cls[2];
+            foreach (string owed in new[] { "20000.00", "5000.00" })
+            {
+                ClickRow(collection, "dgvDue", "StudentId", id);
+                Assert.Equal(owed, Ui.Get<TextBox>(collection, "txtPaidAmount").Text);
+                if (owed == "20000.00")
+                    Ui.Set(collection, "txtPaidAmount", "15000");
+                Ui.Click(collection, "btnSave");
+            }
+            Assert.Empty(Ui.Get<DataGridView>(collection, "dgvDue").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["StudentId"].Value.ToString() == id));
+            collection.Close();
+        }
+
         [Fact]
         public void ReadmissionTakesBackStudentWhoLeft()
         {
@@ -249,6 +318,9 @@ namespace CampusAutomation.Tests
             Assert.Equal("TC100/T", Report(issued).Rows.Cast<DataRow>().Single()["TcNumber"].ToString());
             issued.Close();
             new TCGenerationSP().TCGenerationDelete(tcA);
+            f = App.Open<frmTcGenerationForm>("tCIssueToolStripMenuItem1");
+            Assert.Equal("TC102/T", Ui.Get<TextBox>(f, "txtTcNumber").Text); // TC101/T is still held
+            f.Close();
             var pending = App.Open<rptTCIssuePendingList>("tCIssuePendingListToolStripMenuItem");
             Pick(pending, cls);
             Assert.Equal(new[] { a }, Report(pending).Rows.Cast<DataRow>().Select(r => r["StudentId"].ToString()));
@@ -295,6 +367,16 @@ namespace CampusAutomation.Tests
             Ui.Get<ComboBox>(oldList, "cmbSearch").SelectedItem = "All";
             Ui.Click(oldList, "btnRefresh");
             Assert.Contains(Ui.Get<DataGridView>(oldList, "dgvReport").Rows.Cast<DataGridViewRow>(), r => (r.Cells[2].Value ?? "").ToString() == "AOld" + Tag);
+            Assert.StartsWith("Old StudentList", oldList.Text);
+            Assert.True(Ui.Get<DataGridView>(oldList, "dgvReport").Visible && Ui.Get<CheckedListBox>(oldList, "cblxStudentList").Visible);
+            Ui.Get<ComboBox>(oldList, "cmbSearch").SelectedItem = "Admissionnumberwise";
+            Ui.Set(oldList, "txtname", "AOld" + Tag);
+            Ui.Click(oldList, "btnRefresh");
+            Assert.Equal(new[] { "Admission Number", "AOld" + Tag }, Ui.Get<DataGridView>(oldList, "dgvReport").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+            Ui.Get<ComboBox>(oldList, "cmbSearch").SelectedItem = "Genderwise";
+            Ui.Get<ComboBox>(oldList, "cmbgender").SelectedItem = "Female";
+            Ui.Click(oldList, "btnRefresh");
+            Assert.DoesNotContain(Ui.Get<DataGridView>(oldList, "dgvReport").Rows.Cast<DataGridViewRow>(), r => (r.Cells[2].Value ?? "").ToString() == "AOld" + Tag);
             oldList.Close();
 
             StudentQualificationInfo q = new StudentQualificationInfo { StudentId = a, CourseName = "Plus Two", PreviousInstitue = "GHS", BoardOrUniversity = "State", YearOfPassing = "2024", Percentage = 80, Description = "" };

@@ -60,6 +60,7 @@ namespace CampusAutomation.Tests
             Ui.Reset();
             string vehicle = Data.Unique("Bus"), point = vehicle + "Gate";
             string student = Data.Unique("Stu"), studentId = Data.Student(null, student, "Resident"), staff = Data.Staff(Data.Unique("Stf"));
+            Trip other = NewTrip(false);
             SettingsInfo old = Settings(true, 0);
             try
             {
@@ -90,6 +91,12 @@ namespace CampusAutomation.Tests
                 Allocate(form, 0, studentId, pointId);
                 Allocate(form, 1, staff, pointId);
                 Assert.Equal("The vehicle is full.", Ui.Messages.Last());
+                // nor may a passenger of another vehicle be moved onto it
+                Ui.Messages.Clear();
+                Residents.ClickRow(form, "dgvAllocation", other.Name);
+                Residents.Pick(form, "cmbAllocationBoardingPoint", pointId);
+                Ui.Click(form, "btnSaveAllocation");
+                Assert.Equal(new[] { "The vehicle is full." }, Ui.Messages);
                 Assert.Equal(student + " Resident", new VehicleSP().TransportGetAllDetailsByVehicleId(vehicleId).Rows.Cast<DataRow>().Single()["Passenger"]);
 
                 Residents.ClickRow(form, "dgvVehicle", vehicle);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,6 +72,33 @@ namespace CampusAutomation.Tests
         public static void Set(object owner, string name, string text)
         {
             Get<Control>(owner, name).Text = text;
+        }
+
+        /// <summary>
+        /// Runs the action with a program of that name first on the PATH that records what it is
+        /// given (as the stand-ins in stubs/bin report it); returns that argument.
+        /// </summary>
+        public static string Started(string program, Action action)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "started" + DateTime.Now.Ticks), record = Path.Combine(dir, "argument"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, program), "#!/bin/sh\nprintf '%s' \"$*\" > " + record + ".new && mv " + record + ".new " + record + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, program)).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                action();
+                for (int i = 0; i < 200 && !File.Exists(record); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            return File.ReadAllText(record);
         }
 
         public static void Click(object owner, string name)
