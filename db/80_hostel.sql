@@ -539,10 +539,7 @@ DROP PROCEDURE IF EXISTS HostelFeeCollectionSearchDtlsView$$
 CREATE PROCEDURE HostelFeeCollectionSearchDtlsView(p_hostelId VARCHAR(255), p_student TINYINT(1), p_paid TINYINT(1), p_month VARCHAR(255),
     p_searchTxt VARCHAR(255), p_academicYearId VARCHAR(255))
 BEGIN
-    -- the last day of the month in the academic year (months before the year's first month fall in its next calendar year)
     DECLARE v_monthEnd DATE;
-    SELECT LAST_DAY(STR_TO_DATE(CONCAT(p_month, ' 1 ', YEAR(FromDate) + (MONTH(STR_TO_DATE(CONCAT(p_month, ' 1 2000'), '%M %d %Y')) < MONTH(FromDate))), '%M %d %Y'))
-        INTO v_monthEnd FROM tbl_AcademicYear WHERE AcademicYearId = p_academicYearId;
     IF IFNULL(p_paid, 1) THEN
         SELECT v.Resident AS `Name`, v.HostelName AS `Hostel`, v.RoomName AS `Room`, f.Month, f.CollectionDate AS `Collection Date`,
             f.MessFee AS `Mess Fee`, f.HostelFee AS `Hostel Fee`, f.Fine, f.MessFee + f.HostelFee + f.Fine AS `Total`,
@@ -552,6 +549,9 @@ BEGIN
           AND f.Month = p_month AND f.AcademicYearId = p_academicYearId AND v.Resident LIKE CONCAT('%', IFNULL(p_searchTxt, ''), '%')
         ORDER BY v.HostelName, v.Resident;
     ELSE
+        -- the last day of the month in the academic year (months before the year's first month fall in its next calendar year)
+        SELECT LAST_DAY(STR_TO_DATE(CONCAT(p_month, ' 1 ', YEAR(FromDate) + (MONTH(STR_TO_DATE(CONCAT(p_month, ' 1 2000'), '%M %d %Y')) < MONTH(FromDate))), '%M %d %Y'))
+            INTO v_monthEnd FROM tbl_AcademicYear WHERE AcademicYearId = p_academicYearId;
         SELECT v.Resident AS `Name`, v.HostelName AS `Hostel`, v.RoomName AS `Room`, p_month AS `Month`, v.HostelFee AS `Hostel Fee`,
             v.DueDay AS `Due Day`, v.FineAmount AS `Fine After Due Day`
         FROM vw_HostelResident v

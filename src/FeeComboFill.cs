@@ -13,14 +13,7 @@ namespace CampusAutomation
     {
         public static void Bind(ComboBox cmb, DataTable dtbl, int display, int value)
         {
-            cmb.DataSource = null;
-            if (dtbl.Columns.Count > Math.Max(display, value))
-            {
-                cmb.DisplayMember = dtbl.Columns[display].ColumnName;
-                cmb.ValueMember = dtbl.Columns[value].ColumnName;
-                cmb.DataSource = dtbl;
-            }
-            ClassPicker.Unselect(cmb);
+            ClassPicker.Bind(cmb, dtbl, display, value);
         }
 
         /// <summary>The selected value, or "" when nothing is chosen.</summary>
