@@ -414,11 +414,14 @@ namespace CampusAutomation
             this.Controls.Add(this.imgA2z);
             this.Controls.Add(this.label5);
             this.Name = "rptOldStudentList";
+            this.KeyPreview = true;
             this.Text = "Old StudentList";
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.rptOldStudentList_KeyPress);
             this.Load += new System.EventHandler(this.rptOldStudentList_Load_1);
             this.Load += new System.EventHandler(this.rptOldStudentList_Load);
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             this.cmbSearch.SelectedIndexChanged += new System.EventHandler(this.cmbSearch_SelectedIndexChanged);
             this.cmbSearch.TextChanged += new System.EventHandler(this.cmbSearch_TextChanged);
             this.groupBox1.ResumeLayout(false);

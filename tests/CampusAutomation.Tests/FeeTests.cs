@@ -113,6 +113,7 @@ namespace CampusAutomation.Tests
             Assert.NotEqual(paidFor("Tuition")["Receipt No"], paidFor("Caution")["Receipt No"]);
             Assert.Contains("Saved. Receipt number " + paidFor("Caution")["Receipt No"] + ".", Ui.Messages);
             Assert.Equal("ACC" + S, new FeeCollectionSP().FeeCollectionView(paidFor("Tuition")["FeeCollectionId"].ToString()).AccountId);
+            collection.Close();
 
             InstituteInfo._currencyId = "none";
             rptDailyFeeCollection daily = Open<rptDailyFeeCollection>("dailyToolStripMenuItem");
@@ -153,6 +154,7 @@ namespace CampusAutomation.Tests
             Assert.NotEqual(next, collection.NextReceiptNumber());
             Ui.Click(collection, "btnSave");
             Assert.Equal("Choose a fee from the list.", Ui.Messages.Last());
+            collection.Close();
 
             string[] cls = Data.Class();
             new FeeStructureDetailsSP().FeeStructureDetailsAdd(new FeeStructureDetailsInfo { FeeStructureDetailsId = "FD" + S, FeeHeadId = "H" + S, FeeStructureId = "FS" + S, NumberOfInstallment = 1 });

@@ -377,6 +377,8 @@ namespace CampusAutomation.Tests
             Ui.Get<ComboBox>(oldList, "cmbgender").SelectedItem = "Female";
             Ui.Click(oldList, "btnRefresh");
             Assert.DoesNotContain(Ui.Get<DataGridView>(oldList, "dgvReport").Rows.Cast<DataGridViewRow>(), r => (r.Cells[2].Value ?? "").ToString() == "AOld" + Tag);
+            Ui.Click(oldList, "btnExport");
+            Assert.Contains("buy full version", Ui.Messages.Last());
             oldList.Close();
 
             StudentQualificationInfo q = new StudentQualificationInfo { StudentId = a, CourseName = "Plus Two", PreviousInstitue = "GHS", BoardOrUniversity = "State", YearOfPassing = "2024", Percentage = 80, Description = "" };
