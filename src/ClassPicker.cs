@@ -94,6 +94,16 @@ namespace CampusAutomation
             Unselect(cmb);
         }
 
+        /// <summary>Binds the list to the table by column names; nothing is chosen.</summary>
+        public static void Bind(ComboBox cmb, DataTable table, string display, string value)
+        {
+            cmb.DataSource = null;
+            cmb.DisplayMember = display;
+            cmb.ValueMember = value;
+            cmb.DataSource = table;
+            Unselect(cmb);
+        }
+
         /// <summary>
         /// Leaves the lists with nothing chosen. On a list bound to a table, Mono's binding moves a
         /// first SelectedIndex = -1 from any item but the first to item 0; a second one clears it.

@@ -20,15 +20,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Bind(ComboBox cmb, DataTable dtbl, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dtbl;
-            ClassPicker.Unselect(cmb);
-        }
-
         static decimal Number(object value)
         {
             decimal number;
@@ -62,7 +53,7 @@ namespace CampusAutomation
 
         private void frmExamMaster_Load(object sender, EventArgs e)
         {
-            Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
+            ClassPicker.Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
             ClearFields();
         }
 
@@ -70,7 +61,7 @@ namespace CampusAutomation
         {
             if (cmbCourse.SelectedIndex >= 0)
             {
-                Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
+                ClassPicker.Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
             }
         }
 

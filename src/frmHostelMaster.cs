@@ -22,15 +22,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Fill(ComboBox cmb, DataTable dt, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dt;
-            ClassPicker.Unselect(cmb);
-        }
-
         static string Id(ComboBox cmb)
         {
             return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
@@ -71,10 +62,10 @@ namespace CampusAutomation
         void LoadAll()
         {
             dgvHostel.DataSource = hostelSP.HostelViewAll();
-            Fill(cmbBlockHostel, hostelSP.HostelViewAll(), "HostelName", "HostelId");
-            Fill(cmbAllocationHostel, hostelSP.HostelViewAll(), "HostelName", "HostelId");
+            ClassPicker.Bind(cmbBlockHostel, hostelSP.HostelViewAll(), "HostelName", "HostelId");
+            ClassPicker.Bind(cmbAllocationHostel, hostelSP.HostelViewAll(), "HostelName", "HostelId");
             dgvBlock.DataSource = blockSP.HostelBlockViewAll();
-            Fill(cmbRoomBlock, blockSP.HostelBlockViewAll(), "Block", "HostelBlockId");
+            ClassPicker.Bind(cmbRoomBlock, blockSP.HostelBlockViewAll(), "Block", "HostelBlockId");
             dgvRoom.DataSource = roomSP.HostelRoomsViewAll();
             dgvAllocation.DataSource = allocationSP.HostelAllocationViewAll();
         }
@@ -222,9 +213,9 @@ namespace CampusAutomation
         void cmbResidentType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbResidentType.Text == "Staff")
-                Fill(cmbResident, new StaffSP().StaffViewAllActive(), "StaffName", "StaffId");
+                ClassPicker.Bind(cmbResident, new StaffSP().StaffViewAllActive(), "StaffName", "StaffId");
             else
-                Fill(cmbResident, new StudentSP().StudentViewAll(), "StudentName", "StudentId");
+                ClassPicker.Bind(cmbResident, new StudentSP().StudentViewAll(), "StudentName", "StudentId");
         }
 
         // A new allocation lists only blocks and rooms with a free bed; one being edited lists all,
@@ -232,13 +223,13 @@ namespace CampusAutomation
         void cmbAllocationHostel_SelectedIndexChanged(object sender, EventArgs e)
         {
             string id = Id(cmbAllocationHostel);
-            Fill(cmbAllocationBlock, allocationId == "" ? blockSP.HostelViewAllBlocksFree(id) : blockSP.HostelBlockViewAllByHostelId(id), "BlockName", "HostelBlockId");
+            ClassPicker.Bind(cmbAllocationBlock, allocationId == "" ? blockSP.HostelViewAllBlocksFree(id) : blockSP.HostelBlockViewAllByHostelId(id), "BlockName", "HostelBlockId");
         }
 
         void cmbAllocationBlock_SelectedIndexChanged(object sender, EventArgs e)
         {
             string id = Id(cmbAllocationBlock);
-            Fill(cmbAllocationRoom, allocationId == "" ? roomSP.HostelViewAllRoomsFree(id) : roomSP.HostelRoomViewAllByBlockId(id), "RoomName", "HostelRoomId");
+            ClassPicker.Bind(cmbAllocationRoom, allocationId == "" ? roomSP.HostelViewAllRoomsFree(id) : roomSP.HostelRoomViewAllByBlockId(id), "RoomName", "HostelRoomId");
         }
 
         void btnSaveAllocation_Click(object sender, EventArgs e)

@@ -19,15 +19,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Bind(ComboBox cmb, DataTable dtbl, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dtbl;
-            ClassPicker.Unselect(cmb);
-        }
-
         static string Value(ComboBox cmb)
         {
             return cmb.SelectedIndex < 0 ? "" : cmb.SelectedValue.ToString();
@@ -54,14 +45,14 @@ namespace CampusAutomation
 
         private void frmMarkEntry_Load(object sender, EventArgs e)
         {
-            Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
+            ClassPicker.Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
         }
 
         private void cmbCourse_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Value(cmbCourse) != "")
             {
-                Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(Value(cmbCourse)), "Semester Name", "Semester Id");
+                ClassPicker.Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(Value(cmbCourse)), "Semester Name", "Semester Id");
             }
         }
 
@@ -69,8 +60,8 @@ namespace CampusAutomation
         {
             if (Value(cmbSemester) != "")
             {
-                Bind(cmbDivision, new SemesterDivisionSP().CourseDivisionNameAccSemesterId(Value(cmbSemester)), "semesterDivisionName", "semesterDivisionId");
-                Bind(cmbExam, examMarkEntrySP.ExamMarkEntryGetExams("", AcademicYearInfo._academicYearId, Value(cmbSemester)), "examName", "examMasterId");
+                ClassPicker.Bind(cmbDivision, new SemesterDivisionSP().CourseDivisionNameAccSemesterId(Value(cmbSemester)), "semesterDivisionName", "semesterDivisionId");
+                ClassPicker.Bind(cmbExam, examMarkEntrySP.ExamMarkEntryGetExams("", AcademicYearInfo._academicYearId, Value(cmbSemester)), "examName", "examMasterId");
             }
         }
 
@@ -84,7 +75,7 @@ namespace CampusAutomation
             if (Value(cmbExam) != "")
             {
                 dtblSubjects = examMarkEntrySP.ExamMarkEntryGetsubjects(Value(cmbExam));
-                Bind(cmbSubject, dtblSubjects, "subjectName", "examSubjectId");
+                ClassPicker.Bind(cmbSubject, dtblSubjects, "subjectName", "examSubjectId");
             }
         }
 

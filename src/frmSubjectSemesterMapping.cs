@@ -19,15 +19,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Bind(ComboBox cmb, DataTable dtbl, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dtbl;
-            ClassPicker.Unselect(cmb);
-        }
-
         static decimal Number(TextBox txt)
         {
             decimal number;
@@ -64,16 +55,16 @@ namespace CampusAutomation
         private void frmSubjectSemesterMapping_Load(object sender, EventArgs e)
         {
             SubjectSP subjectSP = new SubjectSP();
-            Bind(cmbSubject, subjectSP.SubjectViewAll(), "Subject Name", "Subject Id");
-            Bind(cmbElectiveSubject, subjectSP.SubjectViewAll(), "Subject Name", "Subject Id");
-            Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
+            ClassPicker.Bind(cmbSubject, subjectSP.SubjectViewAll(), "Subject Name", "Subject Id");
+            ClassPicker.Bind(cmbElectiveSubject, subjectSP.SubjectViewAll(), "Subject Name", "Subject Id");
+            ClassPicker.Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
         }
 
         private void cmbCourse_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbCourse.SelectedIndex >= 0)
             {
-                Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
+                ClassPicker.Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
             }
         }
 

@@ -19,15 +19,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Fill(ComboBox cmb, DataTable dt, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dt;
-            ClassPicker.Unselect(cmb);
-        }
-
         static string Id(ComboBox cmb)
         {
             return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
@@ -43,7 +34,7 @@ namespace CampusAutomation
         {
             DataTable currencies = new CurrencySP().CurrencyViewAll();
             if (currencies.Columns.Count > 1)
-                Fill(cmbCurrency, currencies, currencies.Columns[1].ColumnName, currencies.Columns[0].ColumnName);
+                ClassPicker.Bind(cmbCurrency, currencies, currencies.Columns[1].ColumnName, currencies.Columns[0].ColumnName);
             btnClear_Click(sender, e);
         }
 
@@ -93,7 +84,7 @@ namespace CampusAutomation
         {
             feeId = "";
             dgvFeeCollection.DataSource = feeSP.VehicleFeeCollectionViewAll();
-            Fill(cmbAllocation, new VehicleAllocationSP().VehicleAllocationViewAll(), "Passenger", "VehicleAllocationId");
+            ClassPicker.Bind(cmbAllocation, new VehicleAllocationSP().VehicleAllocationViewAll(), "Passenger", "VehicleAllocationId");
             cmbMonth.SelectedIndex = DateTime.Today.Month - 1;
             cmbAccountType.SelectedIndex = 0;
             dtpCollectedDate.Value = DateTime.Today;

@@ -26,15 +26,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Fill(ComboBox cmb, DataTable dt, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dt;
-            ClassPicker.Unselect(cmb);
-        }
-
         static string Id(ComboBox cmb)
         {
             return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
@@ -84,12 +75,12 @@ namespace CampusAutomation
         void LoadAll()
         {
             dgvVehicle.DataSource = vehicleSP.VehicleViewAll();
-            Fill(cmbRouteVehicle, vehicleSP.VehicleNameViewAll(), "VehicleName", "VehicleId");
+            ClassPicker.Bind(cmbRouteVehicle, vehicleSP.VehicleNameViewAll(), "VehicleName", "VehicleId");
             dgvRoute.DataSource = routeSP.VehicleRouteViewAll();
-            Fill(cmbBoardingRoute, routeSP.VehicleRouteViewAll(), "Route", "VehicleRouteId");
+            ClassPicker.Bind(cmbBoardingRoute, routeSP.VehicleRouteViewAll(), "Route", "VehicleRouteId");
             points = pointSP.RouteBoardingPointViewAll();
             dgvBoardingPoint.DataSource = points;
-            Fill(cmbAllocationBoardingPoint, pointSP.RouteBoardingPointViewAll(), "BoardingPoint", "RouteBoardingPointId");
+            ClassPicker.Bind(cmbAllocationBoardingPoint, pointSP.RouteBoardingPointViewAll(), "BoardingPoint", "RouteBoardingPointId");
             dgvAllocation.DataSource = allocationSP.VehicleAllocationViewAll();
         }
 
@@ -232,9 +223,9 @@ namespace CampusAutomation
         void cmbPassengerType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbPassengerType.Text == "Staff")
-                Fill(cmbPassenger, new StaffSP().StaffViewAllActive(), "StaffName", "StaffId");
+                ClassPicker.Bind(cmbPassenger, new StaffSP().StaffViewAllActive(), "StaffName", "StaffId");
             else
-                Fill(cmbPassenger, new StudentSP().StudentViewAll(), "StudentName", "StudentId");
+                ClassPicker.Bind(cmbPassenger, new StudentSP().StudentViewAll(), "StudentName", "StudentId");
         }
 
         void btnSaveAllocation_Click(object sender, EventArgs e)

@@ -14,25 +14,16 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static void Bind(ComboBox cmb, DataTable dtbl, string display, string value)
-        {
-            cmb.DataSource = null;
-            cmb.DisplayMember = display;
-            cmb.ValueMember = value;
-            cmb.DataSource = dtbl;
-            ClassPicker.Unselect(cmb);
-        }
-
         private void rptMarkList_Load(object sender, EventArgs e)
         {
-            Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
+            ClassPicker.Bind(cmbCourse, new CourseSP().CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today), "Course Name", "Course Id");
         }
 
         private void cmbCourse_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbCourse.SelectedIndex >= 0)
             {
-                Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
+                ClassPicker.Bind(cmbSemester, new CourseSemesterSP().CourseSemesterNameAccCourseId(cmbCourse.SelectedValue.ToString()), "Semester Name", "Semester Id");
             }
         }
 
@@ -40,8 +31,8 @@ namespace CampusAutomation
         {
             if (cmbSemester.SelectedIndex >= 0)
             {
-                Bind(cmbDivision, new SemesterDivisionSP().CourseDivisionNameAccSemesterId(cmbSemester.SelectedValue.ToString()), "semesterDivisionName", "semesterDivisionId");
-                Bind(cmbExam, new ExamMasterSP().ExamMasterGetAccCourseandSem(cmbSemester.SelectedValue.ToString()), "examName", "examMasterId");
+                ClassPicker.Bind(cmbDivision, new SemesterDivisionSP().CourseDivisionNameAccSemesterId(cmbSemester.SelectedValue.ToString()), "semesterDivisionName", "semesterDivisionId");
+                ClassPicker.Bind(cmbExam, new ExamMasterSP().ExamMasterGetAccCourseandSem(cmbSemester.SelectedValue.ToString()), "examName", "examMasterId");
             }
         }
 
