@@ -76,7 +76,8 @@ namespace CampusAutomation
             CourseChanged();
         }
 
-        static string Value(ComboBox cmb)
+        /// <summary>The selected value, or "" when nothing is chosen.</summary>
+        public static string Value(ComboBox cmb)
         {
             return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
         }

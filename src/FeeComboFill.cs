@@ -19,7 +19,7 @@ namespace CampusAutomation
         /// <summary>The selected value, or "" when nothing is chosen.</summary>
         public static string Value(ComboBox cmb)
         {
-            return cmb.SelectedIndex == -1 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
+            return ClassPicker.Value(cmb);
         }
 
         public static void Courses(ComboBox cmb)

@@ -19,11 +19,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static string Id(ComboBox cmb)
-        {
-            return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
-        }
-
         static decimal Dec(string text)
         {
             decimal value;
@@ -57,9 +52,9 @@ namespace CampusAutomation
             }
             HostelFeeCollectionInfo info = new HostelFeeCollectionInfo();
             info.HostelFeeCollectionId = feeId;
-            info.HostelAllocationId = Id(cmbAllocation);
+            info.HostelAllocationId = ClassPicker.Value(cmbAllocation);
             info.AcademicYearId = AcademicYearInfo._academicYearId;
-            info.CurrencyId = Id(cmbCurrency);
+            info.CurrencyId = ClassPicker.Value(cmbCurrency);
             info.AccountId = "";
             info.AccountType = cmbAccountType.Text;
             info.Month = cmbMonth.Text;

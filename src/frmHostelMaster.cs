@@ -22,11 +22,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static string Id(ComboBox cmb)
-        {
-            return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
-        }
-
         static decimal Dec(TextBox txt)
         {
             decimal value;
@@ -126,7 +121,7 @@ namespace CampusAutomation
                 return;
             HostelBlockInfo info = new HostelBlockInfo();
             info.HostelBlockId = blockId;
-            info.HostelId = Id(cmbBlockHostel);
+            info.HostelId = ClassPicker.Value(cmbBlockHostel);
             info.BlockName = txtBlockName.Text.Trim();
             info.Description = txtBlockDescription.Text;
             if (blockId == "")
@@ -170,7 +165,7 @@ namespace CampusAutomation
                 return;
             HostelRoomsInfo info = new HostelRoomsInfo();
             info.HostelRoomId = roomId;
-            info.HostelBlockId = Id(cmbRoomBlock);
+            info.HostelBlockId = ClassPicker.Value(cmbRoomBlock);
             info.RoomName = txtRoomName.Text.Trim();
             info.NumberOfBeds = (int)Dec(txtNumberOfBeds);
             info.Description = txtRoomDescription.Text;
@@ -222,13 +217,13 @@ namespace CampusAutomation
         // so that its own (perhaps now full) room shows.
         void cmbAllocationHostel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string id = Id(cmbAllocationHostel);
+            string id = ClassPicker.Value(cmbAllocationHostel);
             ClassPicker.Bind(cmbAllocationBlock, allocationId == "" ? blockSP.HostelViewAllBlocksFree(id) : blockSP.HostelBlockViewAllByHostelId(id), "BlockName", "HostelBlockId");
         }
 
         void cmbAllocationBlock_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string id = Id(cmbAllocationBlock);
+            string id = ClassPicker.Value(cmbAllocationBlock);
             ClassPicker.Bind(cmbAllocationRoom, allocationId == "" ? roomSP.HostelViewAllRoomsFree(id) : roomSP.HostelRoomViewAllByBlockId(id), "RoomName", "HostelRoomId");
         }
 
@@ -239,9 +234,9 @@ namespace CampusAutomation
             bool staff = cmbResidentType.Text == "Staff";
             HostelAllocationInfo info = new HostelAllocationInfo();
             info.HostelAllocationId = allocationId;
-            info.StudentId = staff ? "" : Id(cmbResident);
-            info.StaffId = staff ? Id(cmbResident) : "";
-            info.HostelRoomId = Id(cmbAllocationRoom);
+            info.StudentId = staff ? "" : ClassPicker.Value(cmbResident);
+            info.StaffId = staff ? ClassPicker.Value(cmbResident) : "";
+            info.HostelRoomId = ClassPicker.Value(cmbAllocationRoom);
             info.AllocationDate = dtpAllocationDate.Value.Date;
             info.Description = txtAllocationDescription.Text;
             if (allocationId == "")

@@ -19,11 +19,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static string Id(ComboBox cmb)
-        {
-            return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
-        }
-
         static decimal Dec(string text)
         {
             decimal value;
@@ -55,9 +50,9 @@ namespace CampusAutomation
             }
             VehicleFeeCollectionInfo info = new VehicleFeeCollectionInfo();
             info.VehicleFeeCollectionId = feeId;
-            info.VehicleAllocationId = Id(cmbAllocation);
+            info.VehicleAllocationId = ClassPicker.Value(cmbAllocation);
             info.AcademicYearId = AcademicYearInfo._academicYearId;
-            info.CurrencyId = Id(cmbCurrency);
+            info.CurrencyId = ClassPicker.Value(cmbCurrency);
             info.AccountId = "";
             info.AccountType = cmbAccountType.Text;
             info.Month = cmbMonth.Text;

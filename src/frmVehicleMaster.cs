@@ -26,11 +26,6 @@ namespace CampusAutomation
             InitializeComponent();
         }
 
-        static string Id(ComboBox cmb)
-        {
-            return cmb.SelectedIndex < 0 || cmb.SelectedValue == null ? "" : cmb.SelectedValue.ToString();
-        }
-
         static decimal Dec(string text)
         {
             decimal value;
@@ -135,7 +130,7 @@ namespace CampusAutomation
                 return;
             VehicleRouteInfo info = new VehicleRouteInfo();
             info.VehicleRouteId = routeId;
-            info.VehicleId = Id(cmbRouteVehicle);
+            info.VehicleId = ClassPicker.Value(cmbRouteVehicle);
             info.RouteName = txtRouteName.Text.Trim();
             info.Description = txtRouteDescription.Text;
             if (routeId == "")
@@ -179,7 +174,7 @@ namespace CampusAutomation
                 return;
             RouteBoardingPointInfo info = new RouteBoardingPointInfo();
             info.RouteBoardingPointId = pointId;
-            info.VehicleRouteId = Id(cmbBoardingRoute);
+            info.VehicleRouteId = ClassPicker.Value(cmbBoardingRoute);
             info.BoardingPointName = txtBoardingPointName.Text.Trim();
             info.Amount = boardingPointwise ? Dec(txtAmount.Text) : vehicleFee;
             info.Description = txtBoardingDescription.Text;
@@ -233,7 +228,7 @@ namespace CampusAutomation
             if (Missing(cmbPassenger, "Passenger") || Missing(cmbAllocationBoardingPoint, "Boarding point"))
                 return;
             // A passenger not on the vehicle yet (new, or moved from another) needs a seat: the vehicle's active passengers must be fewer than its capacity.
-            string vehicle = points.Select("RouteBoardingPointId = '" + Id(cmbAllocationBoardingPoint).Replace("'", "''") + "'")[0]["VehicleId"].ToString();
+            string vehicle = points.Select("RouteBoardingPointId = '" + ClassPicker.Value(cmbAllocationBoardingPoint).Replace("'", "''") + "'")[0]["VehicleId"].ToString();
             DataTable passengers = vehicleSP.TransportGetAllDetailsByVehicleId(vehicle);
             if (passengers.Select("VehicleAllocationId = '" + allocationId + "'").Length == 0 && passengers.Rows.Count >= vehicleSP.VehicleView(vehicle).Capacity)
             {
@@ -243,9 +238,9 @@ namespace CampusAutomation
             bool staff = cmbPassengerType.Text == "Staff";
             VehicleAllocationInfo info = new VehicleAllocationInfo();
             info.VehicleAllocationId = allocationId;
-            info.StudentId = staff ? "" : Id(cmbPassenger);
-            info.StaffId = staff ? Id(cmbPassenger) : "";
-            info.RouteBoardingPointId = Id(cmbAllocationBoardingPoint);
+            info.StudentId = staff ? "" : ClassPicker.Value(cmbPassenger);
+            info.StaffId = staff ? ClassPicker.Value(cmbPassenger) : "";
+            info.RouteBoardingPointId = ClassPicker.Value(cmbAllocationBoardingPoint);
             info.AllocationDate = dtpAllocationDate.Value.Date;
             info.Allocation = allocationActive;
             info.Description = txtAllocationDescription.Text;
