@@ -15,7 +15,8 @@ namespace CampusAutomation
     /// <summary>
     /// Data access for academic years through stored procedures. Each method opens the inherited
     /// sqlcon only when it is closed and closes it in finally, so the connection is closed after
-    /// every call. Failures are caught inside, and the method returns its default value.
+    /// every call. Failures are caught inside, and the method returns its default value, except
+    /// that AcademicYearAdd, AcademicYearEdit and AcademicYearDelete pass failures on to the caller.
     /// </summary>
     class AcademicYearSP : DBConnection
     {
@@ -75,6 +76,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             finally
@@ -120,6 +122,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -375,6 +378,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

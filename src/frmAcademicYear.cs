@@ -58,7 +58,7 @@ namespace CampusAutomation
             else
             {
                 // AcademicYearInfo's id, name, dates and flags are static (the year in use), so
-                // they are read back from the database after the new year is written.
+                // they are read back from the database after the new year is written, or fails to be.
                 string current = AcademicYearInfo._academicYearId;
                 AcademicYearInfo info = new AcademicYearInfo();
                 info.AcademicYearId = "";
@@ -71,8 +71,14 @@ namespace CampusAutomation
                 info.OldYear = false;
                 info.Closed = false;
                 info.Description = txtDescription.Text;
-                academicYearSP.AcademicYearAdd(info);
-                academicYearSP.AcademicYearView(current);
+                try
+                {
+                    academicYearSP.AcademicYearAdd(info);
+                }
+                finally
+                {
+                    academicYearSP.AcademicYearView(current);
+                }
             }
             MessageBox.Show("Academic year saved.", "Campus Automation");
             Clear();
