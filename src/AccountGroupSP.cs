@@ -20,7 +20,7 @@ namespace CampusAutomation
         {
             // Parameter names must match those of the AccountGroupAdd procedure, and VarChar
             // parameters take their size from the value passed. An exception from the open or the
-            // insert stops here, and the method returns normally either way.
+            // insert is passed on to the caller.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -50,7 +50,7 @@ namespace CampusAutomation
 
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 sqlcon.Close();
@@ -89,7 +89,7 @@ namespace CampusAutomation
 
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 sqlcon.Close();
@@ -162,7 +162,7 @@ namespace CampusAutomation
                                 
 
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 sqlcon.Close();
@@ -188,7 +188,7 @@ namespace CampusAutomation
                sqlcmd.ExecuteNonQuery();
 
            }
-           catch (Exception) { }
+           catch (Exception) { throw; }
            finally
            {
                sqlcon.Close();
@@ -323,18 +323,18 @@ namespace CampusAutomation
                SqlParameter sqlparam = new SqlParameter();
                sqlparam = sqlcmd.Parameters.Add("@accountGroupName", SqlDbType.VarChar);
                sqlparam.Value = _AccGroupName;
-               // A null scalar throws on ToString, so retResult stays empty and the method reports
+               // A null scalar gives an empty string, so retResult stays empty and the method reports
                // false.
-               retResult = sqlcmd.ExecuteScalar().ToString();
+               retResult = Convert.ToString(sqlcmd.ExecuteScalar());
 
            }
-           catch (Exception) { }
+           catch (Exception) { throw; }
            finally
            {
                sqlcon.Close();
            }
-           // Only the exact lower-case text "true" counts as existing; "True", any other value or
-           // an error gives false.
+           // Only the exact lower-case text "true" counts as existing; "True" or any other value
+           // gives false.
            if (retResult == "true")
                return true;
            else
@@ -419,7 +419,7 @@ namespace CampusAutomation
                else
                    retValue = true;
            }
-           catch (Exception) { }
+           catch (Exception) { throw; }
            finally
            {
                sqlcon.Close();
