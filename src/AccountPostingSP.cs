@@ -73,7 +73,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -130,7 +130,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -246,7 +246,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -294,7 +294,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -359,7 +359,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -394,7 +394,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -458,7 +458,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
