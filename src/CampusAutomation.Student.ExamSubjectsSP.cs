@@ -11,8 +11,8 @@ namespace CampusAutomation
         //Create a Method to add ExamSubjects
         public void ExamSubjectsAdd(ExamSubjectsInfo examsubjectsinfo)
         {
-            // Any exception is caught and dropped here, so the caller cannot tell a failed insert
-            // from a successful one. The same holds for every method below.
+            // Any exception is passed on to the caller after the connection is closed. The view,
+            // count and check methods below that return tables or scalars still catch and drop it.
             try
             {
                 //Step 1 : Open the Connection
@@ -64,6 +64,7 @@ namespace CampusAutomation
             }
             catch (System.Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -118,6 +119,7 @@ namespace CampusAutomation
             }
             catch (System.Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -189,7 +191,7 @@ namespace CampusAutomation
                     examsubjectsinfo.ExamMasterId = dr[1].ToString();
                     examsubjectsinfo.SemesterSubjectId = dr[2].ToString();
                     // A NULL mark column becomes an empty string, and decimal.Parse throws on it.
-                    // The catch then returns the object with only the earlier fields filled.
+                    // The catch then passes the exception on to the caller.
                     examsubjectsinfo.InternalMarksMin = decimal.Parse(dr[3].ToString());
                     examsubjectsinfo.InternalMarksMax = decimal.Parse(dr[4].ToString());
                     examsubjectsinfo.ExternalMarksMin = decimal.Parse(dr[5].ToString());
@@ -203,6 +205,7 @@ namespace CampusAutomation
             }
             catch (System.Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -237,6 +240,7 @@ namespace CampusAutomation
             }
             catch (System.Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -336,6 +340,7 @@ namespace CampusAutomation
             }
             catch (System.Exception ex)
             {
+                throw;
             }
             finally
             {
