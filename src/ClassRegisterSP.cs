@@ -57,6 +57,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -110,6 +111,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -148,6 +150,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -182,6 +185,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -261,6 +265,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -323,6 +328,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -455,6 +461,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -525,6 +532,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -572,8 +580,8 @@ namespace CampusAutomation
         /// </summary>
         public int ClassregisterCountCheck(string pStudId, string pSemDivId)
         {
-            // Starts at 0, so a caller cannot tell "no rows" apart from a count that was never
-            // read.
+            // Starts at 0; a count that cannot be read makes the call throw instead of returning
+            // it.
             int Counts = 0;
             try
             {
@@ -593,11 +601,12 @@ namespace CampusAutomation
                 p2.Value = pSemDivId;
 
                 // int.Parse accepts only whole-number text. A decimal result such as "3.0" would
-                // not parse, and the count would stay at 0.
+                // not parse, and the call would throw.
                 Counts = int.Parse(cmdaaa.ExecuteScalar().ToString());
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
