@@ -56,7 +56,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             { 
-            
+                throw;
             }
             finally
             {
@@ -106,7 +106,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -184,7 +184,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally 
             {
@@ -194,7 +194,7 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Returns 0 unless the procedure's scalar result parses as a decimal.
+        /// Returns the procedure's scalar result parsed as a decimal.
         /// </summary>
         public decimal ClassRegisterSettingCount()
         {
@@ -215,7 +215,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -247,7 +247,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
