@@ -14,8 +14,8 @@ namespace CampusAutomation
     {
         #region ContraAdd
         /// <summary>
-        /// Inserts one voucher through the ContraAdd procedure. Any exception is caught and
-        /// dropped, so the caller gets no signal when the insert did not happen.
+        /// Inserts one voucher through the ContraAdd procedure. Any exception is passed on to the
+        /// caller, so a failed insert is reported.
         /// </summary>
         public void ContraAdd(ContraInfo contrainfo)
         {
@@ -75,7 +75,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -87,7 +87,7 @@ namespace CampusAutomation
         #region ContraEdit
         /// <summary>
         /// Updates the voucher identified by VoucherNumber through ContraEdit. The parameter set
-        /// mirrors ContraAdd, and failures are dropped the same way.
+        /// mirrors ContraAdd, and failures are passed on the same way.
         /// </summary>
         public void ContraEdit(ContraInfo contrainfo)
         {
@@ -138,7 +138,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -214,8 +214,8 @@ namespace CampusAutomation
                     contrainfo.CurrencyId = dr[3].ToString();
                     contrainfo.AccountType = dr[4].ToString();
                     // Values go through ToString and Parse in the current culture. A NULL date,
-                    // flag or amount column cannot be parsed. The exception then skips the
-                    // remaining fields, and the caller gets a partly filled object.
+                    // flag or amount column cannot be parsed. The exception then reaches the
+                    // caller.
                     contrainfo.VoucherDate = DateTime.Parse(dr[5].ToString());
                     contrainfo.Deposit = bool.Parse(dr[6].ToString());
                     contrainfo.Amount = decimal.Parse(dr[7].ToString());
@@ -227,7 +227,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -239,7 +239,7 @@ namespace CampusAutomation
 
         #region ContraDelete
         /// <summary>
-        /// Removes one voucher by number through ContraDelete. Errors are dropped.
+        /// Removes one voucher by number through ContraDelete. Errors are passed on to the caller.
         /// </summary>
         public void ContraDelete(string VoucherNumber)
         {
@@ -260,7 +260,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -325,7 +325,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
