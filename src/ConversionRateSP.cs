@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace CampusAutomation
 {
@@ -37,7 +38,7 @@ namespace CampusAutomation
             }
             catch(Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -68,7 +69,7 @@ namespace CampusAutomation
             }
             catch(Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -163,7 +164,7 @@ namespace CampusAutomation
                 cmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter param = new SqlParameter();
                 param=cmd.Parameters.Add("@currencyId",SqlDbType.VarChar);param.Value=currencyId;
-                param=cmd.Parameters.Add("@date",SqlDbType.VarChar);param.Value=pDate;
+                param=cmd.Parameters.Add("@date",SqlDbType.VarChar);param.Value=pDate.ToString("s", CultureInfo.InvariantCulture);
                 objReader = cmd.ExecuteReader();
                 while (objReader.Read())
                 {
@@ -204,7 +205,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -230,7 +231,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
