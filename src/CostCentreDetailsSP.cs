@@ -7,8 +7,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for cost-centre entries recorded against voucher numbers. sqlcon is opened only
-    /// when closed and always closed in finally. Exceptions are caught inside each method, so
-    /// readers return what they hold at that point.
+    /// when closed and always closed in finally. Add, edit and delete pass exceptions on to the
+    /// caller; readers catch them, so they return what they hold at that point.
     /// </summary>
     class CostCentreDetailsSP:DBConnection
     {
@@ -39,6 +39,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -76,6 +77,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -198,6 +200,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
