@@ -11,8 +11,8 @@ namespace CampusAutomation
     class CourseSP:DBConnection
     {
         /// <summary>
-        /// Inserts a course through CourseAdd. Any exception is caught and dropped, so the caller
-        /// gets no signal that the insert failed.
+        /// Inserts a course through CourseAdd. Any exception is passed on to the caller after the
+        /// connection is closed.
         /// </summary>
         public void CourseAdd(CourseInfo courseinfo)
         {
@@ -80,6 +80,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -151,6 +152,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -292,7 +294,7 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Deletes a course by id. Any failure is dropped without notice.
+        /// Deletes a course by id. Any failure is passed on to the caller.
         /// </summary>
         public void CourseDelete(string CourseId)
         {
@@ -313,6 +315,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -788,7 +791,7 @@ namespace CampusAutomation
 
 
                  // Same parsing rule as CourseIdCheckExistency: the scalar must read as True or
-                 // False, or the result falls back to false.
+                 // False, or the parse throws and the exception reaches the caller.
                  exist = bool.Parse(cmd.ExecuteScalar().ToString());
 
 
@@ -796,6 +799,7 @@ namespace CampusAutomation
              }
              catch (Exception)
              {
+                 throw;
              }
              finally
              {
