@@ -12,8 +12,8 @@ namespace CampusAutomation
 {		
     #region SP Class
     /// <summary>
-    /// Currency data access through stored procedures on the inherited sqlcon connection. Most
-    /// methods absorb exceptions and return defaults. The two duplicate checks instead show the
+    /// Currency data access through stored procedures on the inherited sqlcon connection. Add, edit
+    /// and delete pass errors to the caller; the read methods absorb exceptions and return defaults. The two duplicate checks instead show the
     /// full exception text in a message box.
     /// </summary>
     internal class CurrencySP : DBConnection
@@ -51,6 +51,7 @@ namespace CampusAutomation
 			}
 			catch (Exception ex)
 			{				
+				throw;
 			}
 			finally
 			{
@@ -90,6 +91,7 @@ namespace CampusAutomation
 			}
 			catch (Exception ex)
 			{				
+				throw;
 			}
 			finally
 			{
@@ -184,6 +186,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
