@@ -17,8 +17,7 @@ namespace CampusAutomation
         #region Methods
 
         /// <summary>
-        /// Inserts a customization row. Errors are swallowed, so a failed insert is invisible to
-        /// the caller.
+        /// Inserts a customization row. Errors are passed on to the caller.
         /// </summary>
         public void FormCustomizationAdd(CustomizationInfo FormCustomizationInfo)
         {
@@ -105,7 +104,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -144,7 +143,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -299,7 +298,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
