@@ -2,11 +2,11 @@
 -- StaffAttendanceSP and DesciplineSP (src/Desciplinesp.cs).
 DELIMITER $$
 
--- A date that the C# sends through a VarChar parameter (DateTime.ToString()) read back as DATETIME.
+-- A date that the C# sends through a VarChar parameter (ISO 8601, DateTime.ToString("s")) read back as DATETIME.
 DROP FUNCTION IF EXISTS StaffTextDate $$
 CREATE FUNCTION StaffTextDate(p VARCHAR(255)) RETURNS DATETIME DETERMINISTIC
 BEGIN
-    RETURN COALESCE(STR_TO_DATE(p, '%m/%d/%Y %H:%i:%s'), STR_TO_DATE(p, '%m/%d/%Y %h:%i:%s %p'),
+    RETURN COALESCE(STR_TO_DATE(p, '%Y-%m-%dT%H:%i:%s'), STR_TO_DATE(p, '%m/%d/%Y %H:%i:%s'), STR_TO_DATE(p, '%m/%d/%Y %h:%i:%s %p'),
         STR_TO_DATE(p, '%Y-%m-%d %H:%i:%s'), STR_TO_DATE(p, '%Y-%m-%d'));
 END $$
 

@@ -69,7 +69,7 @@ namespace CampusAutomation
                 sqlprm.Value = desciplineinfo.Description;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             finally { if (this.sqlcon.State == ConnectionState.Open) this.sqlcon.Close(); }
         }
 
@@ -129,7 +129,7 @@ namespace CampusAutomation
                 sqlprm.Value = desciplineinfo.Description;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             finally { if (this.sqlcon.State == ConnectionState.Open) this.sqlcon.Close(); }
         }
 
@@ -215,7 +215,7 @@ namespace CampusAutomation
                 sqlprm.Value = DesciplineId;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             finally { if (this.sqlcon.State == System.Data.ConnectionState.Open) this.sqlcon.Close(); }
         }
 
@@ -357,12 +357,12 @@ namespace CampusAutomation
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@staffName", SqlDbType.VarChar);
                 sqlprm.Value = name;
                 // These dates go out as VarChar, so the procedure receives the DateTime converted
-                // to text in the client culture, unlike DesciplineViewAllsStaff which sends
+                // to ISO 8601 text, unlike DesciplineViewAllsStaff which sends
                 // DateTime.
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@fromDate", SqlDbType.VarChar);
-                sqlprm.Value = fromDate;
+                sqlprm.Value = fromDate.ToString("s");
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@toDate", SqlDbType.VarChar);
-                sqlprm.Value = toDate;
+                sqlprm.Value = toDate.ToString("s");
                 sqldap.Fill(dt);
             }
             catch (Exception ex) { }
@@ -423,7 +423,7 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Records a staff member's termination date; failures are swallowed like the other writes.
+        /// Records a staff member's termination date; failures are passed to the caller like the other writes.
         /// </summary>
         public void StaffEditTerminationDate(string staffId, DateTime TerminationDate)
         {
@@ -441,7 +441,7 @@ namespace CampusAutomation
                 sqlprm.Value = TerminationDate;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             finally { if (this.sqlcon.State == System.Data.ConnectionState.Open) this.sqlcon.Close(); }
         }
 
@@ -510,9 +510,9 @@ namespace CampusAutomation
                 // Parameters are bound by name, so their order here does not have to match the
                 // procedure's declaration.
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@toDate", SqlDbType.VarChar);
-                sqlprm.Value = todate;
+                sqlprm.Value = todate.ToString("s");
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@fromDate", SqlDbType.VarChar);
-                sqlprm.Value = fromdate;
+                sqlprm.Value = fromdate.ToString("s");
                 sqldap.Fill(dt);
             }
             catch (Exception ex) { }
@@ -536,9 +536,9 @@ namespace CampusAutomation
                 sqldap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 SqlParameter sqlprm = new SqlParameter();
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@toDate", SqlDbType.VarChar);
-                sqlprm.Value = todate;
+                sqlprm.Value = todate.ToString("s");
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@fromDate", SqlDbType.VarChar);
-                sqlprm.Value = fromdate;
+                sqlprm.Value = fromdate.ToString("s");
                 sqlprm = sqldap.SelectCommand.Parameters.Add("@actionTaken", SqlDbType.VarChar);
                 sqlprm.Value = action;
                 sqldap.Fill(dt);
