@@ -6,8 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Follows the same pattern as FeeRefundSP. One stored procedure runs per call, on the
-    /// inherited connection, which is closed in finally. Any exception is caught, and the default
-    /// result is returned.
+    /// inherited connection, which is closed in finally. An exception from an add, edit, delete or
+    /// view-all reaches the caller; elsewhere it is caught and the default result is returned.
     /// </summary>
     class ElectiveSubjectSP : DBConnection
     {
@@ -28,7 +28,7 @@ namespace CampusAutomation
                 sqlcom.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlParameter sqlPara = new SqlParameter();
                 // Names and types must match ElectiveSubjectAdd. A mismatch fails at
-                // ExecuteNonQuery, and the catch then returns without adding anything.
+                // ExecuteNonQuery, and the exception then reaches the caller without adding anything.
                 sqlPara = sqlcom.Parameters.Add("@electiveSubjectId", System.Data.SqlDbType.VarChar);
                 sqlPara.Value = electivesubjectinfo.ElectiveSubjectId;
                 sqlPara = sqlcom.Parameters.Add("@semesterSubjectId", System.Data.SqlDbType.VarChar);
@@ -48,6 +48,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -87,6 +88,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -113,6 +115,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -230,6 +233,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -289,6 +293,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
