@@ -6,8 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for exam marks and the lists behind mark entry and reports. It follows the same
-    /// rule of opening the shared connection when closed and always closing it. Errors are
-    /// swallowed, so a failed read gives an empty table or a default object.
+    /// rule of opening the shared connection when closed and always closing it. Write errors and
+    /// a failed by-subject read are passed on; other failed reads give an empty table or a default object.
     /// </summary>
     class ExamMarkEntrySP:DBConnection
     {
@@ -55,7 +55,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -103,7 +103,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -134,9 +134,8 @@ namespace CampusAutomation
             return dt;
         }
         /// <summary>
-        /// The marks are parsed from text. A NULL mark becomes an empty string, decimal.Parse
-        /// throws, and the remaining fields stay at their defaults because the exception is
-        /// swallowed.
+        /// The marks are parsed from text. A NULL mark is skipped and keeps its default, and the
+        /// remaining fields are still read.
         /// </summary>
         public ExamMarkEntryInfo ExamMarkEntryView(string examMarkId)
         {
@@ -164,8 +163,10 @@ namespace CampusAutomation
                     exammarkentryinfo.StudentId = sqldr[2].ToString();
                     // decimal.Parse uses the current culture, so under a comma-decimal culture a
                     // value printed as "45,50" parses, while text in another format fails.
-                    exammarkentryinfo.ExternalMark = decimal.Parse(sqldr[3].ToString());
-                    exammarkentryinfo.InternalMark = decimal.Parse(sqldr[4].ToString());
+                    if (sqldr[3] != DBNull.Value)
+                        exammarkentryinfo.ExternalMark = decimal.Parse(sqldr[3].ToString());
+                    if (sqldr[4] != DBNull.Value)
+                        exammarkentryinfo.InternalMark = decimal.Parse(sqldr[4].ToString());
                     exammarkentryinfo.Status = sqldr[5].ToString();
                     exammarkentryinfo.Description = sqldr[6].ToString();
                 }
@@ -199,6 +200,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
             finally
@@ -400,6 +402,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
             finally
@@ -410,7 +413,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Removes every mark row under one exam master. Callers can run it before re-adding a
-        /// whole set, so a swallowed failure here can leave old rows in place beside the new ones.
+        /// whole set, so a failure here is passed on to the caller.
         /// </summary>
         public void ExamMarkEntryDeletebyMasterId(string ExamMarkMasterIdId)
         {
@@ -430,6 +433,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
                 
             }
             finally
