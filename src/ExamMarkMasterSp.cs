@@ -39,6 +39,7 @@ namespace CampusAutomation
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -77,6 +78,7 @@ namespace CampusAutomation
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -100,19 +102,20 @@ namespace CampusAutomation
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
 				sqlcon.Close();
 			}
-			// On failure the table comes back empty or partly filled.
+			// On failure the exception reaches the caller.
 			return dt;
         }
 
 
         public ExamMarkMasterInfo ExamMarkMasterView(string examMarkMasterId)
 		{
-			// This instance is returned even when nothing was found or the query failed.
+			// This instance is returned even when nothing was found.
 			ExamMarkMasterInfo examMarkMasterInfo = new ExamMarkMasterInfo();
 			try
 			{
@@ -141,6 +144,7 @@ namespace CampusAutomation
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -169,6 +173,7 @@ namespace CampusAutomation
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
