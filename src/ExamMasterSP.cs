@@ -60,7 +60,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -106,7 +106,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -221,7 +221,7 @@ namespace CampusAutomation
             }
             catch(Exception ex)
             {
-
+                throw;
             }
             finally
             {
