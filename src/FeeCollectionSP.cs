@@ -8,9 +8,10 @@ namespace CampusAutomation
     /// <summary>
     /// Data access for fee collection records over the inherited sqlcon. Every method opens the
     /// connection only if it is Closed and closes it in finally, so no call leaves it open for the
-    /// next one. Every method also catches all exceptions and returns normally with a default
-    /// result: nothing written, an empty table, zero, false or a partly filled object. Callers
-    /// cannot tell a failure from an empty result.
+    /// next one. The add, edit, delete and receipt existence methods rethrow any exception. The
+    /// other methods catch all exceptions and return normally with a default result: an empty
+    /// table, zero or a partly filled object. Their callers cannot tell a failure from an empty
+    /// result.
     /// </summary>
     class FeeCollectionSP : DBConnection
     {
@@ -20,7 +21,7 @@ namespace CampusAutomation
         /// Calls FeeCollectionAdd with thirteen parameters. With CommandType.StoredProcedure,
         /// SqlClient binds parameters by name, so each name must match the procedure's own
         /// parameter names; their order here does not matter. If anything fails, no row is written
-        /// and the caller is not told.
+        /// and the exception is passed to the caller.
         /// </summary>
         public void FeeCollectionAdd(FeeCollectionInfo feecollectioninfo)
         {
@@ -100,6 +101,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -184,6 +186,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -306,6 +309,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -336,6 +340,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -492,8 +497,8 @@ namespace CampusAutomation
         # region Check ReceiptNumberexistency
         public bool receiptNumberCheckExistency(string pReceiptNumber)
         {
-            // Stays false unless the scalar parses. A false result therefore does not by itself
-            // show that the receipt number is unused.
+            // Set only when the scalar parses. Any failure is passed to the caller instead of
+            // returning false.
             bool result = false;
             try
             {
@@ -512,11 +517,12 @@ namespace CampusAutomation
 
                 // bool.Parse accepts only "True" or "False", in any case. A bit column yields one
                 // of those. An int result such as 1, a NULL or an empty result ends in the catch
-                // and returns false.
+                // and is rethrown.
                 result = bool.Parse(cmd.ExecuteScalar().ToString());
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
