@@ -16,8 +16,8 @@ namespace CampusAutomation
 
 		public void FeeHeadAdd(FeeHeadInfo feeheadinfo)
 		{
-			// Failures are swallowed here and in the methods below, so callers cannot tell them
-			// from success.
+			// Failures are passed on to the caller here and in FeeHeadEdit and FeeHeadDelete; the
+			// read methods below swallow them.
 			try
 			{
 				if(sqlcon.State == ConnectionState.Closed)
@@ -46,6 +46,7 @@ namespace CampusAutomation
 			}
 			catch(Exception e)
 			{
+				throw;
 			}
 			finally
 			{
@@ -83,6 +84,7 @@ namespace CampusAutomation
 			}
 			catch (Exception e)
 			{
+				throw;
 			}
 			finally
 			{
@@ -194,6 +196,7 @@ namespace CampusAutomation
 			}
 			catch (Exception e)
 			{
+				throw;
 			}
 			finally
 			{
