@@ -7,8 +7,9 @@ namespace CampusAutomation
     /// <summary>
     /// Each method opens the connection inherited from DBConnection, runs one stored procedure and
     /// closes the connection in finally. The connection is left closed after every call, even one
-    /// that found it already open. Exceptions from the database work are caught here, so callers
-    /// see only a default result: an empty table, an empty info object, zero, or nothing done.
+    /// that found it already open. Exceptions from the add, edit and delete work are passed on to
+    /// the caller. Other exceptions are caught here, so callers see only a default result: an empty
+    /// table, an empty info object, zero, or nothing done.
     /// </summary>
     class FeeRefundSP : DBConnection
     {
@@ -31,7 +32,7 @@ namespace CampusAutomation
                 sqlcom.CommandType = System.Data.CommandType.StoredProcedure;
                 SqlParameter sqlPara = new SqlParameter();
                 // Parameter names and SQL types must match the FeeRefundAdd procedure. A mismatch
-                // fails at ExecuteNonQuery, and the catch then returns without adding anything.
+                // fails at ExecuteNonQuery, and the exception then reaches the caller with nothing added.
                 sqlPara = sqlcom.Parameters.Add("@feeRefundId", System.Data.SqlDbType.VarChar);
                 // A null property leaves the parameter value as null, which SqlClient does not
                 // send as SQL NULL.
@@ -53,6 +54,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -95,6 +97,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -212,6 +215,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
