@@ -16,7 +16,7 @@ namespace CampusAutomation
         /// <param name="feestructuredetailsinfo"></param>
         public void FeeStructureDetailsAdd(FeeStructureDetailsInfo feestructuredetailsinfo)
         {
-            // Errors are swallowed, so a failed fee head insert is invisible to the caller.
+            // Errors are passed on to the caller after the connection is closed.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -44,6 +44,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -83,6 +84,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -155,8 +157,12 @@ namespace CampusAutomation
             catch (Exception exp)
             {
             }
-            // There is no finally block here, so unlike the other methods the connection stays
-            // open after this read and the next call reuses it because it is not Closed.
+            // As in the other methods, the finally block closes the connection after this read,
+            // which also closes the reader if it is still open.
+            finally
+            {
+                sqlcon.Close();
+            }
             return FeeStructureDetailsinfo;
         }
         /// <summary>
@@ -181,6 +187,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
