@@ -6,8 +6,9 @@ using System.Data.SqlClient;
 namespace CampusAutomation
 {
     /// <summary>
-    /// Fee structure data access over the shared sqlcon. Every method catches all exceptions and
-    /// returns a default value: nothing, an empty table, 0 or false.
+    /// Fee structure data access over the shared sqlcon. The add, edit and delete methods pass
+    /// database errors on to the caller; the other methods catch all exceptions and return a
+    /// default value: an empty table, 0 or false.
     /// </summary>
     class FeeStructureSP:DBConnection
     {
@@ -22,8 +23,8 @@ namespace CampusAutomation
 
         public void FeeStructureAdd(FeeStructureInfo feestructureinfo)
         {
-            // Any database error is swallowed, so the caller cannot tell whether the fee structure
-            // was stored.
+            // Any database error is passed on to the caller, so a failed store is not taken as
+            // success.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -53,6 +54,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -100,6 +102,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally 
             {
@@ -197,7 +200,7 @@ namespace CampusAutomation
       */
         public void FeeStructureDelete(string FeeStructureId)
         {
-            // Deletes by id. Any failure is swallowed, and the caller gets no sign of it.
+            // Deletes by id. Any failure is passed on to the caller.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -213,6 +216,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
