@@ -49,6 +49,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -89,6 +90,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -193,6 +195,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
