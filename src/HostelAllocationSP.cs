@@ -6,8 +6,9 @@ namespace CampusAutomation
     /// <summary>
     /// Data access for hostel allocations. Each method opens the sqlcon inherited from DBConnection
     /// if it is closed, runs one stored procedure and closes the connection again. Calls on one
-    /// instance share that connection, so they have to run one at a time. Every exception is caught
-    /// and discarded, so callers only ever see the default return value.
+    /// instance share that connection, so they have to run one at a time. Add, Edit, Delete,
+    /// ChangeStatus and the three check methods pass failures on to the caller; the other methods
+    /// catch and discard every exception and return the default value.
     /// </summary>
     class HostelAllocationSP : DBConnection
     {
@@ -35,18 +36,18 @@ namespace CampusAutomation
                 param = sqlcom.Parameters.Add("@hostelRoomId", SqlDbType.VarChar);
                 param.Value = hostelallocationinfo.HostelRoomId;
                 // An unset AllocationDate is DateTime.MinValue, which is below the SQL datetime
-                // range. The call then fails, and that failure is discarded.
+                // range. The call then fails, and that failure is passed on to the caller.
                 param = sqlcom.Parameters.Add("@allocationDate", SqlDbType.DateTime);
                 param.Value = hostelallocationinfo.AllocationDate;
                 param = sqlcom.Parameters.Add("@description", SqlDbType.VarChar);
                 param.Value = hostelallocationinfo.Description;
-                // Nothing reports whether a row was written, so the caller cannot tell a failed
-                // insert from a successful one.
+                // Nothing reports how many rows were written; a failed insert throws to the
+                // caller.
                 sqlcom.ExecuteNonQuery();
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -86,7 +87,7 @@ namespace CampusAutomation
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -182,7 +183,7 @@ namespace CampusAutomation
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -219,8 +220,7 @@ namespace CampusAutomation
             return totalCount;
         }
         /// <summary>
-        /// Returns the procedure's result as a bool. False stands for both a negative answer and a
-        /// failed call, so only true is certain.
+        /// Returns the procedure's result as a bool. A failed call throws to the caller.
         /// </summary>
         public bool HostelAllocationCheckExistency(string pHostelId)
         {
@@ -237,12 +237,12 @@ namespace CampusAutomation
 
                 // bool.Parse accepts only "True" or "False" (any case, surrounding spaces
                 // allowed), which is how a SQL bit reads back. An integer 1 or 0 would throw, and
-                // the method would return false.
+                // the exception would reach the caller.
                 check = bool.Parse(sqlcom.ExecuteScalar().ToString());
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -252,7 +252,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Follows the same pattern as HostelAllocationCheckExistency, keyed by hostel block id.
-        /// False is also the result of a failed call.
+        /// A failed call throws to the caller.
         /// </summary>
         public bool HostelBlockAllocationCheckExistency(string pHostelBlockId)
         {
@@ -271,7 +271,7 @@ namespace CampusAutomation
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -281,7 +281,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Follows the same pattern as HostelAllocationCheckExistency, keyed by hostel room id.
-        /// False is also the result of a failed call.
+        /// A failed call throws to the caller.
         /// </summary>
         public bool HostelRoomAllocationCheckExistency(string pHostelRoomId)
         {
@@ -300,7 +300,7 @@ namespace CampusAutomation
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
@@ -328,7 +328,7 @@ namespace CampusAutomation
             }
             catch (System.Exception exception)
             {
-
+                throw;
             }
             finally
             {
