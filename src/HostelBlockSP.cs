@@ -13,8 +13,8 @@ namespace CampusAutomation
    #region SP Class
     /// <summary>
     /// Hostel block data access through stored procedures on the sqlcon connection inherited from
-    /// DBConnection. Every method catches all exceptions itself, so callers learn of a failure only
-    /// through the default return value.
+    /// DBConnection. Add, edit and delete pass exceptions on to the caller; every other method
+    /// catches them itself, so callers learn of a failure only through the default return value.
     /// </summary>
     internal class HostelBlockSP : DBConnection
 	{
@@ -54,6 +54,7 @@ namespace CampusAutomation
 			}
 			catch (Exception ex)
 			{				
+				throw;
 			}
 			finally
 			{
@@ -94,6 +95,7 @@ namespace CampusAutomation
 			}
 			catch (Exception ex)
 			{				
+				throw;
 			}
 			finally
 			{
@@ -189,6 +191,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
