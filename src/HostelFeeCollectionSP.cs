@@ -11,8 +11,8 @@ namespace CampusAutomation
     class HostelFeeCollectionSP : DBConnection
     {
         /// <summary>
-        /// Inserts one collection record with all thirteen fields. Any failure ends the method
-        /// silently, so the caller gets no sign that the receipt was not stored.
+        /// Inserts one collection record with all thirteen fields. Any failure is passed on to
+        /// the caller.
         /// </summary>
         public void HostelFeeCollectionAdd(HostelFeeCollectionInfo hostelfeecollectioninfo)
         {
@@ -67,6 +67,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -128,6 +129,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -239,6 +241,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -276,8 +279,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Returns the collection rows for a hostel allocation. The caller can treat a non-empty
-        /// table as meaning fees already exist for that allocation, but a failed query also comes
-        /// back empty.
+        /// table as meaning fees already exist for that allocation; a failed query throws.
         /// </summary>
         public DataTable HostelFeeCollectionCheckHAllocationId(string hostelAllocationId)
         {
@@ -299,6 +301,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
