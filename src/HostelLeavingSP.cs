@@ -11,12 +11,12 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for hostel leaving records. It follows the same open-if-closed,
-    /// close-in-finally, swallow-all-errors pattern as the other procedure classes.
+    /// close-in-finally pattern as the other procedure classes; write errors reach the caller.
     /// </summary>
     class HostelLeavingSP:DBConnection
     {
         /// <summary>
-        /// Writes one leaving record. Errors are swallowed, so a failed insert is silent.
+        /// Writes one leaving record. Errors are passed on to the caller.
         /// </summary>
         public void HostelLeavingAdd(HostelLeavingInfo hostelleavinginfo)
         {
@@ -37,7 +37,7 @@ namespace CampusAutomation
                 param.Value = hostelleavinginfo.AcademicYearId;
                 // LeavingDate is sent as SQL DateTime, which covers only 1753 to 9999. A
                 // DateTime.MinValue left unset would fail to insert, and that failure is
-                // swallowed.
+                // passed on to the caller.
                 param = cmd.Parameters.Add("@leavingDate", SqlDbType.DateTime);
                 param.Value = hostelleavinginfo.LeavingDate;
                 param = cmd.Parameters.Add("@description", SqlDbType.VarChar);
@@ -46,6 +46,7 @@ namespace CampusAutomation
             }
           catch(Exception ) 
             {
+                throw;
             }
             finally
             {
@@ -82,6 +83,7 @@ namespace CampusAutomation
             }
             catch(Exception )
             {
+                throw;
             }
             finally
             {
@@ -173,6 +175,7 @@ namespace CampusAutomation
 			}
             catch(Exception )
             {
+                throw;
             }
 			finally
 			{
