@@ -22,8 +22,8 @@ namespace CampusAutomation
         */
         public void HostelRoomsAdd(HostelRoomsInfo hostelroomsinfo)
         {
-            // Any exception from opening, binding or executing is caught here and not passed on.
-            // The caller gets no sign that the row was not added.
+            // Any exception from opening, binding or executing is passed on to the caller, so the
+            // caller knows when the row was not added.
             try
             {
                 // Checks for Closed rather than calling Open every time, because calling Open on a
@@ -58,7 +58,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -76,7 +76,7 @@ namespace CampusAutomation
         public void HostelRoomsEdit(HostelRoomsInfo hostelroomsinfo)
         {
             // Sends the same five parameters as HostelRoomsAdd. @hostelRoomId identifies the row,
-            // and a failure is caught without any sign to the caller.
+            // and a failure is passed on to the caller.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -104,6 +104,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally 
             {
@@ -209,8 +210,7 @@ namespace CampusAutomation
        */
         public void HostelRoomsDelete(string HostelRoomId)
         {
-            // Deletes the room by id. A failure is caught, and the caller cannot tell whether any
-            // row was deleted.
+            // Deletes the room by id. A failure is passed on to the caller.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -228,7 +228,8 @@ namespace CampusAutomation
                 sqlcon.Close();
             }
             catch (Exception)
-            {               
+            {
+                throw;
             }
             finally 
             {
