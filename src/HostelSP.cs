@@ -18,15 +18,15 @@ namespace CampusAutomation
 
         #region Methods
         /// <summary>
-        /// Inserts a hostel through the HostelAdd procedure. Any exception is swallowed, so the
-        /// caller gets no signal that the insert failed.
+        /// Inserts a hostel through the HostelAdd procedure. Any exception is passed on to the
+        /// caller.
         /// </summary>
         public void HostelAdd(HostelInfo hostelinfo)
         {
             try
             {
                 // Open only when Closed. Calling Open on a connection that is already open throws,
-                // and the empty catch would then skip the whole command.
+                // and the exception would then skip the whole command.
                 if (sqlcon.State == ConnectionState.Closed)
                 {
                     sqlcon.Open();
@@ -75,7 +75,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -134,7 +134,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -257,7 +257,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Deletes a hostel by id. Failures, such as a delete blocked by rows that depend on it,
-        /// are silently ignored.
+        /// are passed on to the caller.
         /// </summary>
         public void HostelDelete(string HostelId)
         {
@@ -280,7 +280,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -356,8 +356,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Asks the procedure whether a name and type are already taken, sending the current values
-        /// as well. It returns false whenever the call fails, so a failed check looks like "no
-        /// duplicate".
+        /// as well. If the call fails, the exception is passed on to the caller.
         /// </summary>
         public bool HostelNameCheckExistency(string pHostelName, string pCurrent,string pHostelType, string pTcurrent)
         {
@@ -390,13 +389,13 @@ namespace CampusAutomation
 
                 // The scalar's text must be "True" or "False" in any letter case. A bit column
                 // comes back as bool, which gives that text. A numeric 0 or 1 would fail to parse,
-                // and the method would return false.
+                // and the method would throw.
                 flag = bool.Parse(sqlcmd.ExecuteScalar().ToString());
 
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
