@@ -11,7 +11,7 @@ namespace CampusAutomation
     class InstallmentDetailsSP:DBConnection 
     {
         /// <summary>
-        /// A FineDate equal to 1/1/1753 means "no fine date" and is stored as NULL; every other
+        /// A FineDate at or before 1/1/1753 means "no fine date" and is stored as NULL; every later
         /// value is stored as given.
         /// </summary>
         public void InstallmentDetailsAdd(InstallmentDetailsInfo installmentdetailsinfo)
@@ -36,9 +36,10 @@ namespace CampusAutomation
                 param = cmd.Parameters.Add("@fineDate", SqlDbType.DateTime);
                 // 1/1/1753 is the lowest value SQL Server's datetime type holds, and here it
                 // serves as the in-memory marker for a missing fine date. The string reads the
-                // same whether the culture puts month or day first. The comparison is exact, so a
-                // marker carrying any time of day is sent as a real date.
-                if (installmentdetailsinfo.FineDate == DateTime.Parse("1/1/1753"))
+                // same whether the culture puts month or day first. Earlier values, such as an unset
+                // DateTime.MinValue, cannot be stored and also go as NULL; a marker carrying any
+                // time of day is sent as a real date.
+                if (installmentdetailsinfo.FineDate <= DateTime.Parse("1/1/1753"))
                 {
                     param.Value = DBNull.Value;
                 }
@@ -55,6 +56,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -85,7 +87,7 @@ namespace CampusAutomation
                 param = cmd.Parameters.Add("@amount", SqlDbType.Decimal);
                 param.Value = installmentdetailsinfo.Amount;
                 param = cmd.Parameters.Add("@fineDate", SqlDbType.DateTime);
-                if (installmentdetailsinfo.FineDate == DateTime.Parse("1/1/1753"))
+                if (installmentdetailsinfo.FineDate <= DateTime.Parse("1/1/1753"))
                 {
                     param.Value = DBNull.Value;
                 }
@@ -102,6 +104,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -204,6 +207,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
