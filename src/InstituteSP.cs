@@ -13,8 +13,8 @@ namespace CampusAutomation
 	{
 		public void InstituteAdd(InstituteInfo instituteinfo)
 		{
-			// Any exception is caught and discarded, so a failed insert returns normally and the
-			// caller cannot tell it from success.
+			// Any exception is passed on to the caller, so a failed insert cannot be taken for
+			// success.
 			try 
 			{
 				if (sqlcon.State == ConnectionState.Closed)
@@ -75,7 +75,7 @@ namespace CampusAutomation
 				sqlparam.Value = instituteinfo.UniversityName;
 
 				// Passing a DateTime outside the SQL Server datetime range (before 1753) makes the
-				// call throw, and the empty catch hides that failure.
+				// call throw, and the exception reaches the caller.
 				sqlparam = sqlcom1.Parameters.Add("@instituteStartingDate",SqlDbType.DateTime);
 				sqlparam.Value = instituteinfo.InstituteStartingDate;
 
@@ -90,6 +90,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -102,7 +103,7 @@ namespace CampusAutomation
 			try 
 			{
 				// The connection is opened only when closed; it is closed again in finally even
-				// when an exception is swallowed.
+				// when an exception is thrown.
 				if (sqlcon.State == ConnectionState.Closed)
 				{
 					sqlcon.Open ();
@@ -171,6 +172,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -256,6 +258,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -334,6 +337,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -424,7 +428,7 @@ namespace CampusAutomation
 					instituteInfo.UniversityName= sqlReader[14].ToString();
 					// DateTime.Parse and int.Parse depend on the text form of the column under the
 					// current culture; a NULL becomes an empty string, and parsing it throws. The
-					// empty catch then returns a partly filled object.
+					// exception then reaches the caller.
 					instituteInfo.InstituteStartingDate = DateTime.Parse(sqlReader[15].ToString());
 					instituteInfo.MinimumWorkingDays = int.Parse (sqlReader[16].ToString());
 					instituteInfo.Description = sqlReader[17].ToString();;
@@ -435,6 +439,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
@@ -466,6 +471,7 @@ namespace CampusAutomation
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally 
 			{
