@@ -17,8 +17,8 @@ namespace CampusAutomation
         public void JournalDetailsAdd(JournalDetailsInfo journaldetailsinfo)
         {
             // Like PromotionSP, each method opens sqlcon only when it is closed and always closes
-            // it in finally. A failure is caught and dropped, so the call returns without a sign
-            // of it.
+            // it in finally. A failed write is rethrown to the caller; a failed read is caught
+            // and dropped, so the call returns without a sign of it.
             try
             {
 
@@ -61,6 +61,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -109,6 +110,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -208,6 +210,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -237,6 +240,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
