@@ -41,6 +41,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -77,6 +78,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -103,6 +105,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -146,6 +149,11 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
+            }
+            finally
+            {
+                sqlcon.Close();
             }
             return journalmasterinfo;
         }
@@ -166,6 +174,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -218,6 +227,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -249,6 +259,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -280,6 +291,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
