@@ -57,6 +57,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -106,6 +107,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -310,16 +312,17 @@ namespace CampusAutomation
                     paymentreceiptinfo.CurrencyId = sqldtreader[3].ToString();
                     paymentreceiptinfo.AccountType = sqldtreader[4].ToString();
                     // The date is turned into text and parsed back using the current culture, so
-                    // both steps must use the same culture. A null date becomes an empty string,
-                    // which makes the parse throw.
-                    paymentreceiptinfo.VoucherDate = DateTime.Parse(sqldtreader[5].ToString());
+                    // both steps must use the same culture. A null date is skipped and the
+                    // default is kept.
+                    if (sqldtreader[5] != DBNull.Value)
+                        paymentreceiptinfo.VoucherDate = DateTime.Parse(sqldtreader[5].ToString());
                     // The bit column's text is "True" or "False", which bool.Parse accepts.
                     paymentreceiptinfo.Payment = bool.Parse(sqldtreader[6].ToString());
                     paymentreceiptinfo.ChequeNumber = sqldtreader[7].ToString();
-                    // A voucher with no cheque date stored as null makes this parse throw. The
-                    // fields set before this line keep their values, and the later ones stay at
-                    // their defaults.
-                    paymentreceiptinfo.ChequeDate = DateTime.Parse(sqldtreader[8].ToString());
+                    // A voucher with no cheque date stored as null keeps the default cheque date,
+                    // and the later fields are still read.
+                    if (sqldtreader[8] != DBNull.Value)
+                        paymentreceiptinfo.ChequeDate = DateTime.Parse(sqldtreader[8].ToString());
                     // A value parsed from text keeps the stored scale. For example, a money value
                     // of 150.5000 reads back as 150.5000.
                     paymentreceiptinfo.Amount = decimal.Parse(sqldtreader[9].ToString());
@@ -358,6 +361,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
