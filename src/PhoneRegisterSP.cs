@@ -22,7 +22,7 @@ namespace CampusAutomation
                 param = cmd.Parameters.Add("@phoneRegisterId", SqlDbType.VarChar); param.Value = phoneregisterinfo.PhoneRegisterId;
                 param = cmd.Parameters.Add("@referencePersonName", SqlDbType.VarChar); param.Value = phoneregisterinfo.ReferencePersonName;
                 // The date is sent as DateTime; SQL datetime cannot hold values before 1753, so
-                // the default DateTime.MinValue fails and the failure is swallowed.
+                // the default DateTime.MinValue fails and the error is passed to the caller.
                 param = cmd.Parameters.Add("@phoneRegisterDate", SqlDbType.DateTime); param.Value = phoneregisterinfo.PhoneRegisterDate;
                 param = cmd.Parameters.Add("@phoneStatus", SqlDbType.VarChar); param.Value = phoneregisterinfo.PhoneStatus;
                 param = cmd.Parameters.Add("@phoneNumber", SqlDbType.VarChar); param.Value = phoneregisterinfo.PhoneNumber;
@@ -32,6 +32,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -58,6 +59,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -146,6 +148,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
