@@ -29,6 +29,7 @@ internal class PromotionDetailsSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -58,6 +59,7 @@ internal class PromotionDetailsSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -184,6 +186,7 @@ internal class PromotionDetailsSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -206,6 +209,7 @@ internal class PromotionDetailsSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
