@@ -51,12 +51,13 @@ namespace CampusAutomation
                 parameter = cmd.Parameters.Add("@description", SqlDbType.VarChar);
                 parameter.Value = promotioninfo.Description;
 
-                // Any exception from Open or ExecuteNonQuery is caught and dropped. The caller
-                // gets no signal whether the row was written.
+                // Any exception from Open or ExecuteNonQuery is passed on to the caller after
+                // the connection is closed.
                 cmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -103,6 +104,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -344,6 +346,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
