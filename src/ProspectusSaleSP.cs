@@ -8,7 +8,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for prospectus sales. It uses the same pattern: the shared sqlcon is opened if
-    /// closed, one stored procedure is called, and errors are discarded silently.
+    /// closed, one stored procedure is called, and errors are passed on by add, edit, view and
+    /// delete, while the other methods discard them silently.
     /// </summary>
     class ProspectusSaleSP:DBConnection
     {
@@ -52,7 +53,7 @@ namespace CampusAutomation
                 param.Value = prospectussaleinfo.Amount;
 
                 // A DateTime sent here must fall in the SQL datetime range, starting in 1753. An
-                // unset DateTime.MinValue fails, and that failure is swallowed.
+                // unset DateTime.MinValue fails, and that failure is passed on to the caller.
                 param = cmd.Parameters.Add("@saleDate", SqlDbType.DateTime);
                 param.Value = prospectussaleinfo.SaleDate;
 
@@ -76,6 +77,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -146,6 +148,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -219,7 +222,7 @@ public DataTable ProspectusSaleViewAll(string AccYrId)
                     prospectussaleinfo.ProspectusType = dr[4].ToString();
                     prospectussaleinfo.FormNumber = dr[5].ToString();
                     // A NULL amount or date turns into "", so the Parse call throws. The catch
-                    // then returns an object that is only partly filled.
+                    // then passes the error on to the caller.
                     prospectussaleinfo.Amount = decimal.Parse(dr[6].ToString());
                     prospectussaleinfo.SaleDate = DateTime.Parse(dr[7].ToString());
                     prospectussaleinfo.PhoneNumber = dr[8].ToString();
@@ -228,21 +231,23 @@ public DataTable ProspectusSaleViewAll(string AccYrId)
                     prospectussaleinfo.LastName = dr[11].ToString();
                     prospectussaleinfo.Description = dr[12].ToString();
                 }
-                // This method has no finally block, so the shared connection is never closed after
-                // this method.
                 dr.Close();
             }
             catch (Exception)
             {
+                throw;
             }
-            
+            finally
+            {
+                sqlcon.Close();
+            }
             return prospectussaleinfo;
         }
         #endregion
 
         #region ProspectusSaleDelete
         /// <summary>
-        /// Deletes one sale by id. Errors are swallowed, so a failed delete looks like success.
+        /// Deletes one sale by id. Errors are passed on to the caller.
         /// </summary>
         public void ProspectusSaleDelete(string ProspectusSaleId)
         {
@@ -264,6 +269,7 @@ public DataTable ProspectusSaleViewAll(string AccYrId)
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
