@@ -5,7 +5,7 @@ using System.Data;
 namespace CampusAutomation
 {
     /// <summary>
-    /// Every method swallows all exceptions, so a failed write is silent and a failed read returns
+    /// The write methods pass exceptions on to the caller; every read method swallows them, so a failed read returns
     /// an empty DataTable, a default ReminderInfo or a count of 0.
     /// </summary>
     class ReminderSP:DBConnection
@@ -38,7 +38,7 @@ namespace CampusAutomation
                 sqlcmd.ExecuteNonQuery();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally { sqlcon.Close(); }
         }
 
@@ -63,7 +63,7 @@ namespace CampusAutomation
                 sqlcmd.ExecuteNonQuery();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally { sqlcon.Close(); }
         }
 
@@ -139,7 +139,7 @@ namespace CampusAutomation
                 
             }
             catch (Exception)
-            { }
+            { throw; }
             finally { sqlcon.Close(); }
         }
 
