@@ -38,7 +38,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -75,7 +75,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -98,7 +98,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -140,7 +140,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -164,7 +164,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -187,7 +187,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -237,7 +237,7 @@ namespace CampusAutomation{
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
