@@ -7,8 +7,8 @@ namespace CampusAutomation
     /// <summary>
     /// Shares the inherited sqlcon across every call. Each method opens it only when it is Closed
     /// and always closes it in finally, so it is closed after any call here, even if it was open
-    /// before. Every exception is swallowed, and callers get back whatever default the method set
-    /// up first.
+    /// before. Add, edit and delete pass exceptions on to the caller; every other method swallows
+    /// them, and callers get back whatever default the method set up first.
     /// </summary>
     class RouteBoardingPointSP:DBConnection
     {
@@ -35,16 +35,16 @@ namespace CampusAutomation
                 param.Value = routeboardingpointinfo.Amount;
                 param = sqlcommand.Parameters.Add("@description", SqlDbType.VarChar);
                 param.Value = routeboardingpointinfo.Description;
-                // A failed insert, for example a duplicate id, raises nothing to the caller. The
-                // method returns normally either way.
+                // A failed insert, for example a duplicate id, is passed on to the caller.
                 sqlcommand.ExecuteNonQuery();
             }
             catch(Exception)
             {
+                throw;
             }
             finally 
             { 
-                // Runs on success and after a swallowed error alike, so no call leaves the
+                // Runs on success and after an error alike, so no call leaves the
                 // connection open.
                 sqlcon.Close();
             }
@@ -77,6 +77,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -167,12 +168,13 @@ namespace CampusAutomation
                 SqlParameter param = new SqlParameter();
                 param = sqlcommand.Parameters.Add("@routeBoardingPointId", SqlDbType.VarChar);
                 param.Value = RouteBoardingPointId;
-                // Deleting an id that does not exist, or one blocked by the database, finishes
-                // silently in the same way as a successful delete.
+                // Deleting an id that does not exist finishes silently in the same way as a
+                // successful delete; a delete blocked by the database is passed on to the caller.
                 sqlcommand.ExecuteNonQuery();
             }
             catch(Exception)
             {
+                throw;
             }
             finally 
             {
