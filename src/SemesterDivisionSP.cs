@@ -16,8 +16,8 @@ namespace CampusAutomation
         /// <param name="semesterdivisioninfo"></param>
         public void SemesterDivisionAdd(SemesterDivisionInfo semesterdivisioninfo)
         {
-            // Errors are swallowed, so a duplicate id or a missing course semester simply does
-            // nothing the caller can see.
+            // Errors, such as a duplicate id or a missing course semester, are passed on to the
+            // caller.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -41,6 +41,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -77,6 +78,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -159,7 +161,7 @@ namespace CampusAutomation
         /// <param name="SemesterDivisionId"></param>
         public void SemesterDivisionDelete(string SemesterDivisionId)
         {
-            // A failed delete is swallowed, so the caller gets no sign that the division was not
+            // A failed delete is passed on to the caller, so it can tell that the division was not
             // removed.
             try
             {
@@ -177,6 +179,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
