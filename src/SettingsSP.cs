@@ -16,7 +16,7 @@ namespace CampusAutomation
         /// <param name="settingsinfo"></param>
         public void SettingsAdd(SettingsInfo settingsinfo)
         {
-            // Errors are swallowed, so a settings insert that fails leaves no trace for the
+            // Errors are passed on, so a settings insert that fails is reported to the
             // caller.
             try
             {
@@ -47,6 +47,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -88,6 +89,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -128,8 +130,8 @@ namespace CampusAutomation
         /// <returns></returns>
         public SettingsInfo SettingsView(string settingsId) // For Adding  Id as Parameter
         {
-            // The result is never null; an unknown id or a failed read returns an object still
-            // holding its default values.
+            // The result is never null; an unknown id returns an object still holding its
+            // default values, and a failed read throws.
             SettingsInfo settingsinfo = new SettingsInfo();
             try
             {
@@ -162,6 +164,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -175,7 +178,7 @@ namespace CampusAutomation
         /// <param name="SettingsId"></param>
         public void SettingsDelete(string SettingsId)
         {
-            // A failed delete is silent, and the caller cannot tell whether a row existed for the
+            // A failed delete throws, but the caller cannot tell whether a row existed for the
             // id.
             try
             {
@@ -193,6 +196,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
