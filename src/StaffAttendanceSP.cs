@@ -14,7 +14,7 @@ namespace CampusAutomation
         /// <summary>
         /// Inserts one attendance row. The five parameters go to the procedure by name, so their
         /// order here does not matter, but each name must match the procedure's declaration. If any
-        /// step throws, nothing reaches the caller and the method just returns.
+        /// step throws, the exception is passed on to the caller after the connection is closed.
         /// </summary>
         public void StaffAttendanceAdd(StaffAttendanceInfo staffattendanceinfo)
         {
@@ -45,6 +45,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -84,6 +85,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -187,6 +189,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -215,6 +218,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -324,13 +328,13 @@ namespace CampusAutomation
                 SqlDataAdapter sqldap = new SqlDataAdapter("StaffAttendanceforReport", sqlcon);
                 sqldap.SelectCommand.CommandType = CommandType.StoredProcedure;
                 SqlParameter param = new SqlParameter();
-                // The DateTime values are converted to text for these parameters using the
-                // client's culture, so the procedure receives a date string rather than a date
+                // The DateTime values are converted to text for these parameters in the sortable
+                // ISO 8601 form, so the procedure receives a date string rather than a date
                 // value.
                 param = sqldap.SelectCommand.Parameters.Add("@toDate", SqlDbType.VarChar);
-                param.Value = todate;
+                param.Value = todate.ToString("s");
                 param = sqldap.SelectCommand.Parameters.Add("@fromDate", SqlDbType.VarChar);
-                param.Value = fromdate;
+                param.Value = fromdate.ToString("s");
                 sqldap.Fill(dt);
             }
             catch (Exception)
@@ -394,12 +398,12 @@ namespace CampusAutomation
                 SqlCommand sqlcmd = new SqlCommand("StaffAttendanceTotalWorkingDays", sqlcon);
                 sqlcmd.CommandType = CommandType.StoredProcedure;
                 SqlParameter param = new SqlParameter();
-                // Both dates are sent as text in the client's date format, so the procedure must
+                // Both dates are sent as text in the sortable ISO 8601 form, so the procedure must
                 // be able to parse that format.
                 param = sqlcmd.Parameters.Add("@startdate", SqlDbType.VarChar);
-                param.Value = fromDate;
+                param.Value = fromDate.ToString("s");
                 param = sqlcmd.Parameters.Add("@enddate", SqlDbType.VarChar);
-                param.Value = toDate;
+                param.Value = toDate.ToString("s");
                 // int.Parse requires a whole number; a decimal text such as "12.0" would throw and
                 // the method would return 0.
                 count = int.Parse(sqlcmd.ExecuteScalar().ToString());
