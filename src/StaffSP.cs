@@ -90,12 +90,13 @@ namespace CampusAutomation
                     sqlp = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
                     sqlp.Value = staffinfo.Description;
                     
-                    // Any exception is caught below and not rethrown, so a failed insert returns
-                    // normally. The caller gets no signal that the row was not written.
+                    // Any exception is rethrown below after the connection is closed, so the
+                    // caller learns when the row was not written.
                     sqlcmd.ExecuteNonQuery();
             }
             catch(Exception)
             {
+                throw;
                
             }
             finally
@@ -179,12 +180,13 @@ namespace CampusAutomation
                     sqlp = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
                     sqlp.Value = staffinfo.Description;
                     
-                    // Failures are caught below, so the method returns whether or not any row was
-                    // updated.
+                    // Failures are rethrown below, so the method returns normally only when the
+                    // update ran.
                     sqlcmd.ExecuteNonQuery();
             }
             catch(Exception)
             {
+                throw;
                
             }
             finally
@@ -334,6 +336,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -472,6 +475,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
 
             }
             finally
@@ -645,11 +649,12 @@ namespace CampusAutomation
                 sqlp = sqlcmd.Parameters.Add("@description", SqlDbType.VarChar);
                 sqlp.Value = staffinfo.Description;
 
-                // Any failure is caught below, and the method returns normally.
+                // Any failure is rethrown below after the connection is closed.
                 sqlcmd.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
 
             }
             finally
