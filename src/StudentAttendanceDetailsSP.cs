@@ -46,6 +46,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -85,6 +86,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -222,6 +224,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
