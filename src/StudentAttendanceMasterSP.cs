@@ -15,8 +15,7 @@ namespace CampusAutomation
 
 
 		/// <summary>
-		/// Inserts one attendance entry. On failure nothing is reported, and the caller cannot tell
-		/// whether the row was written.
+		/// Inserts one attendance entry. On failure the error is passed on to the caller.
 		/// </summary>
 		public void StudentAttendanceMasterAdd(StudentAttendanceMasterInfo studentattendancemasterinfo)
 		{
@@ -32,8 +31,8 @@ namespace CampusAutomation
 				sqlcom.CommandType = CommandType.StoredProcedure;
 				SqlParameter para = new SqlParameter();
 				// Parameter names and types must match the stored procedure's declaration; an
-				// extra or misspelled name makes the call fail, and the empty catch hides that
-				// failure.
+				// extra or misspelled name makes the call fail, and that failure is passed on to
+				// the caller.
 				para = sqlcom.Parameters.Add("@studentAttendanceMasterId",SqlDbType.VarChar);
 				para.Value = studentattendancemasterinfo.StudentAttendanceMasterId;
 
@@ -64,6 +63,7 @@ namespace CampusAutomation
 				// To handle exception
 			catch(Exception )
 			{
+				throw;
 			}
 
 			// finally block to close
@@ -119,6 +119,7 @@ namespace CampusAutomation
 				// To handle exception
 			catch(Exception )
 			{
+				throw;
 			}
 
 			// finally block to close
@@ -425,6 +426,7 @@ namespace CampusAutomation
 				// To handle exception
 			catch(Exception )
 			{
+				throw;
 			}
 
 			// finally block to close
