@@ -32,6 +32,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -58,6 +59,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -140,6 +142,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -231,6 +234,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
