@@ -94,7 +94,7 @@ namespace CampusAutomation
                 sqlparam.Value = accountinfo.Description;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 sqlcon.Close();
@@ -180,7 +180,7 @@ namespace CampusAutomation
                 sqlparam.Value = accountId;
                 sqlcmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 sqlcon.Close();

@@ -6,8 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for calendar planning (holidays and events), written like the other SP classes:
-    /// the shared sqlcon is opened if closed, one stored procedure runs per call, and errors give
-    /// the default result.
+    /// the shared sqlcon is opened if closed, one stored procedure runs per call; a failed save or
+    /// delete is passed on to the caller, and other errors give the default result.
     /// </summary>
     class CalendarPlanningSP : DBConnection
     {
@@ -34,6 +34,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -127,6 +128,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -6,8 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for the semesters of a course. Each method opens the inherited connection only
-    /// when it is closed and always closes it in finally; failures are swallowed and the default is
-    /// returned.
+    /// when it is closed and always closes it in finally. Add, edit and delete pass failures on to
+    /// the caller; the other methods swallow them and return the default.
     /// </summary>
     class CourseSemesterSP : DBConnection
     {
@@ -42,6 +42,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -79,6 +80,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -106,6 +108,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {

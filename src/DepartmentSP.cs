@@ -6,7 +6,8 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for departments. Each method opens the inherited connection only when it is
-    /// closed and always closes it in finally; failures are swallowed and the default is returned.
+    /// closed and always closes it in finally. Add, edit and delete pass failures on to the caller;
+    /// the other methods swallow them and return the default.
     /// </summary>
     class DepartmentSP : DBConnection
     {
@@ -36,6 +37,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -69,6 +71,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -96,6 +99,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {

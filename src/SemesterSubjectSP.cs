@@ -11,16 +11,16 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for semester subjects. Every method opens the inherited sqlcon only if it is
-    /// closed and always closes it in finally, so each call leaves the connection closed. Every
-    /// method swallows all exceptions, so callers see only default results (empty table, blank
-    /// object, 0 or "") when something fails.
+    /// closed and always closes it in finally, so each call leaves the connection closed. Add, edit
+    /// and the deletes pass exceptions on to the caller; every other method swallows them, so
+    /// callers see only default results (empty table, blank object, 0 or "") when something fails.
     /// </summary>
     class SemesterSubjectSP:DBConnection
     {
         /// <summary>
         /// Sends every field of the info object to the SemesterSubjectAdd procedure. A failure,
-        /// such as a duplicate key, is swallowed and the caller gets no sign of it, so duplicate
-        /// checks must be made beforehand.
+        /// such as a duplicate key, is passed on to the caller, so duplicate checks must be made
+        /// beforehand.
         /// </summary>
         public void SemesterSubjectAdd(SemesterSubjectInfo semestersubjectinfo)
         {
@@ -70,6 +70,7 @@ namespace CampusAutomation
             }
           catch(Exception ) 
             {
+                throw;
             }
             finally
             {
@@ -79,7 +80,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Same parameter list as SemesterSubjectAdd, sent to SemesterSubjectEdit;
-        /// SemesterSubjectId picks the row, and any error is swallowed the same way.
+        /// SemesterSubjectId picks the row, and any error is passed on the same way.
         /// </summary>
         public void SemesterSubjectEdit(SemesterSubjectInfo semestersubjectinfo)
         {
@@ -120,6 +121,7 @@ namespace CampusAutomation
             }
             catch(Exception )
             {
+                throw;
             }
             finally
             {
@@ -231,6 +233,7 @@ namespace CampusAutomation
 			}
             catch(Exception )
             {
+                throw;
             }
 			finally
 			{
@@ -416,6 +419,7 @@ public void SemesterSubjectdeleteAll(string SemesterSubjectIDdelete)
             }
             catch (Exception )
             {
+                throw;
             }
             finally
             {

@@ -45,6 +45,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlcon.Close();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -80,6 +81,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -162,6 +164,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -262,6 +265,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlcon.Close();
 		}
 		catch(Exception ex){
+			throw;
 		}
 	}
 }

@@ -24,14 +24,14 @@ namespace CampusAutomation
         /// </summary>
         public void StudentAdd(StudentInfo studentinfo)
         {
-            // Any exception, from opening the connection to executing the command, is caught and
-            // dropped, so the caller gets no signal that the insert did not happen.
+            // Any exception, from opening the connection to executing the command, is passed on to
+            // the caller, so a failed insert is not taken for success.
             try
             {
                 #region connection
 
                 // Opening only from Closed leaves a Broken or Connecting connection alone. The
-                // command would then fail, and that failure is swallowed below.
+                // command would then fail, and that failure is passed on below.
                 if (sqlcon.State == System.Data.ConnectionState.Closed)
                 {
                     sqlcon.Open();
@@ -178,16 +178,17 @@ namespace CampusAutomation
                 param.Value = studentinfo.Description;
 
                 #endregion parameter addings
-                // The procedure's return value and the rows-affected count are both ignored. The
-                // caller cannot tell a duplicate or rejected insert from a successful one.
+                // The procedure's return value and the rows-affected count are both ignored; a
+                // rejected insert throws to the caller.
                 cmd.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
-                // The connection is closed on every path, including after a swallowed exception,
+                // The connection is closed on every path, including after an exception,
                 // so the next call always starts from Closed.
                 sqlcon.Close();
             }
@@ -195,7 +196,7 @@ namespace CampusAutomation
 
         public void StudentAddWithoutPhoto(StudentInfo studentinfo)
         {
-            // Failures are swallowed exactly as in StudentAdd.
+            // Failures are passed on exactly as in StudentAdd.
             try
             {
                 #region connection
@@ -338,6 +339,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -351,8 +353,8 @@ namespace CampusAutomation
 
         public void StudentEdit(StudentInfo studentinfo)
         {
-            // Errors are swallowed, so a failed or zero-row update looks the same to the caller as
-            // a successful one.
+            // Errors are passed on to the caller, but a zero-row update looks the same to the caller
+            // as a successful one.
             try
             {
                 #region connection
@@ -498,6 +500,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -510,7 +513,7 @@ namespace CampusAutomation
         /// </summary>
         public void StudentEditWithoutPhoto(StudentInfo studentinfo)
         {
-            // Errors are swallowed, as in StudentEdit.
+            // Errors are passed on, as in StudentEdit.
             try
             {
                 #region connection
@@ -651,6 +654,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -668,7 +672,7 @@ namespace CampusAutomation
         /// </summary>
         public void StudentEditStatus(string strStudentId, string strStatus)
         {
-            // A failure here is not reported, so the caller keeps showing the status it asked for.
+            // A failure here is passed on to the caller.
             try
             {
                 #region connection
@@ -698,6 +702,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -740,11 +745,12 @@ namespace CampusAutomation
                 param.Value = pFeeStructure;
 
                 #endregion parameter addings
-                // Errors and a zero-row result are both silent here.
+                // A zero-row result is silent here; errors are passed on.
                 cmd.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -923,8 +929,8 @@ namespace CampusAutomation
         /// </summary>
         public void StudentDelete(string StudentId)
         {
-            // A delete that fails, for example because of related rows, is swallowed, and the
-            // caller cannot tell.
+            // A delete that fails, for example because of related rows, is passed on to the
+            // caller.
             try
             {
                 #region connection
@@ -951,6 +957,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -1010,7 +1017,7 @@ namespace CampusAutomation
         /// </summary>
         public void StudentDeleteAll(string StudentId)
         {
-            // Errors are swallowed, so a partial or failed removal is not reported.
+            // Errors are passed on to the caller, so a failed removal is reported.
             try
             {
                 #region connection
@@ -1037,6 +1044,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -14,8 +14,8 @@ namespace CampusAutomation
     {
         #region SubjectAdd
         /// <summary>
-        /// Inserts a subject from the five SubjectInfo fields. Any failure is caught and dropped,
-        /// so the caller cannot tell a rejected insert from a successful one.
+        /// Inserts a subject from the five SubjectInfo fields. Any failure is passed on to the
+        /// caller.
         /// </summary>
         public void SubjectAdd(SubjectInfo subjectinfo)
         {
@@ -52,6 +52,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -65,7 +66,7 @@ namespace CampusAutomation
 
         #region SubjectEdit
         /// <summary>
-        /// Sends the same five fields as SubjectAdd to SubjectEdit. Errors are swallowed in the
+        /// Sends the same five fields as SubjectAdd to SubjectEdit. Errors are passed on in the
         /// same way.
         /// </summary>
         public void SubjectEdit(SubjectInfo subjectinfo)
@@ -101,6 +102,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -219,8 +221,7 @@ namespace CampusAutomation
 
         #region SubjectDelete
         /// <summary>
-        /// Errors such as a refusal by the database are swallowed, so the caller gets no signal
-        /// that nothing was deleted.
+        /// Errors such as a refusal by the database are passed on to the caller.
         /// </summary>
         public void SubjectDelete(string SubjectId)
         {
@@ -242,6 +243,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

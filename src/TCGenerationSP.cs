@@ -7,8 +7,8 @@ namespace CampusAutomation
     /// <summary>
     /// Data access for transfer certificate records. Every method opens the inherited sqlcon only
     /// when it is closed and always closes it in finally, so no call leaves it open for the next.
-    /// Exceptions are caught inside each method: void methods return normally, and readers return
-    /// what they hold at that point.
+    /// Add, edit and delete pass exceptions on to the caller; readers catch them and return what
+    /// they hold at that point.
     /// </summary>
     class TCGenerationSP:DBConnection
     {
@@ -64,6 +64,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -117,6 +118,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -197,6 +199,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -222,6 +225,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -13,7 +13,7 @@ namespace CampusAutomation
     {
         /// <summary>
         /// Stores one role assignment. Any failure, such as a closed server or a duplicate id, is
-        /// caught and dropped, so the caller cannot tell a failed insert from a successful one.
+        /// passed on to the caller.
         /// </summary>
         public void UserRoleSettingsAdd(UserRoleSettingsInfo userrolesettingsinfo)
         {
@@ -45,7 +45,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -54,7 +54,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Sends the same four fields as the add method. Which row is changed is decided by the
-        /// procedure, and a failure is swallowed the same way.
+        /// procedure, and a failure is passed on the same way.
         /// </summary>
         public void UserRoleSettingsEdit(UserRoleSettingsInfo userrolesettingsinfo)
         {
@@ -84,7 +84,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {
@@ -180,7 +180,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {

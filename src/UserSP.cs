@@ -38,7 +38,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
             finally
@@ -78,7 +78,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
             finally
@@ -182,7 +182,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
             finally

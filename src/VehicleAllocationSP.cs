@@ -7,8 +7,7 @@ namespace CampusAutomation
     class VehicleAllocationSP:DBConnection
     {
         /// <summary>
-        /// Inserts one allocation. Failures are swallowed, so the caller gets no signal that the
-        /// row was not written.
+        /// Inserts one allocation. Failures are passed on to the caller.
         /// </summary>
         public void VehicleAllocationAdd(VehicleAllocationInfo vehicleallocationinfo)
         {
@@ -69,6 +68,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -129,6 +129,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -240,6 +241,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -354,6 +356,7 @@ namespace CampusAutomation
             }
             catch(Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -386,6 +389,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
 
 

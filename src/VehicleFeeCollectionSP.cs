@@ -61,13 +61,12 @@ namespace CampusAutomation
                 sp.Value = vehiclefeecollectioninfo.ReceiptNumber;
                 sp = sc.Parameters.Add("@description", SqlDbType.VarChar);
                 sp.Value = vehiclefeecollectioninfo.Description;
-                // Any exception from opening, binding or executing is swallowed by the empty
-                // catch. The method returns normally whether or not the row was written, so
-                // callers get no signal of a failed insert.
+                // Any exception from opening, binding or executing is passed on to the caller.
                 sc.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -111,12 +110,13 @@ namespace CampusAutomation
                 sp.Value = vehiclefeecollectioninfo.ReceiptNumber;
                 sp = sc.Parameters.Add("@description", SqlDbType.VarChar);
                 sp.Value = vehiclefeecollectioninfo.Description;
-                // As with the add, a failed update returns silently. A record that is not found or
-                // a database error both look like success to the caller.
+                // As with the add, a failed update is passed on. A record that is not found looks
+                // like success to the caller.
                 sc.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -226,12 +226,12 @@ namespace CampusAutomation
                 SqlParameter sp = new SqlParameter();
                 sp = sc.Parameters.Add("@vehicleFeeCollectionId", SqlDbType.VarChar);
                 sp.Value = VehicleFeeCollectionId;
-                // Failures are swallowed and the method returns normally. The caller cannot tell a
-                // deleted row from one that was never removed.
+                // Failures are passed on to the caller.
                 sc.ExecuteNonQuery();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

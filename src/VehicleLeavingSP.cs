@@ -20,8 +20,7 @@ namespace CampusAutomation
     class VehicleLeavingSP : DBConnection
     {
         /// <summary>
-        /// Inserts one record. If any step throws, the exception is caught here and the method
-        /// returns normally.
+        /// Inserts one record. If any step throws, the exception is passed on to the caller.
         /// </summary>
         public void VehicleLeavingAdd(VehicleLeavingInfo vehicleleavinginfo)
         {
@@ -61,6 +60,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             finally
@@ -106,6 +106,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -214,6 +215,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

@@ -15,7 +15,7 @@ internal class VehicleRouteSP :DBConnection
 	{
 		try{
 			// Only a Closed connection is opened; a Broken or Connecting state skips Open and the
-			// command then throws into the empty catch.
+			// command then throws to the caller.
 			if (sqlcon.State==System.Data.ConnectionState.Closed)
 			{
 				sqlcon.Open();
@@ -31,11 +31,11 @@ internal class VehicleRouteSP :DBConnection
 			param.Value=vehiclerouteinfo.RouteName;
 			param=sqlcmd.Parameters.Add("@description",SqlDbType.VarChar);
 			param.Value=vehiclerouteinfo.Description;
-			// Any exception here is swallowed, so the caller cannot tell whether the row was
-			// stored.
+			// Any exception here is passed on to the caller.
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -62,6 +62,7 @@ internal class VehicleRouteSP :DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -139,6 +140,7 @@ internal class VehicleRouteSP :DBConnection
 			sqlcmd.ExecuteNonQuery();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();

@@ -52,13 +52,12 @@ namespace CampusAutomation
                 parameter.Value = vehicleinfo.Description;
 
 
-                // The affected row count is discarded, and any failure is swallowed below, so the
-                // caller cannot tell whether the row was added.
+                // The affected row count is discarded; any failure is passed on below.
                 sqlcmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
@@ -98,13 +97,13 @@ namespace CampusAutomation
                 parameter.Value = vehicleinfo.Description;
 
 
-                // As with add, the caller is not told whether any row matched the id or whether
-                // the call failed.
+                // As with add, the caller is not told whether any row matched the id; a failed
+                // call is passed on.
                 sqlcmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
@@ -220,7 +219,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
@@ -390,7 +389,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
@@ -520,7 +519,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {

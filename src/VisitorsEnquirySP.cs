@@ -52,6 +52,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
 
             finally
@@ -105,6 +106,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
 
             finally
@@ -250,6 +252,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

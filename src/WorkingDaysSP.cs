@@ -17,8 +17,8 @@ namespace CampusAutomation
         /// <param name="workingdaysinfo"></param>
         public void WorkingDaysAdd(WorkingDaysInfo workingdaysinfo)
         {
-            // Every database error is swallowed here, so a failed insert looks exactly like a
-            // successful one to the caller; nothing is returned to confirm the row was written.
+            // Every database error is passed on to the caller; nothing is returned to confirm the
+            // row was written.
             try
             {
                 // The connection is opened only when it is Closed, so a connection left in another
@@ -47,6 +47,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -62,8 +63,8 @@ namespace CampusAutomation
         /// <param name="workingdaysinfo"></param>
         public void WorkingDaysEdit(WorkingDaysInfo workingdaysinfo)
         {
-            // As with the insert, a failed update is silent and the caller cannot tell whether any
-            // row changed.
+            // As with the insert, a failed update is passed on, but the caller cannot tell whether
+            // any row changed.
             try
             {
                 if (sqlcon.State == ConnectionState.Closed)
@@ -85,6 +86,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
@@ -215,6 +217,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {
