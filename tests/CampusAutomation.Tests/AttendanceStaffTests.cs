@@ -1,9 +1,11 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,7 +83,7 @@ namespace CampusAutomation.Tests
         {
             Ui.Reset();
             string name = "Staff " + Next(), id = Register(name, "Clerk " + Tag);
-            DateTime day = new DateTime(2031, 3, 3);
+            DateTime day = new DateTime(2031, 3, 13);
             var f = App.Open<frmStaffAttendance>("attendanceToolStripMenuItem1");
             for (int i = 0; i < 2; i++)
             {
@@ -101,7 +103,7 @@ namespace CampusAutomation.Tests
             var report = App.Open<rptStaffAttendance>("staffAttendanceToolStripMenuItem");
             Ui.Get<DateTimePicker>(report, "dtpFrom").Value = day;
             Ui.Get<DateTimePicker>(report, "dtpTo").Value = day.AddDays(1);
-            Ui.Click(report, "btnRefresh");
+            DayFirst(() => Ui.Click(report, "btnRefresh"));
             DataRow row = ((DataTable)Ui.Get<DataGridView>(report, "dgvReport").DataSource).Rows.Cast<DataRow>().Single(r => r["Staff Name"].ToString() == name);
             Assert.Equal("1 1", row["Present"] + " " + row["Leave"]);
             Assert.Equal("Working Days: 2", Ui.Get<Label>(report, "lblWorkingDays").Text);
@@ -144,10 +146,18 @@ namespace CampusAutomation.Tests
             former.Close();
             var report = App.Open<rptStaffDiscipline>("staffDisciplineToolStripMenuItem");
             Ui.Get<ComboBox>(report, "cmbSearch").Text = "All";
-            Ui.Click(report, "btnRefresh");
+            DayFirst(() => Ui.Click(report, "btnRefresh"));
             int row = Array.IndexOf(GridColumn(report, 1), name);
             Assert.Equal("Dismiss 150.00", GridColumn(report, 3)[row] + " " + GridColumn(report, 6)[row]);
             report.Close();
+        }
+
+        /// <summary>Runs a step under a day-first culture, where the dates a report sends as text must still read right.</summary>
+        static void DayFirst(Action step)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try { step(); } finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         /// <summary>A student of the division (of a new class when none); returns { student, division, course, name, semester }.</summary>

@@ -131,6 +131,8 @@ namespace CampusAutomation.Tests
             Assert.NotNull(Row(sp.PhoneRegisterViewAllAccStatusAccYr(from, to, "Outgoing"), "Name", "Caller" + Stamp));
             Assert.Null(Row(sp.PhoneRegisterViewAllAccStatusAccYr(from, to, "Incoming"), "Name", "Caller" + Stamp));
             Assert.Equal("0471 2345", Row(sp.PhoneRegisterViewAllByNamewiseAccYr(from, to, "aller" + Stamp), "Name", "Caller" + Stamp)["Phone"]);
+            // A call that cannot be stored, here one with no date, is reported instead of being taken as saved.
+            Assert.ThrowsAny<Exception>(() => sp.PhoneRegisterAdd(new PhoneRegisterInfo { ReferencePersonName = "Undated" + Stamp }));
 
             rptPhoneRegister report = App.Open<rptPhoneRegister>("phoneRegisterToolStripMenuItem1");
             Assert.NotNull(Row(Report(report, new DateTime(2033, 7, 8), new DateTime(2033, 7, 8)), "Name", "Caller" + Stamp));
