@@ -6,8 +6,7 @@ DELIMITER $$
 DROP FUNCTION IF EXISTS StaffTextDate $$
 CREATE FUNCTION StaffTextDate(p VARCHAR(255)) RETURNS DATETIME DETERMINISTIC
 BEGIN
-    RETURN COALESCE(STR_TO_DATE(p, '%Y-%m-%dT%H:%i:%s'), STR_TO_DATE(p, '%m/%d/%Y %H:%i:%s'), STR_TO_DATE(p, '%m/%d/%Y %h:%i:%s %p'),
-        STR_TO_DATE(p, '%Y-%m-%d %H:%i:%s'), STR_TO_DATE(p, '%Y-%m-%d'));
+    RETURN STR_TO_DATE(p, '%Y-%m-%dT%H:%i:%s');
 END $$
 
 -- ---------------------------------------------------------------- StaffSP

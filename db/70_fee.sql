@@ -159,7 +159,7 @@ END $$
 DROP PROCEDURE IF EXISTS ConversionRateByDate $$
 CREATE PROCEDURE ConversionRateByDate(p_currencyId VARCHAR(255), p_date VARCHAR(255))
 BEGIN
-  DECLARE d DATE DEFAULT COALESCE(STR_TO_DATE(p_date, '%Y-%m-%d'), STR_TO_DATE(p_date, '%m/%d/%Y'), STR_TO_DATE(p_date, '%d/%m/%Y'));
+  DECLARE d DATE DEFAULT StaffTextDate(p_date);
   SELECT * FROM tbl_ConversionRate WHERE CurrencyId = p_currencyId AND DATE(ConversionDate) <= d
   ORDER BY ConversionDate DESC, CAST(ConversionRateId AS UNSIGNED) DESC LIMIT 1;
 END $$
