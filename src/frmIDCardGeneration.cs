@@ -439,7 +439,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Binds semesters of one course, showing column 0 and using column 1 as the value. An
-        /// empty result leaves the previous list in place.
+        /// empty result unbinds the list so no earlier semesters remain.
         /// </summary>
         private void FillComboSem(string pCourseID)
         {
@@ -455,6 +455,10 @@ namespace CampusAutomation
                     cmbSem.ValueMember = dtbl.Columns[1].ToString();
                     cmbSem.SelectedIndex = -1;
                 }
+                else
+                {
+                    cmbSem.DataSource = null;
+                }
             }
             catch (Exception)
             {
@@ -462,7 +466,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Binds divisions of one semester, showing column 0 and using column 1 as the value. An
-        /// empty result leaves the previous list in place.
+        /// empty result unbinds the list so no earlier divisions remain.
         /// </summary>
         private void FillComboDivision(string pSemID)
         {
@@ -477,6 +481,10 @@ namespace CampusAutomation
                     cmbDivision.DisplayMember = dtbl.Columns[0].ToString();
                     cmbDivision.ValueMember = dtbl.Columns[1].ToString();
                     cmbDivision.SelectedIndex = -1;
+                }
+                else
+                {
+                    cmbDivision.DataSource = null;
                 }
             }
             catch (Exception)
@@ -820,8 +828,8 @@ namespace CampusAutomation
         /// <summary>
         /// Lays out the ticked students as ID cards, four per page, each card being a front
         /// rectangle (left) and a back rectangle (right) in the same row. Cards go in grid order,
-        /// and unticked rows take no slot. Any exception ends the drawing silently, so the preview
-        /// shows whatever was drawn up to that point.
+        /// and unticked rows take no slot. Any exception ends the drawing with a message, and the
+        /// preview shows whatever was drawn up to that point.
         /// </summary>
         private void printDoc1_PrintPages(object sender, ref PrintPageEventArgs e)
         {
@@ -1464,8 +1472,9 @@ namespace CampusAutomation
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "PrinolioCampus Demo", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
         }
