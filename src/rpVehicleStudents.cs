@@ -233,7 +233,10 @@ namespace CampusAutomation
                 // Choosing index 0 raises cmbHostelName_SelectedIndexChanged, which reloads the
                 // grid. That is why the rows are cleared afterwards and not before. The columns,
                 // including their layout, stay in place.
-                this.cmbVehicleName.SelectedIndex = 0;
+                if (this.cmbVehicleName.Items.Count > 0)
+                {
+                    this.cmbVehicleName.SelectedIndex = 0;
+                }
                 this.cmbVehicleName.Visible = false;
                 this.dgvReport.Rows.Clear();
                 this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
@@ -390,8 +393,11 @@ namespace CampusAutomation
             y += 0x19;
             e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
             y += 50;
-            // inRow is reset here, but _page, _pageNo and nextPage are fields that this method
-            // never resets, so their values carry over from one call to the next.
+            // inRow, _page, _pageNo and nextPage are reset here, so each call starts from the
+            // first page.
+            this._page = 0;
+            this._pageNo = 1;
+            this.nextPage = false;
             for (this.inRow = 0; this.inRow < this.dgvReport.Rows.Count; this.inRow++)
             {
                 // _page counts lines on the current sheet, header row included. Page one holds
