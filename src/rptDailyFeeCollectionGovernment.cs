@@ -524,6 +524,7 @@ namespace CampusAutomation
                     if (strCourse != dr.ItemArray[2].ToString())
                     {
                         strCourse = dr.ItemArray[2].ToString();
+                        strSem = "";
                         dgvReport.Rows.Add();
                         // Every cell is given "" rather than left null because the print routine
                         // calls Value.ToString() on each cell it reads. An empty first column also
@@ -847,7 +848,7 @@ namespace CampusAutomation
 
                     nextPage = false;
                     _top = _top + 30;
-                    if (dgvReport[0, inRow].Value.ToString() == "")
+                    if (dgvReport[0, inRow].Value.ToString() == "" && dgvReport[4, inRow].Value.ToString() == "")
                     {
                         e.Graphics.DrawString("", p4Font, Brushes.Black, _left, _top);
                         e.Graphics.DrawString("", p4Font, Brushes.Black, _left + 80, _top);
@@ -883,12 +884,12 @@ namespace CampusAutomation
                 }
                 else
                 {
-                    // The row kind is chosen from column 0. An empty value is a course row, spacer
-                    // or total row, and prints only columns 2 and 3. "Sem/Year :" prints the label
-                    // and the semester name. Anything else is a student row and prints all seven
+                    // The row kind is chosen from column 0. An empty value with an empty column 4
+                    // is a course row or spacer, and prints only columns 2 and 3. "Sem/Year :" prints the label
+                    // and the semester name. Anything else, a student row or the total row, prints all seven
                     // columns. Columns start at x = 100, 180, 400, 525, 675, 850 and 1000, within
                     // a page width of 1169.
-                    if (dgvReport[0, inRow].Value.ToString() == "")
+                    if (dgvReport[0, inRow].Value.ToString() == "" && dgvReport[4, inRow].Value.ToString() == "")
                     {
                         e.Graphics.DrawString("", p4Font, Brushes.Black, _left, _top);
                         e.Graphics.DrawString("", p4Font, Brushes.Black, _left + 80, _top);
