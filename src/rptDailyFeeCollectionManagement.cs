@@ -486,8 +486,8 @@ namespace CampusAutomation
                     e.Graphics.DrawString(this.dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
                     this.nextPage = false;
                     num2 += 30;
-                    // A row whose first cell is "" is drawn as a course heading: only columns 2
-                    // and 3, in bold. Course headings, blank spacer rows and the TOTAL row all
+                    // A row whose first cell is "" is drawn as a heading: columns 2 to 6, in
+                    // bold. Course headings, blank spacer rows and the TOTAL row all
                     // have an empty first cell, so they all take this branch. The "Sem/Year :"
                     // text in column 0 is what tells semester rows apart.
                     if (this.dgvReport[0, this.inRow].Value.ToString() == "")
@@ -496,9 +496,9 @@ namespace CampusAutomation
                         e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 80), (float)num2);
                         e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
                         e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 900), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
                         num2 += 20;
                     }
                     else if (this.dgvReport[0, this.inRow].Value.ToString() == "Sem/Year :")
@@ -534,9 +534,9 @@ namespace CampusAutomation
                         e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 80), (float)num2);
                         e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
                         e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 900), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
                         num2 += 20;
                     }
                     else if (this.dgvReport[0, this.inRow].Value.ToString() == "Sem/Year :")
