@@ -144,6 +144,7 @@ namespace CampusAutomation
                     dt = examentrysp.ExamMarkEntryGetDetailsforReport(cmbDivision.SelectedValue.ToString(), cmbExamName.SelectedValue.ToString(), cmbStudent.SelectedValue.ToString());
                     if (dt.Rows.Count > 0)
                     {
+                        Temp = new string[dt.Rows.Count + 1];
                         LoadGridColumns();
                         // The borderless grid marks a loaded report. Fixed3D is restored whenever
                         // the grid is emptied.
@@ -241,9 +242,9 @@ namespace CampusAutomation
                                 dgvReport[1, dgvReport.Rows.Count - 1].Value = dtr.ItemArray[1];
                                 dgvReport[1, dgvReport.Rows.Count - 1].Style.Font = fnt;
 
-                                // Temp records every subject that got marks. It holds at most 20
-                                // names. The unmarked-subject pass below depends on its first null
-                                // slot to know where the list ends.
+                                // Temp records every subject that got marks. It has one slot more
+                                // than the query rows. The unmarked-subject pass below depends on
+                                // its first null slot to know where the list ends.
                                 Temp[j] = dtr.ItemArray[1].ToString();
                                 j++;
 
