@@ -18,8 +18,7 @@ namespace CampusAutomation
         string AccYrId = AcademicYearInfo._academicYearId;
 
         /// <summary>
-        /// These print counters are fields and are not reset in printDoc1_PrintPages. Their values
-        /// carry over from any earlier print or preview.
+        /// These print counters are fields and are reset at the start of printDoc1_PrintPages.
         /// </summary>
         int _page = 0;
         int inRow = 0;
@@ -438,6 +437,9 @@ namespace CampusAutomation
         {
             int x = 100;
             int y = 0;
+            _page = 0;
+            _pageNo = 1;
+            nextPage = false;
             InstituteInfo info = new InstituteInfo();
             InstituteSP instituteSP = new InstituteSP();
             // This assigns the shared static id before the lookup, so any other code that reads
@@ -534,6 +536,7 @@ namespace CampusAutomation
         /// </summary>
         private void cblxStaffList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvReport.Columns.Count == 0) return;
             for (int i = 0; i < cblxStudentList.Items.Count; i++)
             {
                 if (cblxStudentList.GetItemChecked(i))
