@@ -76,6 +76,7 @@ namespace CampusAutomation
         public rptStaffDiscipline()
         {
             this.InitializeComponent();
+            this.labelName = this.label5.Text;
             // PrintPages comes from PrintC.PrintDoc. The handler receives the page arguments by
             // ref.
             this.printDoc1.PrintPages += new PrintC.PrintDoc.PrintPagesEventHandler(this.printDoc1_PrintPages);
