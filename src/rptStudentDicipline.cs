@@ -559,6 +559,9 @@ namespace CampusAutomation
                 // after each drawn line.
                 Int32 starting = 50;
                 Int32 ticket = 0;
+                _page = 0;
+                _pageNo = 1;
+                nextPage = false;
                 InstituteInfo instituteinfo = new InstituteInfo();
                 InstituteSP institutesp = new InstituteSP();
                 // This sets the shared static institute id to "1" before loading. The printed
