@@ -101,6 +101,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlda.Fill(datatable);
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -134,15 +135,15 @@ internal class StudentQualificationSP:DBConnection
 				studentqualificationinfo.CourseName=sqldr[3].ToString();
 				studentqualificationinfo.BoardOrUniversity=sqldr[4].ToString();
 				studentqualificationinfo.YearOfPassing=sqldr[5].ToString();
-				// A DBNull percentage becomes the empty string and decimal.Parse throws, so the
-				// catch skips the description and it keeps its default while the earlier fields
-				// stay filled.
+				// A DBNull percentage becomes the empty string and decimal.Parse throws; the
+				// exception is passed on to the caller.
 				studentqualificationinfo.Percentage=decimal.Parse(sqldr[6].ToString());
 				studentqualificationinfo.Description=sqldr[7].ToString();
 			}
 			sqldr.Close();
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -208,6 +209,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlda.Fill(datatable);
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
@@ -235,6 +237,7 @@ internal class StudentQualificationSP:DBConnection
 			sqlda.Fill(datatable);
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();

@@ -816,7 +816,7 @@ namespace CampusAutomation
         /// </summary>
         public StudentInfo StudentView(string studentId)
         {
-            // A fresh StudentInfo is returned even when nothing matches or an error occurs.
+            // A fresh StudentInfo is returned when nothing matches.
             // Callers get default field values rather than null.
             StudentInfo studentinfo = new StudentInfo();
             try
@@ -909,6 +909,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -2057,7 +2058,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Rows for one admission number. Callers can test the row count to see whether the number
-        /// is already in use, though an error also yields zero rows.
+        /// is already in use; an error is passed on.
         /// </summary>
         public DataTable GetAddmissionnumber(string Addmissionnumber)
         {
@@ -2086,9 +2087,8 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-                // An empty result here can come from a failed query as well as from an unused
-                // number.
-                return (dtbl);
+                // A failed query is passed on, so an empty result means an unused number.
+                throw;
             }
             finally
             {
@@ -2145,7 +2145,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// Existence check for a student in a semester division. The caller must read the result
-        /// from the rows or the row count, and an error reads as not found.
+        /// from the rows or the row count; an error is passed on.
         /// </summary>
         public DataTable StudentCheckExistency(string StdId, string semDivisionId)
         {
@@ -2179,8 +2179,8 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-                // An error returns an empty table, which looks the same as no match.
-                return (dtbl);
+                // An error is passed on, so an empty table means no match.
+                throw;
             }
             finally
             {

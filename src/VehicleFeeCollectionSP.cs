@@ -48,8 +48,7 @@ namespace CampusAutomation
                 sp = sc.Parameters.Add("@accountType", SqlDbType.VarChar);
                 sp.Value = vehiclefeecollectioninfo.AccountType;
                 // DateTime is sent as SQL datetime, whose range starts at 1753. A default
-                // DateTime.MinValue fails here and, through the catch, the whole insert is skipped
-                // without notice.
+                // DateTime.MinValue fails here and the exception is passed on to the caller.
                 sp = sc.Parameters.Add("@collectedDate", SqlDbType.DateTime);
                 sp.Value = vehiclefeecollectioninfo.CollectedDate;
                 sp = sc.Parameters.Add("@month", SqlDbType.VarChar);

@@ -216,7 +216,7 @@ internal class VehicleRouteSP :DBConnection
 	}
 	/// <summary>
 	/// Returns the route id found for this vehicle and route name, or the empty string when none is
-	/// found or the call fails; callers can test for the empty string to detect that the name is
+	/// found; a failed call throws. Callers can test for the empty string to detect that the name is
 	/// not yet used for the vehicle.
 	/// </summary>
 	public string CheckRouteName(string vehicleId,string RouteName)
@@ -234,9 +234,14 @@ internal class VehicleRouteSP :DBConnection
 			param.Value=vehicleId;
 			param=sqlcmd.Parameters.Add("@routeName",SqlDbType.VarChar);
 			param.Value=RouteName;
-			vrouteId=sqlcmd.ExecuteScalar().ToString();
+			object result=sqlcmd.ExecuteScalar();
+			if (result!=null)
+			{
+				vrouteId=result.ToString();
+			}
 		}
 		catch(Exception ex){
+			throw;
 		}
 		finally{
 			sqlcon.Close();
