@@ -753,13 +753,16 @@ namespace CampusAutomation
         /// <summary>
         /// Draws the institute heading, the report heading and the academic year. It then walks the
         /// whole grid, calling printDoc1.NextPage() and redrawing the headings whenever 24 rows
-        /// have been placed. _page, _pageNo, inRow and nextPage are fields, so their values outlive
-        /// a single call.
+        /// have been placed. _page, _pageNo, inRow and nextPage are fields, reset at the start of
+        /// each call.
         /// </summary>
         private void printDoc1_PrintPages(object sender, ref System.Drawing.Printing.PrintPageEventArgs e)
         {
             int _left = 100;
             int _top = 0;
+            _page = 0;
+            _pageNo = 1;
+            nextPage = false;
 
             InstituteInfo objinstifo = new InstituteInfo();
             InstituteSP objinstisp = new InstituteSP();

@@ -165,6 +165,7 @@ namespace CampusAutomation
                     if (str != row.ItemArray[2].ToString())
                     {
                         str = row.ItemArray[2].ToString();
+                        str2 = "";
                         this.dgvReport.Rows.Add();
                         // The course heading row keeps its first cell empty; the print code relies
                         // on that to draw it as a heading.
@@ -404,6 +405,9 @@ namespace CampusAutomation
         {
             int num = 100;
             int num2 = 0;
+            this._page = 0;
+            this._pageNo = 1;
+            this.nextPage = false;
             InstituteInfo info = new InstituteInfo();
             InstituteSP esp = new InstituteSP();
             // This writes the shared static institute id before the lookup, so any other code

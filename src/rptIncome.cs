@@ -456,6 +456,9 @@ namespace CampusAutomation
         {
             int _Width = 100;
             int _height = 0;
+            this._page = 0;
+            this._pageNo = 1;
+            this.nextPage = false;
             InstituteInfo objInstInf = new InstituteInfo();
             InstituteSP objInstSP = new InstituteSP();
             InstituteInfo._instituteId = "1";

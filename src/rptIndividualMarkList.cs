@@ -818,6 +818,9 @@ namespace CampusAutomation
             {
                 int x = 100;
                 int yPos = 0;
+                _page = 0;
+                _pageNo = 1;
+                nextPage = false;
 
                 InstituteInfo instituteinfo = new InstituteInfo();
                 InstituteSP institutesp = new InstituteSP();
@@ -849,8 +852,8 @@ namespace CampusAutomation
 
                 for (inRow = 0; inRow < dgvReport.Rows.Count; inRow++)
                 {
-                    // A page holds 30 grid rows. The counter and page number are fields, so they
-                    // carry over between print jobs unless something resets them.
+                    // A page holds 30 grid rows. The counter and page number are fields, reset at
+                    // the start of each print job.
                     if (_page == 30)
                     {
                         // After moving to a new page, the institute header is drawn again and yPos

@@ -635,6 +635,9 @@ namespace CampusAutomation
             {
                 int x = 50;
                 int y = 0;
+                this._page = 0;
+                this._pageNo = 1;
+                this.nextPage = false;
                 InstituteInfo info = new InstituteInfo();
                 InstituteSP rsp = new InstituteSP();
                 // The institute id is set on a static field, so it is fixed to "1" for everything
@@ -663,8 +666,8 @@ namespace CampusAutomation
                 y += 0x19;
                 e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
                 y += 50;
-                // Both passes restart at grid row 0, but _page is not reset here. The first page
-                // break therefore depends on where the previous print left _page.
+                // Both passes restart at grid row 0. _page was reset above, so the first page
+                // breaks at the same row on every print.
                 this.inRow = 0;
                 while (this.inRow < this.dgvReport.Rows.Count)
                 {

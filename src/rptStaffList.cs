@@ -628,6 +628,9 @@ namespace CampusAutomation
             {
                 int xPOS = 100;
                 int yPOS = 0;
+                _page = 0;
+                _pageNo = 1;
+                nextPage = false;
 
                 InstituteInfo _instituteInfo = new InstituteInfo();
                 InstituteSP instituteSP = new InstituteSP();
