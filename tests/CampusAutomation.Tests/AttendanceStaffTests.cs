@@ -149,6 +149,10 @@ namespace CampusAutomation.Tests
             DayFirst(() => Ui.Click(report, "btnRefresh"));
             int row = Array.IndexOf(GridColumn(report, 1), name);
             Assert.Equal("Dismiss 150.00", GridColumn(report, 3)[row] + " " + GridColumn(report, 6)[row]);
+            ComboBox search = Ui.Get<ComboBox>(report, "cmbSearch"), action = Ui.Get<ComboBox>(report, "cmbAction");
+            search.SelectedIndex = search.FindStringExact("Action Taken");
+            action.SelectedIndex = action.FindStringExact("Dismiss");
+            Assert.Equal("Staff Dicipline Report ( Dismiss )", Ui.Get<Label>(report, "label5").Text);
             report.Close();
         }
 

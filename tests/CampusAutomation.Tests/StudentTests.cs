@@ -265,6 +265,8 @@ namespace CampusAutomation.Tests
             Assert.Equal(new[] { "R5/A", "R6/A" }, Report(r2).Rows.Cast<DataRow>().Select(r => r["RollNumber"].ToString()));
             r2.Close();
 
+            string bare = "c" + Data.Unique("");
+            new CourseSP().CourseAdd(new CourseInfo { CourseId = bare, AcademicYearId = AcademicYearInfo._academicYearId, CourseName = "Course " + bare, StartingDate = DateTime.Today, DiscontinuationDate = new DateTime(1753, 1, 1), NoOfSeats = 60 });
             var id = App.Open<frmIDCardGeneration>("iDCardGenerationToolStripMenuItem");
             Ui.Get<ComboBox>(id, "cmbCourse").SelectedValue = cls[0];
             Ui.Get<ComboBox>(id, "cmbSem").SelectedValue = cls[1];
@@ -273,6 +275,9 @@ namespace CampusAutomation.Tests
             Ui.Get<CheckBox>(id, "cbxSelectAll").Checked = true;
             Assert.Equal(1, Pages(id));
             Assert.True(Preview(id));
+            // A course with no semesters leaves none of the earlier course's semesters to pick.
+            Ui.Get<ComboBox>(id, "cmbCourse").SelectedValue = bare;
+            Assert.Empty(Ui.Get<ComboBox>(id, "cmbSem").Items);
             id.Close();
         }
 

@@ -112,6 +112,12 @@ namespace CampusAutomation.Tests
                 DataGridView grid = Ui.Get<DataGridView>(students, "dgvReport");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(student + " Resident", grid[1, 1].Value);
+                // Clear after "All", whose vehicle list was never filled, empties the grid.
+                Form all = Residents.Open<Form>("vehicleStudentsToolStripMenuItem");
+                Residents.Pick(all, "cmbSearch", 0);
+                Assert.NotEmpty(Ui.Get<DataGridView>(all, "dgvReport").Rows);
+                Ui.Click(all, "btnClear");
+                Assert.Empty(Ui.Get<DataGridView>(all, "dgvReport").Rows);
             }
             finally
             {
