@@ -16,7 +16,8 @@ namespace CampusAutomation
     /// Data access for academic years through stored procedures. Each method opens the inherited
     /// sqlcon only when it is closed and closes it in finally, so the connection is closed after
     /// every call. Failures are caught inside, and the method returns its default value, except
-    /// that AcademicYearAdd, AcademicYearEdit and AcademicYearDelete pass failures on to the caller.
+    /// that AcademicYearAdd, AcademicYearEdit, AcademicYearDelete and AcademicYeraCheckReference
+    /// pass failures on to the caller.
     /// </summary>
     class AcademicYearSP : DBConnection
     {
@@ -576,8 +577,8 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Returns whatever rows the procedure finds for the id. An empty table also results when
-        /// the call fails.
+        /// Returns whatever rows the procedure finds for the id. A failed call is passed on to the
+        /// caller.
         /// </summary>
         public DataTable AcademicYeraCheckReference(string pAcademicYearId)
         {
@@ -602,6 +603,7 @@ namespace CampusAutomation
 
             catch (Exception ex)
             {
+                throw;
             }
 
             finally

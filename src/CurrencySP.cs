@@ -13,8 +13,8 @@ namespace CampusAutomation
     #region SP Class
     /// <summary>
     /// Currency data access through stored procedures on the inherited sqlcon connection. Add, edit
-    /// and delete pass errors to the caller; the read methods absorb exceptions and return defaults. The two duplicate checks instead show the
-    /// full exception text in a message box.
+    /// and delete pass errors to the caller, and so do the three existence checks; the other read
+    /// methods absorb exceptions and return defaults.
     /// </summary>
     internal class CurrencySP : DBConnection
 	{
@@ -258,9 +258,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                // After the message is shown, false is returned, so a failed check reads the same
-                // as "name not in use".
-                MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -270,7 +268,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// This applies the same rule as the name check, but to the symbol: any returned row means
-        /// it exists, and an error shows a message box and returns false.
+        /// it exists, and an error is passed on to the caller.
         /// </summary>
         public bool CurrencySymbolCheckExistency(string pCurrencySymbol, string pCurrent)
         {
@@ -303,7 +301,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -330,13 +328,13 @@ namespace CampusAutomation
 
              
                 // bool.Parse accepts only "True" or "False" in any case, which a SQL bit column
-                // yields through ToString. A numeric 1 or 0, a null or a DBNull throws, leaving
-                // the result false. Example: bit 1 gives true, then "True", then true.
+                // yields through ToString. A numeric 1 or 0, a null or a DBNull throws, and the
+                // exception is passed on. Example: bit 1 gives true, then "True", then true.
                 categoryExist = bool.Parse(myCommand.ExecuteScalar().ToString());
             }
 			catch (Exception ex)
 			{
-				
+				throw;
 			}
 			finally
 			{

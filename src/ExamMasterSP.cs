@@ -352,7 +352,7 @@ namespace CampusAutomation
             }
             catch(Exception ex)
             {
-                
+                throw;
             }
             finally
             {

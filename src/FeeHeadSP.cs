@@ -16,8 +16,8 @@ namespace CampusAutomation
 
 		public void FeeHeadAdd(FeeHeadInfo feeheadinfo)
 		{
-			// Failures are passed on to the caller here and in FeeHeadEdit and FeeHeadDelete; the
-			// read methods below swallow them.
+			// Failures are passed on to the caller here, in FeeHeadEdit and FeeHeadDelete and in
+			// the two existence checks; the other read methods swallow them.
 			try
 			{
 				if(sqlcon.State == ConnectionState.Closed)
@@ -270,9 +270,7 @@ namespace CampusAutomation
 			}
 			catch (Exception e)
 			{
-				// Unlike the other methods, this one shows the error in a dialog and then returns
-				// false.
-				MessageBox.Show(e.ToString());
+				throw;
 			}
 			finally
 			{    
@@ -302,12 +300,13 @@ namespace CampusAutomation
 				sqlparam.Value=pFeeHeadId;
 
 				// The scalar must print as "True" or "False", as a bit column does. Values such as
-				// 1 or 0, or no row at all, throw and yield false.
+				// 1 or 0, or no row at all, throw, and the exception is passed on.
 				b=bool.Parse(sqlcmd.ExecuteScalar().ToString());
                 
 			}
 			catch (Exception e)
 			{
+				throw;
 			}
 			finally
 			{    

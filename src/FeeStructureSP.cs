@@ -297,7 +297,7 @@ namespace CampusAutomation
 
         /// <summary>
         /// True only when the procedure returns a value whose text parses as a Boolean and is true.
-        /// Any failure, including a null or unparsable result, returns false.
+        /// Any failure, including a null or unparsable result, is passed on to the caller.
         /// </summary>
         public Boolean FeeStructureCheckExistency(String pFeeStructureId)
         {
@@ -322,6 +322,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally 
             {
@@ -340,7 +341,7 @@ namespace CampusAutomation
 
         public Boolean FeeStructureNameCheckExistency(String pFeeStructureName, String pCurrent)
         {
-            // An error returns false, which is the same result as "name not found".
+            // An error is passed on, so false means "name not found".
             Boolean result = false;
             try
             {
@@ -362,6 +363,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally 
             {

@@ -270,7 +270,7 @@ namespace CampusAutomation
         }
         /// <summary>
         /// The result is true only when the scalar's text is "True" (any case), as a bit column
-        /// gives. A numeric 1, a null scalar or no row leaves it false.
+        /// gives. A numeric 1, a null scalar or no row throws, and the exception is passed on.
         /// </summary>
         public Boolean InstallmentCheckExistency(string  pFeeInstallmentId)
         {
@@ -290,6 +290,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

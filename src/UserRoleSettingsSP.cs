@@ -245,8 +245,8 @@ namespace CampusAutomation
         }
         /// <summary>
         /// Reports whether any assignment uses the role. The scalar must print as "True" or "False"
-        /// for bool.Parse to accept it. A value like 1 throws, and the method then returns false,
-        /// which reads as "role not in use".
+        /// for bool.Parse to accept it. A value like 1 throws, and the exception is passed on to
+        /// the caller.
         /// </summary>
         public bool RoleExistencyInUserRoleSettings(string pRoleId)
         {
@@ -268,7 +268,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {

@@ -243,7 +243,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
