@@ -20,19 +20,20 @@ namespace CampusAutomation.Tests
         }
 
         /// <summary>
-        /// A course with one semester (one division), two subjects in its syllabus (internal 8 of
-        /// 20, external 32 of 80), two students in the division and an external exam of both subjects.
+        /// A course with one semester (one division), two subjects unless told (internal 8 of 20,
+        /// external 32 of 80) in its syllabus, two students in the division and an external exam of
+        /// every subject.
         /// </summary>
         class Setup
         {
             public string CourseId, SemesterId, DivisionId, ExamId, ExamName, Anna, Ben;
 
-            public Setup()
+            public Setup(int subjects = 2)
             {
                 string departmentId = CoursesTests.NewDepartment();
                 CourseId = CoursesTests.NewCourse(departmentId, out SemesterId);
                 DivisionId = new SemesterDivisionSP().CourseDivisionNameAccSemesterId(SemesterId).Rows[0][1].ToString();
-                foreach (string code in new[] { "S1", "S2" })
+                foreach (string code in Enumerable.Range(1, subjects).Select(i => "S" + i))
                 {
                     string subjectId = CoursesTests.NewSubject(departmentId, CoursesTests.Unique("Subject " + code));
                     new SemesterSubjectSP().SemesterSubjectAdd(new SemesterSubjectInfo { SemesterSubjectId = "", CourseSemesterId = SemesterId, SubjectId = subjectId, SubjectComponents = "", SubjectCode = code, TotalHours = 40, InternalMarksMin = 8, InternalMarksMax = 20, ExternalMarksMin = 32, ExternalMarksMax = 80, Description = "" });
@@ -235,6 +236,26 @@ namespace CampusAutomation.Tests
             Assert.Contains(lines, l => l.EndsWith("|60|80|15|20|75|100|" + individual.FindGrade(75)));
             Assert.Contains("|||||Total: |163|200|", lines);
             Assert.Contains("Percentage: |82%|||||||", lines);
+            individual.Close();
+        }
+
+        [Fact]
+        public void ProgressCard_TotalsAnExamOfTwentyOneSubjects()
+        {
+            Setup setup = new Setup(21);
+            frmMarkEntry form = App.Open<frmMarkEntry>("examMarkEntryToolStripMenuItem");
+            for (int i = 1; i <= 21; i++)
+            {
+                setup.EnterMarks(form, "S" + i, 15, 60);
+            }
+            form.Close();
+            rptIndividualMarkList individual = App.Open<rptIndividualMarkList>("individualStudentProgressCardToolStripMenuItem");
+            Ui.Get<ComboBox>(individual, "cmbCourse").SelectedValue = setup.CourseId;
+            Ui.Get<ComboBox>(individual, "cmbSemester").SelectedValue = setup.SemesterId;
+            Ui.Get<ComboBox>(individual, "cmbExamName").SelectedValue = setup.ExamId;
+            Ui.Get<ComboBox>(individual, "cmbStudent").SelectedValue = setup.Anna;
+            DataGridView grid = Ui.Get<DataGridView>(individual, "dgvReport");
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[5].Value) == "Total: " && Convert.ToString(r.Cells[6].Value) == "1575");
             individual.Close();
         }
     }
