@@ -97,6 +97,19 @@ namespace CampusAutomation.Tests
                 Ui.Click(form, "btnSave");
             }
 
+            /// <summary>Opens the individual progress card (in the tree) on this exam and a student; returns it with its lines, cells joined by "|".</summary>
+            public rptIndividualMarkList ProgressCard(string student, out string[] lines)
+            {
+                rptIndividualMarkList card = App.Open<rptIndividualMarkList>("individualStudentProgressCardToolStripMenuItem");
+                Ui.Get<ComboBox>(card, "cmbCourse").SelectedValue = CourseId;
+                Ui.Get<ComboBox>(card, "cmbSemester").SelectedValue = SemesterId;
+                Ui.Get<ComboBox>(card, "cmbExamName").SelectedValue = ExamId;
+                Ui.Get<ComboBox>(card, "cmbStudent").SelectedValue = student;
+                lines = Ui.Get<DataGridView>(card, "dgvReport").Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+                return card;
+            }
+
             public string[] Marks(string subjectCode)
             {
                 string examSubjectId = new ExamMarkEntrySP().ExamMarkEntryGetsubjects(ExamId).Rows.Cast<DataRow>().Single(r => r["subjectCode"].ToString() == subjectCode)[0].ToString();
@@ -226,13 +239,8 @@ namespace CampusAutomation.Tests
             ranks.Close();
 
             // The individual progress card (in the tree) over these procedures: Anna's totals and percentage.
-            rptIndividualMarkList individual = App.Open<rptIndividualMarkList>("individualStudentProgressCardToolStripMenuItem");
-            Ui.Get<ComboBox>(individual, "cmbCourse").SelectedValue = setup.CourseId;
-            Ui.Get<ComboBox>(individual, "cmbSemester").SelectedValue = setup.SemesterId;
-            Ui.Get<ComboBox>(individual, "cmbExamName").SelectedValue = setup.ExamId;
-            Ui.Get<ComboBox>(individual, "cmbStudent").SelectedValue = setup.Anna;
-            string[] lines = Ui.Get<DataGridView>(individual, "dgvReport").Rows.Cast<DataGridViewRow>()
-                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+            string[] lines;
+            rptIndividualMarkList individual = setup.ProgressCard(setup.Anna, out lines);
             Assert.Contains(lines, l => l.EndsWith("|60|80|15|20|75|100|" + individual.FindGrade(75)));
             Assert.Contains("|||||Total: |163|200|", lines);
             Assert.Contains("Percentage: |82%|||||||", lines);
@@ -249,14 +257,9 @@ namespace CampusAutomation.Tests
                 setup.EnterMarks(form, "S" + i, 15, 60);
             }
             form.Close();
-            rptIndividualMarkList individual = App.Open<rptIndividualMarkList>("individualStudentProgressCardToolStripMenuItem");
-            Ui.Get<ComboBox>(individual, "cmbCourse").SelectedValue = setup.CourseId;
-            Ui.Get<ComboBox>(individual, "cmbSemester").SelectedValue = setup.SemesterId;
-            Ui.Get<ComboBox>(individual, "cmbExamName").SelectedValue = setup.ExamId;
-            Ui.Get<ComboBox>(individual, "cmbStudent").SelectedValue = setup.Anna;
-            DataGridView grid = Ui.Get<DataGridView>(individual, "dgvReport");
-            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[5].Value) == "Total: " && Convert.ToString(r.Cells[6].Value) == "1575");
-            individual.Close();
+            string[] lines;
+            setup.ProgressCard(setup.Anna, out lines).Close();
+            Assert.Contains("|||||Total: |1575|2100|", lines);
         }
     }
 }
