@@ -20,15 +20,15 @@ namespace PrintC
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 add
                 {
-                    this.b = (PrintPagesEventHandler)System.
-                        Delegate.Combine(this.b,value);
+                    this.handlers = (PrintPagesEventHandler)System.
+                        Delegate.Combine(this.handlers,value);
                 }
                 [MethodImpl(MethodImplOptions.Synchronized)]
                 remove
                 {
 
-                    this.b = (PrintPagesEventHandler)System.
-                        Delegate.Remove(this.b, value);
+                    this.handlers = (PrintPagesEventHandler)System.
+                        Delegate.Remove(this.handlers, value);
                 }
             }
 
@@ -41,39 +41,39 @@ namespace PrintC
                 // waiting in NextPage.
                 if (this.PagesPrinted == 0)
                 {
-                    this.T.Start();
+                    this.handlerThread.Start();
                 }
                 else
                 {
-                    this.W2.Set();
+                    this.nextPageReady.Set();
                 }
                 this.PagesPrinted++;
                 // Waits until the handler finishes this page through NextPage or returns. If it
                 // returns, HasMorePages is left as it is, which ends the job.
-                this.W1.WaitOne();
+                this.pageDone.WaitOne();
             }
-            private EventWaitHandle W1;
-            private EventWaitHandle W2;
+            private EventWaitHandle pageDone;
+            private EventWaitHandle nextPageReady;
             private int PagesPrinted;
-            private PrintDoc.PrintPagesEventHandler b;
+            private PrintDoc.PrintPagesEventHandler handlers;
 
             public PrintDoc()
             {
                 this.BeginPrint += new PrintEventHandler(this.PrintDoc_BeginPrint);
                 this.EndPrint += new PrintEventHandler(this.PrintDoc_EndPrint);
             }
-            private Thread T;
+            private Thread handlerThread;
             private PrintPageEventArgs eRef;
 
             private void PrintDoc_BeginPrint(object sender, PrintEventArgs e)
             {
                 // AutoReset means each Set releases one wait, which pairs each page handoff
                 // between the two threads.
-                this.W1 = new EventWaitHandle(false, EventResetMode.AutoReset);
-                this.W2 = new EventWaitHandle(false, EventResetMode.AutoReset);
+                this.pageDone = new EventWaitHandle(false, EventResetMode.AutoReset);
+                this.nextPageReady = new EventWaitHandle(false, EventResetMode.AutoReset);
 
                 // A Thread can be started only once, so every print job gets a new one.
-                this.T = new Thread(new ThreadStart(this.RaisePrintPages));
+                this.handlerThread = new Thread(new ThreadStart(this.RaisePrintPages));
                 this.PagesPrinted = 0;
             }
             public void NextPage()
@@ -82,31 +82,31 @@ namespace PrintC
                 if (this.eRef != null)
                 {
                     // Setting HasMorePages before releasing makes the print loop request another
-                    // page. The handler then waits on W2 until the next OnPrintPage has stored the
-                    // new page's args.
+                    // page. The handler then waits on nextPageReady until the next OnPrintPage has
+                    // stored the new page's args.
                     this.eRef.HasMorePages = true;
-                    this.W1.Set();
-                    W2.WaitOne();
+                    this.pageDone.Set();
+                    nextPageReady.WaitOne();
                 }
 
             }
             private void RaisePrintPages()
             {
-                if ((this.b != null))
+                if ((this.handlers != null))
                 {
                     // eRef is passed by ref, so after each NextPage the handler's e is the new
                     // page's args.
-                    this.b(this, ref this.eRef);
+                    this.handlers(this, ref this.eRef);
                 }
                 // Releases the last OnPrintPage once the handler has returned.
-                this.W1.Set();
+                this.pageDone.Set();
             }
             private void PrintDoc_EndPrint(object sender, PrintEventArgs e)
             {
                 // Handles are closed at the end of each job. BeginPrint creates new ones for the
                 // next job.
-                this.W1.Close();
-                this.W2.Close();
+                this.pageDone.Close();
+                this.nextPageReady.Close();
             }
         }
 }
