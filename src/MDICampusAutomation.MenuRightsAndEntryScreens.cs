@@ -550,7 +550,7 @@ namespace CampusAutomation
 
         private void disciplineToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool isOpen = false;
             // Both discipline menus open the same form class, frmStaffStudentDiscipline.
             // OpenForms-by-name cannot tell the two apart, so the open child is found by its
             // window title instead.
@@ -560,7 +560,7 @@ namespace CampusAutomation
                 // click opens another copy.
                 if (f.Text == "Student Discipline")
                 {
-                    flag = true;
+                    isOpen = true;
                     if (f.WindowState == FormWindowState.Minimized)
                     {
                         f.WindowState = FormWindowState.Normal;
@@ -571,7 +571,7 @@ namespace CampusAutomation
                     }
                 }
             }
-            if (flag == false)
+            if (isOpen == false)
             {
                 frmStaffStudentDiscipline frmStdntDcpln = new frmStaffStudentDiscipline();
                 frmStdntDcpln.MdiParent = this;
@@ -586,14 +586,14 @@ namespace CampusAutomation
 
         private void disciplineToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool isOpen = false;
             foreach (Form f in MdiObt.MdiChildren)
             {
                 // This title must stay equal to the one assigned below, for the same reason as in
                 // the student discipline handler.
                 if (f.Text == "Staff Discipline")
                 {
-                    flag = true;
+                    isOpen = true;
                     if (f.WindowState == FormWindowState.Minimized)
                     {
                         f.WindowState = FormWindowState.Normal;
@@ -604,7 +604,7 @@ namespace CampusAutomation
                     }
                 }
             }
-            if (flag == false)
+            if (isOpen == false)
             {
                 frmStaffStudentDiscipline frmStdntDcpln = new frmStaffStudentDiscipline();
                 frmStdntDcpln.MdiParent = this;
