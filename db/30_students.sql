@@ -1,4 +1,4 @@
--- Student records (issue 6): the procedures of StudentSP, StudentQualificationSP,
+-- Student records: the procedures of StudentSP, StudentQualificationSP,
 -- StudentDocumentsSP, ClassRegisterSP, ClassRegisterSettingSP and TCGenerationSP.
 -- tbl_Student.Status is 'Active' or 'Inactive' (left: TC issued, terminated, year out).
 -- Student lists share one column order: StudentId, AdmissionNumber, StudentName, SemesterDivisionId,

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CampusAutomation.Tests
 {
-    /// <summary>Student records (issue 6): registration, re-admission, class register, ID cards, certificates, TC and reports.</summary>
+    /// <summary>Student records: registration, re-admission, class register, ID cards, certificates, TC and reports.</summary>
     public class StudentTests
     {
         static readonly string Tag = "t6" + DateTime.Now.Ticks % 100000000;
