@@ -56,7 +56,7 @@ namespace CampusAutomation
         private frmLoading frmloading = new frmLoading();
         /// <summary>
         /// Number of grid rows already drawn on the current printed page. It triggers a page break
-        /// at 34 (0x22).
+        /// at 34.
         /// </summary>
         private int _page = 0;
         /// <summary>
@@ -211,9 +211,9 @@ namespace CampusAutomation
                 {
                     if (this.cmbAction.Text != "")
                     {
-                        string str = this.cmbAction.Text;
+                        string action = this.cmbAction.Text;
                         this.label5.Text = "";
-                        this.label5.Text = this.labelName + " ( " + str + " )";
+                        this.label5.Text = this.labelName + " ( " + action + " )";
                     }
                     else
                     {
@@ -304,8 +304,8 @@ namespace CampusAutomation
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(rptStaffDiscipline));
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle columnHeadersStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
             this.groupBox1 = new GroupBox();
             this.label1 = new Label();
             this.cmbAction = new ComboBox();
@@ -340,33 +340,33 @@ namespace CampusAutomation
             this.groupBox1.Controls.Add(this.lblPhone);
             this.groupBox1.Controls.Add(this.lblPlace);
             this.groupBox1.Controls.Add(this.lblInstitute);
-            this.groupBox1.Location = new Point(0x18, 0x2a);
+            this.groupBox1.Location = new Point(24, 42);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x3b3, 0x9e);
+            this.groupBox1.Size = new Size(947, 158);
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1.Location = new Point(0x114, 0x71);
+            this.label1.Location = new Point(276, 113);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x41, 13);
+            this.label1.Size = new Size(65, 13);
             this.label1.TabIndex = 13;
             this.label1.Text = "Search By";
             this.cmbAction.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbAction.FormattingEnabled = true;
             this.cmbAction.Items.AddRange(new object[] { "Suspension", "Dismiss", "OTHER" });
-            this.cmbAction.Location = new Point(0x1f5, 0x6c);
+            this.cmbAction.Location = new Point(501, 108);
             this.cmbAction.Name = "cmbAction";
-            this.cmbAction.Size = new Size(0x8a, 0x15);
+            this.cmbAction.Size = new Size(138, 21);
             this.cmbAction.TabIndex = 1;
             this.cmbAction.TextChanged += new EventHandler(this.cmbAction_TextChanged);
             this.cmbAction.SelectedIndexChanged += new EventHandler(this.cmbAction_TextChanged);
             this.cmbSearch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSearch.FormattingEnabled = true;
             this.cmbSearch.Items.AddRange(new object[] { "All", "Action Taken" });
-            this.cmbSearch.Location = new Point(0x163, 0x6c);
+            this.cmbSearch.Location = new Point(355, 108);
             this.cmbSearch.Name = "cmbSearch";
-            this.cmbSearch.Size = new Size(0x8a, 0x15);
+            this.cmbSearch.Size = new Size(138, 21);
             this.cmbSearch.TabIndex = 0;
             this.cmbSearch.TextChanged += new EventHandler(this.cmbSearch_TextChanged);
             this.cmbSearch.SelectedIndexChanged += new EventHandler(this.cmbSearch_TextChanged);
@@ -380,10 +380,10 @@ namespace CampusAutomation
             this.btnClear.FlatStyle = FlatStyle.Flat;
             this.btnClear.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnClear.Location = new Point(0x5e, 0x53);
+            this.btnClear.Location = new Point(94, 83);
             this.btnClear.Margin = new Padding(10);
             this.btnClear.Name = "btnClear";
-            this.btnClear.Size = new Size(60, 0x3c);
+            this.btnClear.Size = new Size(60, 60);
             this.btnClear.TabIndex = 2;
             this.toolTip1.SetToolTip(this.btnClear, "Clear");
             this.btnClear.UseVisualStyleBackColor = false;
@@ -398,19 +398,19 @@ namespace CampusAutomation
             this.btnRefresh.FlatStyle = FlatStyle.Flat;
             this.btnRefresh.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnRefresh.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnRefresh.Location = new Point(0x15, 0x53);
+            this.btnRefresh.Location = new Point(21, 83);
             this.btnRefresh.Margin = new Padding(10);
             this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new Size(60, 0x3c);
+            this.btnRefresh.Size = new Size(60, 60);
             this.btnRefresh.TabIndex = 1;
             this.toolTip1.SetToolTip(this.btnRefresh, "Refresh");
             this.btnRefresh.UseVisualStyleBackColor = false;
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
             this.groupBox4.Controls.Add(this.btnExport);
             this.groupBox4.Controls.Add(this.cmbExportType);
-            this.groupBox4.Location = new Point(0x2a7, 0x40);
+            this.groupBox4.Location = new Point(679, 64);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(0xf9, 0x4e);
+            this.groupBox4.Size = new Size(249, 78);
             this.groupBox4.TabIndex = 2;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Export Type";
@@ -424,10 +424,10 @@ namespace CampusAutomation
             this.btnExport.FlatStyle = FlatStyle.Flat;
             this.btnExport.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnExport.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnExport.Location = new Point(0xaf, 12);
+            this.btnExport.Location = new Point(175, 12);
             this.btnExport.Margin = new Padding(10);
             this.btnExport.Name = "btnExport";
-            this.btnExport.Size = new Size(60, 0x3c);
+            this.btnExport.Size = new Size(60, 60);
             this.btnExport.TabIndex = 1;
             this.toolTip1.SetToolTip(this.btnExport, "Export");
             this.btnExport.UseVisualStyleBackColor = false;
@@ -435,31 +435,31 @@ namespace CampusAutomation
             this.cmbExportType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbExportType.FormattingEnabled = true;
             this.cmbExportType.Items.AddRange(new object[] { "Print", "Excel", "Html" });
-            this.cmbExportType.Location = new Point(0x13, 0x23);
+            this.cmbExportType.Location = new Point(19, 35);
             this.cmbExportType.Name = "cmbExportType";
-            this.cmbExportType.Size = new Size(0x8a, 0x15);
+            this.cmbExportType.Size = new Size(138, 21);
             this.cmbExportType.TabIndex = 0;
             this.lblPhone.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhone.ForeColor = Color.Black;
-            this.lblPhone.Location = new Point(0x129, 70);
+            this.lblPhone.Location = new Point(297, 70);
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new Size(0x151, 0x12);
+            this.lblPhone.Size = new Size(337, 18);
             this.lblPhone.TabIndex = 6;
             this.lblPhone.Text = "Phone : 0100 5550100";
             this.lblPhone.TextAlign = ContentAlignment.TopCenter;
             this.lblPlace.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPlace.ForeColor = Color.Black;
-            this.lblPlace.Location = new Point(0x1a, 0x31);
+            this.lblPlace.Location = new Point(26, 49);
             this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Size = new Size(878, 0x12);
+            this.lblPlace.Size = new Size(878, 18);
             this.lblPlace.TabIndex = 6;
             this.lblPlace.Text = "Riverside ,Lakeview";
             this.lblPlace.TextAlign = ContentAlignment.TopCenter;
             this.lblInstitute.Font = new Font("Verdana", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblInstitute.ForeColor = Color.RoyalBlue;
-            this.lblInstitute.Location = new Point(0x15, 0x12);
+            this.lblInstitute.Location = new Point(21, 18);
             this.lblInstitute.Name = "lblInstitute";
-            this.lblInstitute.Size = new Size(0x37e, 30);
+            this.lblInstitute.Size = new Size(894, 30);
             this.lblInstitute.TabIndex = 5;
             this.lblInstitute.Text = "Welnetor College";
             this.lblInstitute.TextAlign = ContentAlignment.TopCenter;
@@ -467,17 +467,17 @@ namespace CampusAutomation
             this.label5.BackColor = Color.Transparent;
             this.label5.Font = new Font("Verdana", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label5.ForeColor = Color.Black;
-            this.label5.Location = new Point(0x16, 14);
+            this.label5.Location = new Point(22, 14);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0xf3, 0x17);
+            this.label5.Size = new Size(243, 23);
             this.label5.TabIndex = 0;
             this.label5.Text = "Staff Dicipline Report";
             this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.Image = (Image) resources.GetObject("btnClose.Image");
-            this.btnClose.Location = new Point(0x3be, 6);
+            this.btnClose.Location = new Point(958, 6);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(0x19, 0x19);
+            this.btnClose.Size = new Size(25, 25);
             this.btnClose.SizeMode = PictureBoxSizeMode.StretchImage;
             this.btnClose.TabIndex = 1;
             this.btnClose.TabStop = false;
@@ -487,43 +487,43 @@ namespace CampusAutomation
             this.dgvReport.AllowUserToResizeColumns = false;
             this.dgvReport.AllowUserToResizeRows = false;
             this.dgvReport.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvReport.BackgroundColor = Color.FromArgb(0xf4, 0xfc, 0xff);
+            this.dgvReport.BackgroundColor = Color.FromArgb(244, 252, 255);
             this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
-            style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style.BackColor = SystemColors.Control;
-            style.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style.ForeColor = SystemColors.WindowText;
-            style.SelectionBackColor = SystemColors.Highlight;
-            style.SelectionForeColor = SystemColors.HighlightText;
-            style.WrapMode = DataGridViewTriState.True;
-            this.dgvReport.ColumnHeadersDefaultCellStyle = style;
+            columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            columnHeadersStyle.BackColor = SystemColors.Control;
+            columnHeadersStyle.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            columnHeadersStyle.ForeColor = SystemColors.WindowText;
+            columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
+            columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
+            columnHeadersStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvReport.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
             this.dgvReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvReport.ColumnHeadersVisible = false;
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = SystemColors.Window;
-            style2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style2.ForeColor = Color.Black;
-            style2.SelectionBackColor = Color.White;
-            style2.SelectionForeColor = Color.Black;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.dgvReport.DefaultCellStyle = style2;
-            this.dgvReport.Location = new Point(0x1a, 212);
+            defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            defaultCellStyle.BackColor = SystemColors.Window;
+            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            defaultCellStyle.ForeColor = Color.Black;
+            defaultCellStyle.SelectionBackColor = Color.White;
+            defaultCellStyle.SelectionForeColor = Color.Black;
+            defaultCellStyle.WrapMode = DataGridViewTriState.False;
+            this.dgvReport.DefaultCellStyle = defaultCellStyle;
+            this.dgvReport.Location = new Point(26, 212);
             this.dgvReport.MultiSelect = false;
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.RowHeadersVisible = false;
             this.dgvReport.ScrollBars = ScrollBars.Vertical;
             this.dgvReport.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReport.Size = new Size(0x3b1, 0x17e);
+            this.dgvReport.Size = new Size(945, 382);
             this.dgvReport.TabIndex = 2;
             this.dgvReport.MouseClick += new MouseEventHandler(this.dgvReport_MouseClick);
             this.bwrk1.DoWork += new DoWorkEventHandler(this.bwrk1_DoWork);
             this.bwrk1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bwrk1_RunWorkerCompleted);
             this.imgPrinolio.BackColor = Color.Transparent;
             this.imgPrinolio.Cursor = Cursors.Hand;
-            this.imgPrinolio.Location = new Point(0x13, 600);
+            this.imgPrinolio.Location = new Point(19, 600);
             this.imgPrinolio.Name = "imgPrinolio";
-            this.imgPrinolio.Size = new Size(0x67, 0x36);
+            this.imgPrinolio.Size = new Size(103, 54);
             this.imgPrinolio.TabIndex = 15;
             this.imgPrinolio.TabStop = false;
             this.imgPrinolio.Click += new EventHandler(this.imgPrinolio_Click);
@@ -531,7 +531,7 @@ namespace CampusAutomation
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = Properties.Resources.Reportbg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x3e4, 0x294);
+            base.ClientSize = new Size(996, 660);
             base.ControlBox = false;
             base.Controls.Add(this.imgPrinolio);
             base.Controls.Add(this.dgvReport);
@@ -633,8 +633,8 @@ namespace CampusAutomation
         {
             try
             {
-                int x = 50;
-                int y = 0;
+                int _left = 50;
+                int _top = 0;
                 this._page = 0;
                 this._pageNo = 1;
                 this.nextPage = false;
@@ -644,28 +644,28 @@ namespace CampusAutomation
                 // that reads InstituteInfo._instituteId afterwards.
                 InstituteInfo._instituteId = "1";
                 info = rsp.InstituteView(InstituteInfo._instituteId);
-                Font font = new Font("Arial", 16f, FontStyle.Bold);
-                Font font2 = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
-                Font font3 = new Font("Arial", 11f, FontStyle.Bold);
-                Font font4 = new Font("Arial", 10f, FontStyle.Regular);
-                Font font5 = new Font("Arial", 8f, FontStyle.Regular);
+                Font instituteFont = new Font("Arial", 16f, FontStyle.Bold);
+                Font headingFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
+                Font boldFont = new Font("Arial", 11f, FontStyle.Bold);
+                Font detailFont = new Font("Arial", 10f, FontStyle.Regular);
+                Font pageNoFont = new Font("Arial", 8f, FontStyle.Regular);
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 // A4 in hundredths of an inch: 826 by 1169.
-                printDoc1.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("PaperA4", 0x33a, 0x491);
+                printDoc1.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("PaperA4", 826, 1169);
                 // Header block, measured down from the top: name at 100, address at 130, phone at
                 // 150, report title at 180, academic year at 205. Rows start at 255.
-                y += 100;
-                e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 30;
-                e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 20;
-                e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 30;
-                e.Graphics.DrawString(label5.Text, font2, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 0x19;
-                e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 50;
+                _top += 100;
+                e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 30;
+                e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 20;
+                e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 30;
+                e.Graphics.DrawString(label5.Text, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 25;
+                e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 50;
                 // Both passes restart at grid row 0. _page was reset above, so the first page
                 // breaks at the same row on every print.
                 this.inRow = 0;
@@ -674,23 +674,23 @@ namespace CampusAutomation
                     // Page break at 34 rows. Since _page then restarts at 1, later pages hold 33
                     // rows before the next break. For example, starting from 0, rows 0–33 fill
                     // page 1 and rows 34–66 fill page 2.
-                    if (this._page == 0x22)
+                    if (this._page == 34)
                     {
                         printDoc1.NextPage();
                         this.nextPage = true;
-                        x = 50;
-                        y = 0;
-                        y += 100;
-                        e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 30;
-                        e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 20;
-                        e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 30;
-                        e.Graphics.DrawString(label5.Text, font2, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 0x19;
-                        e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 50;
+                        _left = 50;
+                        _top = 0;
+                        _top += 100;
+                        e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 30;
+                        e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 20;
+                        e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 30;
+                        e.Graphics.DrawString(label5.Text, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 25;
+                        e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 50;
                         this._page = 1;
                     }
                     // Row 0 is the header row, so it is drawn in the bold heading font and the
@@ -702,12 +702,12 @@ namespace CampusAutomation
                             // Heading x positions start 5 points left of the data columns below
                             // them (70/270/400 against 75/275/405) to line up with the regular
                             // font.
-                            e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                            e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                            e.Graphics.DrawString(dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                            e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 530), (float)y);
-                            e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                            e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                            e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                            e.Graphics.DrawString(dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                            e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 530, _top);
+                            e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                         }
                         else
                         {
@@ -716,131 +716,131 @@ namespace CampusAutomation
                             // instead.
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                                e.Graphics.DrawString(dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                                e.Graphics.DrawString(dgvReport[5, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 540), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                                e.Graphics.DrawString(dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                                e.Graphics.DrawString(dgvReport[5, 0].Value.ToString(), boldFont, Brushes.Black, _left + 540, _top);
+                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 530), (float)y);
-                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left + 530, _top);
+                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                             }
                         }
 
-                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
-                        y += 30;
+                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
+                        _top += 30;
                     }
                     else if (this.nextPage)
                     {
                         this._pageNo++;
-                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
+                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                            e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                            e.Graphics.DrawString(dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                            e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 530), (float)y);
-                            e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                            e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                            e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                            e.Graphics.DrawString(dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                            e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 530, _top);
+                            e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                                e.Graphics.DrawString(dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                                e.Graphics.DrawString(dgvReport[5, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 540), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                                e.Graphics.DrawString(dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                                e.Graphics.DrawString(dgvReport[5, 0].Value.ToString(), boldFont, Brushes.Black, _left + 540, _top);
+                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 70), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 270), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 400), (float)y);
-                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 530), (float)y);
-                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 660), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 70, _top);
+                                e.Graphics.DrawString(dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 270, _top);
+                                e.Graphics.DrawString(dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 400, _top);
+                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left + 530, _top);
+                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left + 660, _top);
                             }
                         }
 
                         this.nextPage = false;
-                        y += 30;
+                        _top += 30;
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                            e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                            e.Graphics.DrawString(dgvReport[3, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                            e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 535), (float)y);
-                            e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                            e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                            e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                            e.Graphics.DrawString(dgvReport[3, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                            e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 535, _top);
+                            e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                                e.Graphics.DrawString(dgvReport[4, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                                e.Graphics.DrawString(dgvReport[5, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 545), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                                e.Graphics.DrawString(dgvReport[4, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                                e.Graphics.DrawString(dgvReport[5, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 545, _top);
+                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 535), (float)y);
-                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 535, _top);
+                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                             }
                         }
 
-                        y += 20;
+                        _top += 20;
                     }
                     else
                     {
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                            e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                            e.Graphics.DrawString(dgvReport[3, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                            e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 535), (float)y);
-                            e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                            e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                            e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                            e.Graphics.DrawString(dgvReport[3, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                            e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 535, _top);
+                            e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                                e.Graphics.DrawString(dgvReport[4, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                                e.Graphics.DrawString(dgvReport[5, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 545), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                                e.Graphics.DrawString(dgvReport[4, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                                e.Graphics.DrawString(dgvReport[5, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 545, _top);
+                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 75), (float)y);
-                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 275), (float)y);
-                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 405), (float)y);
-                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 535), (float)y);
-                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 665), (float)y);
+                                e.Graphics.DrawString(dgvReport[0, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[1, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 75, _top);
+                                e.Graphics.DrawString(dgvReport[2, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 275, _top);
+                                e.Graphics.DrawString(dgvReport[6, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 405, _top);
+                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 535, _top);
+                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 665, _top);
                             }
                         }
 
-                        y += 20;
+                        _top += 20;
                     }
                     this._page++;
                     this.inRow++;
@@ -849,41 +849,41 @@ namespace CampusAutomation
                 // after any break, and the page number is advanced here because this pass's row 0
                 // does not advance it.
                 printDoc1.NextPage();
-                x = 50;
-                y = 0;
+                _left = 50;
+                _top = 0;
                 this._pageNo++;
                 this._page = 1;
-                y += 100;
-                e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 30;
-                e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 20;
-                e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 30;
-                e.Graphics.DrawString(label5.Text, font2, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 0x19;
-                e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                y += 50;
+                _top += 100;
+                e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 30;
+                e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 20;
+                e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 30;
+                e.Graphics.DrawString(label5.Text, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 25;
+                e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                _top += 50;
                 this.inRow = 0;
                 while (this.inRow < this.dgvReport.Rows.Count)
                 {
-                    if (this._page == 0x22)
+                    if (this._page == 34)
                     {
                         printDoc1.NextPage();
                         this.nextPage = true;
-                        x = 50;
-                        y = 0;
-                        y += 100;
-                        e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 30;
-                        e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 20;
-                        e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 30;
-                        e.Graphics.DrawString(label5.Text, font2, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 0x19;
-                        e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float) (e.PageSettings.PaperSize.Width / 2), (float) y, format);
-                        y += 50;
+                        _left = 50;
+                        _top = 0;
+                        _top += 100;
+                        e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 30;
+                        e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 20;
+                        e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 30;
+                        e.Graphics.DrawString(label5.Text, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 25;
+                        e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _top, format);
+                        _top += 50;
                         this._page = 1;
                     }
                     // Second-pass columns differ by layout. "All" prints staff in charge and
@@ -893,94 +893,94 @@ namespace CampusAutomation
                     {
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 150), (float)y);
+                            e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left + 150, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 100), (float)y);
-                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 300), (float)y);
+                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left + 100, _top);
+                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
+                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
                             }
                         }
 
-                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
-                        y += 30;
+                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
+                        _top += 30;
                     }
                     else if (this.nextPage)
                     {
                         this._pageNo++;
-                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
+                        e.Graphics.DrawString("Page No :" + this._pageNo.ToString(), pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 150), (float)y);
+                            e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left + 150, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 100), (float)y);
-                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)(x + 300), (float)y);
+                                e.Graphics.DrawString(dgvReport[7, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[8, 0].Value.ToString(), boldFont, Brushes.Black, _left + 100, _top);
+                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), font3, Brushes.Black, (float)x, (float)y);
+                                e.Graphics.DrawString(dgvReport[9, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
                             }
                         }
 
                         this.nextPage = false;
-                        y += 30;
+                        _top += 30;
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 150), (float)y);
+                            e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 150, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 100), (float)y);
-                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 300), (float)y);
+                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 100, _top);
+                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 300, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
+                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
                             }
                         }
 
-                        y += 20;
+                        _top += 20;
                     }
                     else
                     {
                         if (strSearch == "All")
                         {
-                            e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                            e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 150), (float)y);
+                            e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                            e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 150, _top);
                         }
                         else
                         {
                             if (strAction == "Suspension")
                             {
-                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
-                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 100), (float)y);
-                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)(x + 300), (float)y);
+                                e.Graphics.DrawString(dgvReport[7, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                                e.Graphics.DrawString(dgvReport[8, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 100, _top);
+                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left + 300, _top);
                             }
                             else if ((strAction == "Dismiss") || (strAction == "OTHER"))
                             {
-                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), font4, Brushes.Black, (float)x, (float)y);
+                                e.Graphics.DrawString(dgvReport[9, inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
                             }
                         }
 
-                        y += 20;
+                        _top += 20;
                     }
                     this._page++;
                     this.inRow++;
@@ -1032,17 +1032,17 @@ namespace CampusAutomation
         {
             try
             {
-                int num = 0;
+                int slNo = 0;
                 DataTable table = new DataTable();
-                DesciplineSP rsp = new DesciplineSP();
-                StaffSP rsp2 = new StaffSP();
+                DesciplineSP disciplineSp = new DesciplineSP();
+                StaffSP staffSp = new StaffSP();
                 StaffInfo info = new StaffInfo();
                 // Result columns by position: 0 staff name, 1 date, 2 action, 3 and 4 suspension
                 // from/to, 5 fine, 6 paid flag, 7 in-charge staff id, 8 description.
                 if (this.cmbAction.Text == "Suspension")
                 {
                     // The query takes the academic year's end date before its start date.
-                    table = rsp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "Suspension");
+                    table = disciplineSp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "Suspension");
                     // With no rows, the grid is emptied and its header row is not rebuilt.
                     if (table.Rows.Count > 0)
                     {
@@ -1050,9 +1050,9 @@ namespace CampusAutomation
                         this.LoadGridColumns();
                         foreach (DataRow row in table.Rows)
                         {
-                            num++;
+                            slNo++;
                             this.dgvReport.Rows.Add();
-                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = num.ToString();
+                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = slNo.ToString();
                             this.dgvReport[1, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[0].ToString();
                             // DateTime.Parse uses the current culture. A value it cannot read
                             // throws, the catch swallows it, and the grid stays partly filled.
@@ -1078,7 +1078,7 @@ namespace CampusAutomation
                             }
                             // Looks up the staff in charge by id, once per row. A missing name is
                             // shown as an empty cell.
-                            info = rsp2.StaffView(row.ItemArray[7].ToString());
+                            info = staffSp.StaffView(row.ItemArray[7].ToString());
                             if (info.StaffName != null)
                             {
                                 this.dgvReport[8, this.dgvReport.Rows.Count - 1].Value = info.StaffName;
@@ -1100,16 +1100,16 @@ namespace CampusAutomation
                 }
                 if (this.cmbAction.Text == "Dismiss")
                 {
-                    table = rsp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "Dismiss");
+                    table = disciplineSp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "Dismiss");
                     if (table.Rows.Count > 0)
                     {
                         this.dgvReport.BorderStyle = BorderStyle.None;
                         this.LoadGridColumns();
                         foreach (DataRow row in table.Rows)
                         {
-                            num++;
+                            slNo++;
                             this.dgvReport.Rows.Add();
-                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = num.ToString();
+                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = slNo.ToString();
                             this.dgvReport[1, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[0].ToString();
                             this.dgvReport[2, this.dgvReport.Rows.Count - 1].Value = DateTime.Parse(row.ItemArray[1].ToString()).ToString("dd/MMM/yyyy");
                             this.dgvReport[3, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[2].ToString();
@@ -1126,7 +1126,7 @@ namespace CampusAutomation
                             {
                                 this.dgvReport[7, this.dgvReport.Rows.Count - 1].Value = "Unpaid";
                             }
-                            info = rsp2.StaffView(row.ItemArray[7].ToString());
+                            info = staffSp.StaffView(row.ItemArray[7].ToString());
                             if (info.StaffName != null)
                             {
                                 this.dgvReport[8, this.dgvReport.Rows.Count - 1].Value = info.StaffName;
@@ -1153,16 +1153,16 @@ namespace CampusAutomation
                 }
                 if (this.cmbAction.Text == "OTHER")
                 {
-                    table = rsp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "OTHER");
+                    table = disciplineSp.DisciplineViewAllStaffAccAccademicYearReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate, "OTHER");
                     if (table.Rows.Count > 0)
                     {
                         this.dgvReport.BorderStyle = BorderStyle.None;
                         this.LoadGridColumns();
                         foreach (DataRow row in table.Rows)
                         {
-                            num++;
+                            slNo++;
                             this.dgvReport.Rows.Add();
-                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = num.ToString();
+                            this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = slNo.ToString();
                             this.dgvReport[1, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[0].ToString();
                             this.dgvReport[2, this.dgvReport.Rows.Count - 1].Value = DateTime.Parse(row.ItemArray[1].ToString()).ToString("dd/MMM/yyyy");
                             this.dgvReport[3, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[2].ToString();
@@ -1177,7 +1177,7 @@ namespace CampusAutomation
                             {
                                 this.dgvReport[7, this.dgvReport.Rows.Count - 1].Value = "Unpaid";
                             }
-                            info = rsp2.StaffView(row.ItemArray[7].ToString());
+                            info = staffSp.StaffView(row.ItemArray[7].ToString());
                             if (info.StaffName != null)
                             {
                                 this.dgvReport[8, this.dgvReport.Rows.Count - 1].Value = info.StaffName;
@@ -1217,13 +1217,13 @@ namespace CampusAutomation
         {
             try
             {
-                int num = 0;
+                int slNo = 0;
                 DataTable table = new DataTable();
-                DesciplineSP rsp = new DesciplineSP();
-                StaffSP rsp2 = new StaffSP();
+                DesciplineSP disciplineSp = new DesciplineSP();
+                StaffSP staffSp = new StaffSP();
                 StaffInfo info = new StaffInfo();
                 // Same argument order as the by-action query: end date first, then start date.
-                table = rsp.DisciplineViewAllStaffReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate);
+                table = disciplineSp.DisciplineViewAllStaffReport(AcademicYearInfo._toDate, AcademicYearInfo._fromDate);
                 if (table.Rows.Count > 0)
                 {
                     this.dgvReport.BorderStyle = BorderStyle.None;
@@ -1233,9 +1233,9 @@ namespace CampusAutomation
                     this.dgvReport.Columns[3].Visible = true;
                     foreach (DataRow row in table.Rows)
                     {
-                        num++;
+                        slNo++;
                         this.dgvReport.Rows.Add();
-                        this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = num.ToString();
+                        this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = slNo.ToString();
                         this.dgvReport[1, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[0].ToString();
                         this.dgvReport[2, this.dgvReport.Rows.Count - 1].Value = DateTime.Parse(row.ItemArray[1].ToString()).ToString("dd/MMM/yyyy");
                         this.dgvReport[3, this.dgvReport.Rows.Count - 1].Value = row.ItemArray[2].ToString();
@@ -1250,7 +1250,7 @@ namespace CampusAutomation
                         {
                             this.dgvReport[7, this.dgvReport.Rows.Count - 1].Value = "Unpaid";
                         }
-                        info = rsp2.StaffView(row.ItemArray[7].ToString());
+                        info = staffSp.StaffView(row.ItemArray[7].ToString());
                         if (info.StaffName != null)
                         {
                             this.dgvReport[8, this.dgvReport.Rows.Count - 1].Value = info.StaffName;
