@@ -61,9 +61,9 @@ namespace CampusAutomation
 
         public void LoadInstituteDetails()
         {
-            InstituteSP esp = new InstituteSP();
+            InstituteSP instituteSp = new InstituteSP();
             DataTable table = new DataTable();
-            table = esp.InstituteViewAll();
+            table = instituteSp.InstituteViewAll();
             // Only the first institute row is used. Fields are read by position (2, 5, 8) in the
             // InstituteViewAll result, so that column order must not change.
             if (table.Rows.Count != 0)
@@ -109,9 +109,9 @@ namespace CampusAutomation
             // Any failure here leaves the course list empty without telling the user.
             try
             {
-                CourseSP rsp = new CourseSP();
+                CourseSP courseSp = new CourseSP();
                 DataTable table = new DataTable();
-                table = rsp.CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today);
+                table = courseSp.CourseViewAllByAcademicYearId(AcademicYearInfo._academicYearId, DateTime.Today);
                 if (table.Rows.Count > 0)
                 {
                     // Assigning DataSource selects the first course and fires
@@ -131,7 +131,7 @@ namespace CampusAutomation
         private void LoadGridData()
         {
             Font font = new Font(this.dgvReport.Font, FontStyle.Bold);
-            int num = 0;
+            int slNo = 0;
             this.LoadGridColumns();
             DataTable table = new DataTable();
             // With no search mode chosen, or "Coursewise" with no course picked, the table stays
@@ -152,20 +152,20 @@ namespace CampusAutomation
             }
             if (table.Rows.Count > 0)
             {
-                string str = "";
-                string str2 = "";
-                decimal num2 = 0M;
-                decimal num3 = 0M;
+                string course = "";
+                string semester = "";
+                decimal totalAmount = 0M;
+                decimal totalFineAmount = 0M;
                 this.dgvReport.BorderStyle = BorderStyle.None;
                 // Grouping compares each row with the previous one, so rows must arrive ordered by
                 // course (column 2) and then by semester (column 5). An unordered result would
                 // emit the same heading more than once.
                 foreach (DataRow row in table.Rows)
                 {
-                    if (str != row.ItemArray[2].ToString())
+                    if (course != row.ItemArray[2].ToString())
                     {
-                        str = row.ItemArray[2].ToString();
-                        str2 = "";
+                        course = row.ItemArray[2].ToString();
+                        semester = "";
                         this.dgvReport.Rows.Add();
                         // The course heading row keeps its first cell empty; the print code relies
                         // on that to draw it as a heading.
@@ -186,11 +186,11 @@ namespace CampusAutomation
                             this.dgvReport[i, (this.dgvReport.Rows.Count - 1)].Value = "";
                         }
                     }
-                    if (str2 != row.ItemArray[5].ToString())
+                    if (semester != row.ItemArray[5].ToString())
                     {
                         // Serial numbers restart at 1 for each semester group.
-                        num = 0;
-                        str2 = row.ItemArray[5].ToString();
+                        slNo = 0;
+                        semester = row.ItemArray[5].ToString();
                         this.dgvReport.Rows.Add();
                         this.dgvReport[0, (this.dgvReport.Rows.Count - 1)].Value = "Sem/Year :";
                         this.dgvReport[1, (this.dgvReport.Rows.Count - 1)].Value = row.ItemArray[6].ToString();
@@ -201,9 +201,9 @@ namespace CampusAutomation
                         this.dgvReport[5, (this.dgvReport.Rows.Count - 1)].Value = "";
                         this.dgvReport[6, (this.dgvReport.Rows.Count - 1)].Value = "";
                     }
-                    num++;
+                    slNo++;
                     this.dgvReport.Rows.Add();
-                    this.dgvReport[0, (this.dgvReport.Rows.Count - 1)].Value = num.ToString();
+                    this.dgvReport[0, (this.dgvReport.Rows.Count - 1)].Value = slNo.ToString();
                     this.dgvReport[1, (this.dgvReport.Rows.Count - 1)].Value = row.ItemArray[1].ToString();
                     this.dgvReport[2, (this.dgvReport.Rows.Count - 1)].Value = row.ItemArray[7].ToString();
                     this.dgvReport[3, (this.dgvReport.Rows.Count - 1)].Value = row.ItemArray[8].ToString();
@@ -214,8 +214,8 @@ namespace CampusAutomation
                     // culture; decimal.Parse throws otherwise, and nothing in this method catches
                     // it. The sums run over the whole day rather than per group and feed the
                     // single TOTAL row.
-                    num2 += decimal.Parse(row.ItemArray[10].ToString());
-                    num3 += decimal.Parse(row.ItemArray[11].ToString());
+                    totalAmount += decimal.Parse(row.ItemArray[10].ToString());
+                    totalFineAmount += decimal.Parse(row.ItemArray[11].ToString());
                 }
                 // A blank spacer row comes first, then the TOTAL row, whose amount and fine cells
                 // hold the grand totals.
@@ -230,8 +230,8 @@ namespace CampusAutomation
                     this.dgvReport[k, (this.dgvReport.Rows.Count - 1)].Value = "";
                 }
                 this.dgvReport[4, (this.dgvReport.Rows.Count - 1)].Value = "TOTAL";
-                this.dgvReport[5, (this.dgvReport.Rows.Count - 1)].Value = num2.ToString();
-                this.dgvReport[6, (this.dgvReport.Rows.Count - 1)].Value = num3.ToString();
+                this.dgvReport[5, (this.dgvReport.Rows.Count - 1)].Value = totalAmount.ToString();
+                this.dgvReport[6, (this.dgvReport.Rows.Count - 1)].Value = totalFineAmount.ToString();
                 this.dgvReport.Rows[this.dgvReport.Rows.Count - 1].DefaultCellStyle.Font = font;
                 DataGridViewCell currentCell = this.dgvReport.CurrentCell;
                 // Clearing the current cell removes the highlight a freshly filled grid would
@@ -250,7 +250,7 @@ namespace CampusAutomation
 
         public void DateSettings()
         {
-            AcademicYearSP nsp = new AcademicYearSP();
+            AcademicYearSP academicYearSp = new AcademicYearSP();
             // Order matters: setting MinDate above the picker's current MaxDate throws
             // ArgumentOutOfRangeException.
             this.dtpFromDate.MinDate = AcademicYearInfo._fromDate;
@@ -392,46 +392,46 @@ namespace CampusAutomation
         private void printDoc1_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)
         {
             e.PageSettings.Landscape = true;
-            e.PageSettings.PaperSize = new PaperSize("PaperA4", 0x33a, 0x491);
+            e.PageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
         }
 
         /// <summary>
         /// Draws the heading block and the grid as plain text. Heading lines sit at y = 100, 130,
         /// 150, 180 and 205, and the table starts at 255. Columns start at x = 100, 180, 400, 525,
-        /// 675, 850 and 1000 (num plus each offset). Data rows advance 20 units and the title row
+        /// 675, 850 and 1000 (_left plus each offset). Data rows advance 20 units and the title row
         /// 30.
         /// </summary>
         private void printDoc1_PrintPages(object sender, ref PrintPageEventArgs e)
         {
-            int num = 100;
-            int num2 = 0;
+            int _left = 100;
+            int _top = 0;
             this._page = 0;
             this._pageNo = 1;
             this.nextPage = false;
             InstituteInfo info = new InstituteInfo();
-            InstituteSP esp = new InstituteSP();
+            InstituteSP instituteSp = new InstituteSP();
             // This writes the shared static institute id before the lookup, so any other code
             // reading InstituteInfo._instituteId sees "1" after a print.
             InstituteInfo._instituteId = "1";
-            info = esp.InstituteView(InstituteInfo._instituteId);
-            Font font = new Font("Arial", 16f, FontStyle.Bold);
-            Font font2 = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
-            Font font3 = new Font("Arial", 11f, FontStyle.Bold);
-            Font font4 = new Font("Arial", 10f, FontStyle.Regular);
-            Font font5 = new Font("Arial", 8f, FontStyle.Regular);
+            info = instituteSp.InstituteView(InstituteInfo._instituteId);
+            Font instituteFont = new Font("Arial", 16f, FontStyle.Bold);
+            Font headingFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
+            Font boldFont = new Font("Arial", 11f, FontStyle.Bold);
+            Font detailFont = new Font("Arial", 10f, FontStyle.Regular);
+            Font pageNoFont = new Font("Arial", 8f, FontStyle.Regular);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
-            num2 += 100;
-            e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-            num2 += 30;
-            e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-            num2 += 20;
-            e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-            num2 += 30;
-            e.Graphics.DrawString(this.strHeading, font2, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-            num2 += 0x19;
-            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-            num2 += 50;
+            _top += 100;
+            e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+            _top += 30;
+            e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+            _top += 20;
+            e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+            _top += 30;
+            e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+            _top += 25;
+            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+            _top += 50;
             // The whole grid is walked on each call, starting again from the title row.
             this.inRow = 0;
             while (this.inRow < this.dgvReport.Rows.Count)
@@ -440,23 +440,23 @@ namespace CampusAutomation
                 // When it reaches 24, the heading block is redrawn and _page is set to 1, then
                 // incremented after the row. So the first page holds 24 grid rows, including the
                 // title row, and each later page holds 23.
-                if (this._page == 0x18)
+                if (this._page == 24)
                 {
                     this.printDoc1.NextPage();
                     this.nextPage = true;
-                    num = 100;
-                    num2 = 0;
-                    num2 += 100;
-                    e.Graphics.DrawString(info.InstituteName, font, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-                    num2 += 30;
-                    e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-                    num2 += 20;
-                    e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-                    num2 += 30;
-                    e.Graphics.DrawString(this.strHeading, font2, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-                    num2 += 0x19;
-                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float)(e.PageSettings.PaperSize.Height / 2), (float)num2, format);
-                    num2 += 50;
+                    _left = 100;
+                    _top = 0;
+                    _top += 100;
+                    e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+                    _top += 30;
+                    e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+                    _top += 20;
+                    e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+                    _top += 30;
+                    e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+                    _top += 25;
+                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Height / 2, _top, format);
+                    _top += 50;
                     this._page = 1;
                 }
                 if (this.inRow == 0)
@@ -464,68 +464,68 @@ namespace CampusAutomation
                     // Every cell read here must be non-null, since Value.ToString() is called on
                     // it unconditionally. This is why LoadGridData writes "" into every unused
                     // cell of heading, spacer and total rows.
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)num, (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 80), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[5, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 80, _top);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _left + 425, _top);
+                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, _left + 575, _top);
+                    e.Graphics.DrawString(this.dgvReport[5, 0].Value.ToString(), boldFont, Brushes.Black, _left + 750, _top);
+                    e.Graphics.DrawString(this.dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 900, _top);
                     // The page number goes near the top-right corner, 80 units in from the
                     // landscape width.
-                    e.Graphics.DrawString("Page No :" + this._pageNo, font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Height - 80), (float)10f);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Height - 80, 10f);
                     this.nextPage = false;
-                    num2 += 30;
+                    _top += 30;
                 }
                 else if (this.nextPage)
                 {
                     this._pageNo++;
-                    e.Graphics.DrawString("Page No :" + this._pageNo, font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Height - 80), (float)10f);
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)num, (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 80), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[5, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
-                    e.Graphics.DrawString(this.dgvReport[6, 0].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Height - 80, 10f);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _left, _top);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _left + 80, _top);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _left + 425, _top);
+                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, _left + 575, _top);
+                    e.Graphics.DrawString(this.dgvReport[5, 0].Value.ToString(), boldFont, Brushes.Black, _left + 750, _top);
+                    e.Graphics.DrawString(this.dgvReport[6, 0].Value.ToString(), boldFont, Brushes.Black, _left + 900, _top);
                     this.nextPage = false;
-                    num2 += 30;
+                    _top += 30;
                     // A row whose first cell is "" is drawn as a heading: columns 2 to 6, in
                     // bold. Course headings, blank spacer rows and the TOTAL row all
                     // have an empty first cell, so they all take this branch. The "Sem/Year :"
                     // text in column 0 is what tells semester rows apart.
                     if (this.dgvReport[0, this.inRow].Value.ToString() == "")
                     {
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                     else if (this.dgvReport[0, this.inRow].Value.ToString() == "Sem/Year :")
                     {
-                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                     else
                     {
-                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                 }
                 else
@@ -534,36 +534,36 @@ namespace CampusAutomation
                     // must be changed together.
                     if (this.dgvReport[0, this.inRow].Value.ToString() == "")
                     {
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                     else if (this.dgvReport[0, this.inRow].Value.ToString() == "Sem/Year :")
                     {
-                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font3, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString("", font4, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), boldFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString("", detailFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                     else
                     {
-                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)num, (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 80), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 300), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 0x1a9), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 0x23f), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 750), (float)num2);
-                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(num + 900), (float)num2);
-                        num2 += 20;
+                        e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left, _top);
+                        e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 80, _top);
+                        e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 300, _top);
+                        e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 425, _top);
+                        e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 575, _top);
+                        e.Graphics.DrawString(this.dgvReport[5, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 750, _top);
+                        e.Graphics.DrawString(this.dgvReport[6, this.inRow].Value.ToString(), detailFont, Brushes.Black, _left + 900, _top);
+                        _top += 20;
                     }
                 }
                 this._page++;
@@ -588,8 +588,8 @@ namespace CampusAutomation
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CampusAutomation.rptDailyFeeCollectionManagement));
-            DataGridViewCellStyle style = new DataGridViewCellStyle();
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle columnHeadersStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
             this.groupBox1 = new GroupBox();
             this.lblFrom = new Label();
             this.cmbCourseName = new ComboBox();
@@ -629,49 +629,49 @@ namespace CampusAutomation
             this.groupBox1.Controls.Add(this.lblPhone);
             this.groupBox1.Controls.Add(this.lblPlace);
             this.groupBox1.Controls.Add(this.lblInstitute);
-            this.groupBox1.Location = new System.Drawing.Point(0x1a, 40);
+            this.groupBox1.Location = new System.Drawing.Point(26, 40);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x3b3, 0xa8);
+            this.groupBox1.Size = new Size(947, 168);
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
             this.groupBox1.Enter += new EventHandler(this.groupBox1_Enter);
             this.lblFrom.AutoSize = true;
             this.lblFrom.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.lblFrom.Location = new System.Drawing.Point(310, 0x63);
+            this.lblFrom.Location = new System.Drawing.Point(310, 99);
             this.lblFrom.Name = "lblFrom";
-            this.lblFrom.Size = new Size(0x26, 13);
-            this.lblFrom.TabIndex = 0x1f;
+            this.lblFrom.Size = new Size(38, 13);
+            this.lblFrom.TabIndex = 31;
             this.lblFrom.Text = "Date:";
             this.cmbCourseName.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbCourseName.FormattingEnabled = true;
-            this.cmbCourseName.Location = new System.Drawing.Point(0x1e7, 0x7d);
+            this.cmbCourseName.Location = new System.Drawing.Point(487, 125);
             this.cmbCourseName.Name = "cmbCourseName";
-            this.cmbCourseName.Size = new System.Drawing.Size(0x5f, 0x15);
-            this.cmbCourseName.TabIndex = 0x17;
+            this.cmbCourseName.Size = new System.Drawing.Size(95, 21);
+            this.cmbCourseName.TabIndex = 23;
             this.cmbCourseName.Visible = false;
             this.cmbCourseName.SelectedIndexChanged += new EventHandler(this.cmbFeeHead_SelectedIndexChanged);
             this.dtpFromDate.CustomFormat = "dd/MMM/yyyy";
             this.dtpFromDate.Format = DateTimePickerFormat.Custom;
-            this.dtpFromDate.Location = new System.Drawing.Point(0x181, 0x5d);
+            this.dtpFromDate.Location = new System.Drawing.Point(385, 93);
             this.dtpFromDate.Margin = new Padding(5);
             this.dtpFromDate.Name = "dtpFromDate";
-            this.dtpFromDate.Size = new Size(0x5d, 20);
-            this.dtpFromDate.TabIndex = 0x15;
+            this.dtpFromDate.Size = new Size(93, 20);
+            this.dtpFromDate.TabIndex = 21;
             this.dtpFromDate.ValueChanged += new EventHandler(this.dtpFromDate_ValueChanged);
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label1.Location = new System.Drawing.Point(310, 130);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x45, 13);
-            this.label1.TabIndex = 0x12;
+            this.label1.Size = new Size(69, 13);
+            this.label1.TabIndex = 18;
             this.label1.Text = "Search By:";
             this.cmbSearch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSearch.FormattingEnabled = true;
             this.cmbSearch.Items.AddRange(new object[] { "All", "Coursewise" });
-            this.cmbSearch.Location = new System.Drawing.Point(0x181, 0x7d);
+            this.cmbSearch.Location = new System.Drawing.Point(385, 125);
             this.cmbSearch.Name = "cmbSearch";
-            this.cmbSearch.Size = new System.Drawing.Size(0x5d, 0x15);
-            this.cmbSearch.TabIndex = 0x11;
+            this.cmbSearch.Size = new System.Drawing.Size(93, 21);
+            this.cmbSearch.TabIndex = 17;
             this.cmbSearch.SelectedIndexChanged += new EventHandler(this.cmbSearch_SelectedIndexChanged);
             this.btnClear.BackColor = Color.Transparent;
             this.btnClear.BackgroundImage = (Image)resources.GetObject("btnClear.BackgroundImage");
@@ -683,7 +683,7 @@ namespace CampusAutomation
             this.btnClear.FlatStyle = FlatStyle.Flat;
             this.btnClear.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnClear.Location = new System.Drawing.Point(0x5e, 0x53);
+            this.btnClear.Location = new System.Drawing.Point(94, 83);
             this.btnClear.Margin = new Padding(10);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(60, 60);
@@ -701,7 +701,7 @@ namespace CampusAutomation
             this.btnRefresh.FlatStyle = FlatStyle.Flat;
             this.btnRefresh.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnRefresh.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnRefresh.Location = new System.Drawing.Point(0x15, 0x53);
+            this.btnRefresh.Location = new System.Drawing.Point(21, 83);
             this.btnRefresh.Margin = new Padding(10);
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new System.Drawing.Size(60, 60);
@@ -711,9 +711,9 @@ namespace CampusAutomation
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
             this.groupBox4.Controls.Add(this.btnExport);
             this.groupBox4.Controls.Add(this.cmbExportType);
-            this.groupBox4.Location = new System.Drawing.Point(0x2a7, 64);
+            this.groupBox4.Location = new System.Drawing.Point(679, 64);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(0xf9, 0x4e);
+            this.groupBox4.Size = new System.Drawing.Size(249, 78);
             this.groupBox4.TabIndex = 0;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Export Type";
@@ -727,7 +727,7 @@ namespace CampusAutomation
             this.btnExport.FlatStyle = FlatStyle.Flat;
             this.btnExport.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnExport.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnExport.Location = new System.Drawing.Point(0xaf, 12);
+            this.btnExport.Location = new System.Drawing.Point(175, 12);
             this.btnExport.Margin = new Padding(10);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new System.Drawing.Size(60, 60);
@@ -738,31 +738,31 @@ namespace CampusAutomation
             this.cmbExportType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbExportType.FormattingEnabled = true;
             this.cmbExportType.Items.AddRange(new object[] { "Print", "Excel", "Html" });
-            this.cmbExportType.Location = new System.Drawing.Point(0x13, 0x23);
+            this.cmbExportType.Location = new System.Drawing.Point(19, 35);
             this.cmbExportType.Name = "cmbExportType";
-            this.cmbExportType.Size = new System.Drawing.Size(0x8a, 0x15);
+            this.cmbExportType.Size = new System.Drawing.Size(138, 21);
             this.cmbExportType.TabIndex = 0;
             this.lblPhone.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhone.ForeColor = Color.Black;
-            this.lblPhone.Location = new System.Drawing.Point(0x129, 70);
+            this.lblPhone.Location = new System.Drawing.Point(297, 70);
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new System.Drawing.Size(0x151, 0x12);
+            this.lblPhone.Size = new System.Drawing.Size(337, 18);
             this.lblPhone.TabIndex = 6;
             this.lblPhone.Text = "Phone : 000 0000000";
             this.lblPhone.TextAlign = ContentAlignment.TopCenter;
             this.lblPlace.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPlace.ForeColor = Color.Black;
-            this.lblPlace.Location = new System.Drawing.Point(0x1a, 0x31);
+            this.lblPlace.Location = new System.Drawing.Point(26, 49);
             this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Size = new System.Drawing.Size(0x36e, 0x12);
+            this.lblPlace.Size = new System.Drawing.Size(878, 18);
             this.lblPlace.TabIndex = 6;
             this.lblPlace.Text = "Sample Town ,Sample District";
             this.lblPlace.TextAlign = ContentAlignment.TopCenter;
             this.lblInstitute.Font = new Font("Verdana", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblInstitute.ForeColor = Color.RoyalBlue;
-            this.lblInstitute.Location = new System.Drawing.Point(0x15, 0x12);
+            this.lblInstitute.Location = new System.Drawing.Point(21, 18);
             this.lblInstitute.Name = "lblInstitute";
-            this.lblInstitute.Size = new System.Drawing.Size(0x36a, 30);
+            this.lblInstitute.Size = new System.Drawing.Size(874, 30);
             this.lblInstitute.TabIndex = 5;
             this.lblInstitute.Text = "Sample College";
             this.lblInstitute.TextAlign = ContentAlignment.TopCenter;
@@ -770,17 +770,17 @@ namespace CampusAutomation
             this.label5.BackColor = Color.Transparent;
             this.label5.Font = new Font("Verdana", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label5.ForeColor = Color.Black;
-            this.label5.Location = new System.Drawing.Point(0x16, 14);
+            this.label5.Location = new System.Drawing.Point(22, 14);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(464, 0x17);
+            this.label5.Size = new System.Drawing.Size(464, 23);
             this.label5.TabIndex = 0;
             this.label5.Text = "Daily Fee Collection Report(Management)";
             this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.Image = (Image)resources.GetObject("btnClose.Image");
-            this.btnClose.Location = new System.Drawing.Point(0x3be, 6);
+            this.btnClose.Location = new System.Drawing.Point(958, 6);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(0x19, 0x19);
+            this.btnClose.Size = new System.Drawing.Size(25, 25);
             this.btnClose.SizeMode = PictureBoxSizeMode.StretchImage;
             this.btnClose.TabIndex = 1;
             this.btnClose.TabStop = false;
@@ -790,42 +790,42 @@ namespace CampusAutomation
             this.dgvReport.AllowUserToResizeColumns = false;
             this.dgvReport.AllowUserToResizeRows = false;
             this.dgvReport.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvReport.BackgroundColor = Color.FromArgb(0xf4, 0xfc, 0xff);
+            this.dgvReport.BackgroundColor = Color.FromArgb(244, 252, 255);
             this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
-            style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style.BackColor = SystemColors.Control;
-            style.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style.ForeColor = SystemColors.WindowText;
-            style.SelectionBackColor = SystemColors.Highlight;
-            style.SelectionForeColor = SystemColors.HighlightText;
-            style.WrapMode = DataGridViewTriState.True;
-            this.dgvReport.ColumnHeadersDefaultCellStyle = style;
+            columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            columnHeadersStyle.BackColor = SystemColors.Control;
+            columnHeadersStyle.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            columnHeadersStyle.ForeColor = SystemColors.WindowText;
+            columnHeadersStyle.SelectionBackColor = SystemColors.Highlight;
+            columnHeadersStyle.SelectionForeColor = SystemColors.HighlightText;
+            columnHeadersStyle.WrapMode = DataGridViewTriState.True;
+            this.dgvReport.ColumnHeadersDefaultCellStyle = columnHeadersStyle;
             this.dgvReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvReport.ColumnHeadersVisible = false;
-            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            style2.BackColor = SystemColors.Window;
-            style2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            style2.ForeColor = Color.Black;
-            style2.SelectionBackColor = Color.White;
-            style2.SelectionForeColor = Color.Black;
-            style2.WrapMode = DataGridViewTriState.False;
-            this.dgvReport.DefaultCellStyle = style2;
-            this.dgvReport.Location = new System.Drawing.Point(0x1a, 0xde);
+            defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            defaultCellStyle.BackColor = SystemColors.Window;
+            defaultCellStyle.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            defaultCellStyle.ForeColor = Color.Black;
+            defaultCellStyle.SelectionBackColor = Color.White;
+            defaultCellStyle.SelectionForeColor = Color.Black;
+            defaultCellStyle.WrapMode = DataGridViewTriState.False;
+            this.dgvReport.DefaultCellStyle = defaultCellStyle;
+            this.dgvReport.Location = new System.Drawing.Point(26, 222);
             this.dgvReport.MultiSelect = false;
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.RowHeadersVisible = false;
             this.dgvReport.ScrollBars = ScrollBars.Vertical;
             this.dgvReport.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReport.Size = new System.Drawing.Size(0x3b1, 0x174);
+            this.dgvReport.Size = new System.Drawing.Size(945, 372);
             this.dgvReport.TabIndex = 2;
             this.bwrk1.DoWork += new DoWorkEventHandler(this.bwrk1_DoWork);
             this.bwrk1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bwrk1_RunWorkerCompleted);
             this.imgPrinolio.BackColor = Color.Transparent;
             this.imgPrinolio.Cursor = Cursors.Hand;
-            this.imgPrinolio.Location = new System.Drawing.Point(0x13, 0x257);
+            this.imgPrinolio.Location = new System.Drawing.Point(19, 599);
             this.imgPrinolio.Name = "imgPrinolio";
-            this.imgPrinolio.Size = new System.Drawing.Size(0x67, 0x36);
+            this.imgPrinolio.Size = new System.Drawing.Size(103, 54);
             this.imgPrinolio.TabIndex = 13;
             this.imgPrinolio.TabStop = false;
             this.imgPrinolio.Click += new EventHandler(this.imgPrinolio_Click);
@@ -833,7 +833,7 @@ namespace CampusAutomation
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = CampusAutomation.Properties.Resources.Reportbg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            this.ClientSize = new System.Drawing.Size(0x3e4, 660);
+            this.ClientSize = new System.Drawing.Size(996, 660);
             base.ControlBox = false;
             base.Controls.Add(this.imgPrinolio);
             base.Controls.Add(this.dgvReport);
