@@ -359,7 +359,7 @@ namespace CampusAutomation
             // Column offsets are x + 0, 75, 250, 450 and 600. With x = 75 on page one, columns
             // land at 75, 150, 325, 525 and 675. After a break x is 100, so they land at 100, 175,
             // 350, 550 and 700.
-            int x = 0x4b;
+            int x = 75;
             int y = 0;
             int x1 = 0;
             int x2 = 0;
@@ -372,26 +372,26 @@ namespace CampusAutomation
             // InstituteInfo._instituteId sees "1" afterwards.
             InstituteInfo._instituteId = "1";
             info = isp.InstituteView(InstituteInfo._instituteId);
-            Font arial = new Font("Arial", 16f, FontStyle.Bold);
-            Font font2 = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
-            Font font3 = new Font("Arial", 11f, FontStyle.Bold);
-            Font font4 = new Font("Arial", 10f, FontStyle.Regular);
-            Font font5 = new Font("Arial", 8f, FontStyle.Regular);
+            Font instituteFont = new Font("Arial", 16f, FontStyle.Bold);
+            Font headingFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
+            Font boldFont = new Font("Arial", 11f, FontStyle.Bold);
+            Font detailFont = new Font("Arial", 10f, FontStyle.Regular);
+            Font pageNoFont = new Font("Arial", 8f, FontStyle.Regular);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
-            this.printDoc1.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 0x33a, 0x491);
+            this.printDoc1.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
             // Letterhead lines sit at y = 100, 130, 150, 180 and 205, and the first grid line is
             // drawn at 255. The header row takes 30 units and each student line takes 20.
             y += 100;
-            e.Graphics.DrawString(info.InstituteName, arial, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+            e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
             y += 30;
-            e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+            e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
             y += 20;
-            e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+            e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
             y += 30;
-            e.Graphics.DrawString(this.strHeading, font2, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
-            y += 0x19;
-            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+            e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
+            y += 25;
+            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
             y += 50;
             // inRow, _page, _pageNo and nextPage are reset here, so each call starts from the
             // first page.
@@ -411,20 +411,20 @@ namespace CampusAutomation
                     x = 100;
                     y = 0;
                     y += 100;
-                    e.Graphics.DrawString(info.InstituteName, arial, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+                    e.Graphics.DrawString(info.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
                     y += 30;
-                    e.Graphics.DrawString(info.Address, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+                    e.Graphics.DrawString(info.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
                     y += 20;
-                    e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, font4, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+                    e.Graphics.DrawString("Phone No : " + info.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
                     y += 30;
-                    e.Graphics.DrawString(this.strHeading, font2, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
-                    y += 0x19;
-                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", font3, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)y, format);
+                    e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
+                    y += 25;
+                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, y, format);
                     y += 50;
                     this._page = 1;
                 }
                 x1 = x;
-                x2 = x + 0x4b;
+                x2 = x + 75;
                 x3 = x + 250;
                 x4 = x + 450;
                 x5 = x + 600;
@@ -433,12 +433,12 @@ namespace CampusAutomation
                 // student on each new page.
                 if (this.inRow == 0)
                 {
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x1, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)x2, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)x3, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)x4, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)x5, (float)y);
-                    e.Graphics.DrawString("Page No :" + this._pageNo, font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, x1, y);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, x2, y);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, x3, y);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, x4, y);
+                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, x5, y);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
                     y += 30;
                 }
                 else if (this.nextPage)
@@ -446,30 +446,30 @@ namespace CampusAutomation
                     // The page number only advances when a break has occurred, so the first page
                     // is printed as _pageNo's starting value.
                     this._pageNo++;
-                    e.Graphics.DrawString("Page No :" + this._pageNo, font5, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), font3, Brushes.Black, (float)x1, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), font3, Brushes.Black, (float)x2, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), font3, Brushes.Black, (float)x3, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), font3, Brushes.Black, (float)x4, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), font3, Brushes.Black, (float)x5, (float)y);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, pageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, x1, y);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, x2, y);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, x3, y);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, x4, y);
+                    e.Graphics.DrawString(this.dgvReport[4, 0].Value.ToString(), boldFont, Brushes.Black, x5, y);
                     this.nextPage = false;
                     y += 30;
                     // The serial-number column is inset by 5 so the numbers sit under the bold
                     // caption.
-                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(x1 + 5), (float)y);
-                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x2, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x3, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x4, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x5, (float)y);
+                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, x1 + 5, y);
+                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, x2, y);
+                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, x3, y);
+                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, x4, y);
+                    e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), detailFont, Brushes.Black, x5, y);
                     y += 20;
                 }
                 else
                 {
-                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), font4, Brushes.Black, (float)(x1 + 5), (float)y);
-                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x2, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x3, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x4, (float)y);
-                    e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), font4, Brushes.Black, (float)x5, (float)y);
+                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, x1 + 5, y);
+                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, x2, y);
+                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, x3, y);
+                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, x4, y);
+                    e.Graphics.DrawString(this.dgvReport[4, this.inRow].Value.ToString(), detailFont, Brushes.Black, x5, y);
                     y += 20;
                 }
                 this._page++;
@@ -541,31 +541,31 @@ namespace CampusAutomation
             this.gbInstitute.Controls.Add(this.lblPhone);
             this.gbInstitute.Controls.Add(this.lblPlace);
             this.gbInstitute.Controls.Add(this.lblInstitute);
-            this.gbInstitute.Location = new Point(0x18, 40);
+            this.gbInstitute.Location = new Point(24, 40);
             this.gbInstitute.Name = "gbInstitute";
-            this.gbInstitute.Size = new Size(0x3b3, 0xa3);
+            this.gbInstitute.Size = new Size(947, 163);
             this.gbInstitute.TabIndex = 1;
             this.gbInstitute.TabStop = false;
             this.cmbVehicleName.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbVehicleName.FormattingEnabled = true;
-            this.cmbVehicleName.Location = new Point(0x1fb, 0x66);
+            this.cmbVehicleName.Location = new Point(507, 102);
             this.cmbVehicleName.Name = "cmbVehicleName";
-            this.cmbVehicleName.Size = new Size(0x71, 0x15);
+            this.cmbVehicleName.Size = new Size(113, 21);
             this.cmbVehicleName.TabIndex = 15;
             this.cmbVehicleName.SelectedIndexChanged += new EventHandler(this.cmbHostelName_SelectedIndexChanged);
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1.Location = new Point(0x135, 0x6b);
+            this.label1.Location = new Point(309, 107);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x45, 13);
+            this.label1.Size = new Size(69, 13);
             this.label1.TabIndex = 13;
             this.label1.Text = "Search By:";
             this.cmbSearch.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSearch.FormattingEnabled = true;
             this.cmbSearch.Items.AddRange(new object[] { "All", "Vehicle wise" });
-            this.cmbSearch.Location = new Point(0x184, 0x66);
+            this.cmbSearch.Location = new Point(388, 102);
             this.cmbSearch.Name = "cmbSearch";
-            this.cmbSearch.Size = new Size(0x71, 0x15);
+            this.cmbSearch.Size = new Size(113, 21);
             this.cmbSearch.TabIndex = 0;
             this.cmbSearch.SelectedIndexChanged += new EventHandler(this.cmbSearch_SelectedIndexChanged);
             this.btnClear.BackColor = Color.Transparent;
@@ -578,7 +578,7 @@ namespace CampusAutomation
             this.btnClear.FlatStyle = FlatStyle.Flat;
             this.btnClear.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnClear.Location = new Point(0x5e, 0x53);
+            this.btnClear.Location = new Point(94, 83);
             this.btnClear.Margin = new Padding(10);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new Size(60, 60);
@@ -596,7 +596,7 @@ namespace CampusAutomation
             this.btnRefresh.FlatStyle = FlatStyle.Flat;
             this.btnRefresh.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnRefresh.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnRefresh.Location = new Point(0x15, 0x53);
+            this.btnRefresh.Location = new Point(21, 83);
             this.btnRefresh.Margin = new Padding(10);
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new Size(60, 60);
@@ -606,9 +606,9 @@ namespace CampusAutomation
             this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
             this.groupBox4.Controls.Add(this.btnExport);
             this.groupBox4.Controls.Add(this.cmbExportType);
-            this.groupBox4.Location = new Point(0x2a7, 0x40);
+            this.groupBox4.Location = new Point(679, 64);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(0xf9, 0x4e);
+            this.groupBox4.Size = new Size(249, 78);
             this.groupBox4.TabIndex = 2;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Export Type";
@@ -622,7 +622,7 @@ namespace CampusAutomation
             this.btnExport.FlatStyle = FlatStyle.Flat;
             this.btnExport.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnExport.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnExport.Location = new Point(0xaf, 12);
+            this.btnExport.Location = new Point(175, 12);
             this.btnExport.Margin = new Padding(10);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new Size(60, 60);
@@ -633,31 +633,31 @@ namespace CampusAutomation
             this.cmbExportType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbExportType.FormattingEnabled = true;
             this.cmbExportType.Items.AddRange(new object[] { "Print", "Excel", "Html" });
-            this.cmbExportType.Location = new Point(0x13, 0x23);
+            this.cmbExportType.Location = new Point(19, 35);
             this.cmbExportType.Name = "cmbExportType";
-            this.cmbExportType.Size = new Size(0x8a, 0x15);
+            this.cmbExportType.Size = new Size(138, 21);
             this.cmbExportType.TabIndex = 0;
             this.lblPhone.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhone.ForeColor = Color.Black;
-            this.lblPhone.Location = new Point(0x129, 70);
+            this.lblPhone.Location = new Point(297, 70);
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new Size(0x151, 0x12);
+            this.lblPhone.Size = new Size(337, 18);
             this.lblPhone.TabIndex = 6;
             this.lblPhone.Text = "Phone : 0000 0000000";
             this.lblPhone.TextAlign = ContentAlignment.TopCenter;
             this.lblPlace.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPlace.ForeColor = Color.Black;
-            this.lblPlace.Location = new Point(0x1a, 0x31);
+            this.lblPlace.Location = new Point(26, 49);
             this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Size = new Size(0x36e, 0x12);
+            this.lblPlace.Size = new Size(878, 18);
             this.lblPlace.TabIndex = 6;
             this.lblPlace.Text = "Sample Street ,Sample Town";
             this.lblPlace.TextAlign = ContentAlignment.TopCenter;
             this.lblInstitute.Font = new Font("Verdana", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblInstitute.ForeColor = Color.RoyalBlue;
-            this.lblInstitute.Location = new Point(0x15, 0x12);
+            this.lblInstitute.Location = new Point(21, 18);
             this.lblInstitute.Name = "lblInstitute";
-            this.lblInstitute.Size = new Size(0x37e, 30);
+            this.lblInstitute.Size = new Size(894, 30);
             this.lblInstitute.TabIndex = 5;
             this.lblInstitute.Text = "Sample College";
             this.lblInstitute.TextAlign = ContentAlignment.TopCenter;
@@ -665,17 +665,17 @@ namespace CampusAutomation
             this.label5.BackColor = Color.Transparent;
             this.label5.Font = new Font("Verdana", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label5.ForeColor = Color.Black;
-            this.label5.Location = new Point(0x16, 14);
+            this.label5.Location = new Point(22, 14);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x10a, 0x17);
+            this.label5.Size = new Size(266, 23);
             this.label5.TabIndex = 0;
             this.label5.Text = "Vehicle Student Details";
             this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.Image = (Image)resources.GetObject("btnClose.Image");
-            this.btnClose.Location = new Point(0x3be, 6);
+            this.btnClose.Location = new Point(958, 6);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(0x19, 0x19);
+            this.btnClose.Size = new Size(25, 25);
             this.btnClose.SizeMode = PictureBoxSizeMode.StretchImage;
             this.btnClose.TabIndex = 1;
             this.btnClose.TabStop = false;
@@ -685,7 +685,7 @@ namespace CampusAutomation
             this.dgvReport.AllowUserToResizeColumns = false;
             this.dgvReport.AllowUserToResizeRows = false;
             this.dgvReport.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvReport.BackgroundColor = Color.FromArgb(0xf4, 0xfc, 0xff);
+            this.dgvReport.BackgroundColor = Color.FromArgb(244, 252, 255);
             this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
             style1.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style1.BackColor = SystemColors.Control;
@@ -705,23 +705,23 @@ namespace CampusAutomation
             style2.SelectionForeColor = Color.Black;
             style2.WrapMode = DataGridViewTriState.False;
             this.dgvReport.DefaultCellStyle = style2;
-            this.dgvReport.Location = new Point(0x18, 0xd9);
+            this.dgvReport.Location = new Point(24, 217);
             this.dgvReport.MultiSelect = false;
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.RowHeadersVisible = false;
             this.dgvReport.ScrollBars = ScrollBars.Vertical;
             this.dgvReport.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReport.Size = new Size(0x3b1, 0x179);
+            this.dgvReport.Size = new Size(945, 377);
             this.dgvReport.TabIndex = 2;
             this.dgvReport.MouseClick += new MouseEventHandler(this.dgvReport_MouseClick);
             this.bwrk1.DoWork += new DoWorkEventHandler(this.bwrk1_DoWork);
             this.bwrk1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bwrk1_RunWorkerCompleted);
             this.imgPrinolio.BackColor = Color.Transparent;
             this.imgPrinolio.Cursor = Cursors.Hand;
-            this.imgPrinolio.Location = new Point(0x18, 0x252);
+            this.imgPrinolio.Location = new Point(24, 594);
             this.imgPrinolio.Name = "imgPrinolio";
-            this.imgPrinolio.Size = new Size(0x67, 0x36);
+            this.imgPrinolio.Size = new Size(103, 54);
             this.imgPrinolio.TabIndex = 15;
             this.imgPrinolio.TabStop = false;
             this.imgPrinolio.Click += new EventHandler(this.imgPrinolio_Click);
@@ -729,7 +729,7 @@ namespace CampusAutomation
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = CampusAutomation.Properties.Resources.Reportbg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x3e4, 660);
+            base.ClientSize = new Size(996, 660);
             base.ControlBox = false;
             base.Controls.Add(this.imgPrinolio);
             base.Controls.Add(this.dgvReport);
