@@ -86,12 +86,12 @@ namespace CampusAutomation
             this.dgvReport.Columns.Add("Amount", "Amount");
             this.dgvReport.Columns.Add("Expenditure", "Expenditure");
             this.dgvReport.Columns.Add("Amount", "Amount");
-            // 0xec is 236 pixels per column. The grid's Fill auto-size mode can still change the
+            // 236 pixels per column. The grid's Fill auto-size mode can still change the
             // widths shown.
-            this.dgvReport.Columns[0].Width = 0xec;
-            this.dgvReport.Columns[1].Width = 0xec;
-            this.dgvReport.Columns[2].Width = 0xec;
-            this.dgvReport.Columns[3].Width = 0xec;
+            this.dgvReport.Columns[0].Width = 236;
+            this.dgvReport.Columns[1].Width = 236;
+            this.dgvReport.Columns[2].Width = 236;
+            this.dgvReport.Columns[3].Width = 236;
             this.dgvReport.Rows.Add(1);
             this.dgvReport.Rows[0].Frozen = true;
             this.dgvReport[0, this.dgvReport.Rows.Count - 1].Value = "Income";
@@ -470,43 +470,43 @@ namespace CampusAutomation
             Font PageNoFont = new Font("Arial", 8f, FontStyle.Regular);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
-            // 0x33a by 0x491 is 826 by 1169, given in hundredths of an inch, which is about A4.
-            this.printDoc1.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 0x33a, 0x491);
+            // 826 by 1169, given in hundredths of an inch, which is about A4.
+            this.printDoc1.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
             _height += 100;
             // Text is centred on the paper's midpoint by the Center StringFormat. The vertical
             // step sizes fix the header layout, so they must match those in the page-break block.
-            e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+            e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 30;
-            e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+            e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 20;
-            e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+            e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 30;
-            e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
-            _height += 0x19;
-            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+            e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+            _height += 25;
+            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 50;
             this.inRow = 0;
             while (this.inRow < this.dgvReport.Rows.Count)
             {
-                // After 0x22 (34) rows, a page break is requested and the institute header is
+                // After 34 rows, a page break is requested and the institute header is
                 // drawn again. _page is set to 1 because the row drawn next counts as the first
                 // row on the new page.
-                if (this._page == 0x22)
+                if (this._page == 34)
                 {
                     this.printDoc1.NextPage();
                     this.nextPage = true;
                     _Width = 100;
                     _height = 0;
                     _height += 100;
-                    e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+                    e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 30;
-                    e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+                    e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 20;
-                    e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+                    e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 30;
-                    e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
-                    _height += 0x19;
-                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width / 2), (float)_height, format);
+                    e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+                    _height += 25;
+                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 50;
                     this._page = 1;
                 }
@@ -514,37 +514,37 @@ namespace CampusAutomation
                 // first page number.
                 if (this.inRow == 0)
                 {
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, (float)_Width, (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 150), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 300), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 450), (float)_height);
-                    e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, _Width, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 450, _height);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
                     _height += 30;
                 }
                 else if (this.nextPage)
                 {
                     this._pageNo++;
-                    e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, (float)(e.PageSettings.PaperSize.Width - 80), 10f);
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, (float)_Width, (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 150), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 300), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, (float)(_Width + 450), (float)_height);
+                    e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, _Width, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 450, _height);
                     this.nextPage = false;
                     _height += 30;
                     // Data columns start 5 units to the right of the heading text. Amount columns
                     // line up with their headings at offsets 150, 300 and 450.
-                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 5), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 150), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 300), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 450), (float)_height);
+                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 5, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 450, _height);
                     _height += 20;
                 }
                 else
                 {
-                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 5), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 150), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 300), (float)_height);
-                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, (float)(_Width + 450), (float)_height);
+                    e.Graphics.DrawString(this.dgvReport[0, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 5, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, this.inRow].Value.ToString(), detailFont, Brushes.Black, _Width + 450, _height);
                     _height += 20;
                 }
                 this._page++;
@@ -611,17 +611,17 @@ namespace CampusAutomation
             this.label5.BackColor = Color.Transparent;
             this.label5.Font = new System.Drawing.Font("Verdana", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label5.ForeColor = Color.Black;
-            this.label5.Location = new Point(0x16, 14);
+            this.label5.Location = new Point(22, 14);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x194, 0x17);
+            this.label5.Size = new Size(404, 23);
             this.label5.TabIndex = 0;
             this.label5.Text = "Income and  Expenditure Statement";
             this.btnClose.BackColor = Color.Transparent;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.Image = (Image)resources.GetObject("btnClose.Image");
-            this.btnClose.Location = new Point(0x3be, 6);
+            this.btnClose.Location = new Point(958, 6);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(0x19, 0x19);
+            this.btnClose.Size = new Size(25, 25);
             this.btnClose.SizeMode = PictureBoxSizeMode.StretchImage;
             this.btnClose.TabIndex = 1;
             this.btnClose.TabStop = false;
@@ -631,7 +631,7 @@ namespace CampusAutomation
             this.dgvReport.AllowUserToResizeColumns = false;
             this.dgvReport.AllowUserToResizeRows = false;
             this.dgvReport.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvReport.BackgroundColor = Color.FromArgb(0xf4, 0xfc, 0xff);
+            this.dgvReport.BackgroundColor = Color.FromArgb(244, 252, 255);
             this.dgvReport.BorderStyle = BorderStyle.Fixed3D;
             style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style.BackColor = SystemColors.Control;
@@ -651,14 +651,14 @@ namespace CampusAutomation
             style2.SelectionForeColor = Color.Black;
             style2.WrapMode = DataGridViewTriState.False;
             this.dgvReport.DefaultCellStyle = style2;
-            this.dgvReport.Location = new Point(0x1a, 0xd4);
+            this.dgvReport.Location = new Point(26, 212);
             this.dgvReport.MultiSelect = false;
             this.dgvReport.Name = "dgvReport";
             this.dgvReport.ReadOnly = true;
             this.dgvReport.RowHeadersVisible = false;
             this.dgvReport.ScrollBars = ScrollBars.Vertical;
             this.dgvReport.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReport.Size = new Size(0x3b1, 0x17e);
+            this.dgvReport.Size = new Size(945, 382);
             this.dgvReport.TabIndex = 2;
             this.dgvReport.MouseClick += new MouseEventHandler(this.dgvReport_MouseClick);
             this.btnExport.BackColor = Color.Transparent;
@@ -671,7 +671,7 @@ namespace CampusAutomation
             this.btnExport.FlatStyle = FlatStyle.Flat;
             this.btnExport.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnExport.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnExport.Location = new Point(0xaf, 12);
+            this.btnExport.Location = new Point(175, 12);
             this.btnExport.Margin = new Padding(10);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new Size(60, 60);
@@ -689,7 +689,7 @@ namespace CampusAutomation
             this.btnRefresh.FlatStyle = FlatStyle.Flat;
             this.btnRefresh.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnRefresh.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnRefresh.Location = new Point(0x15, 0x53);
+            this.btnRefresh.Location = new Point(21, 83);
             this.btnRefresh.Margin = new Padding(10);
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Size = new Size(60, 60);
@@ -707,7 +707,7 @@ namespace CampusAutomation
             this.btnClear.FlatStyle = FlatStyle.Flat;
             this.btnClear.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.ImageAlign = ContentAlignment.BottomCenter;
-            this.btnClear.Location = new Point(94, 0x53);
+            this.btnClear.Location = new Point(94, 83);
             this.btnClear.Margin = new Padding(10);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new Size(60, 60);
@@ -719,50 +719,50 @@ namespace CampusAutomation
             this.bwrk1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bwrk1_RunWorkerCompleted);
             this.imgPrinolio.BackColor = Color.Transparent;
             this.imgPrinolio.Cursor = Cursors.Hand;
-            this.imgPrinolio.Location = new Point(0x13, 0x252);
+            this.imgPrinolio.Location = new Point(19, 594);
             this.imgPrinolio.Name = "imgPrinolio";
-            this.imgPrinolio.Size = new Size(0x67, 0x36);
+            this.imgPrinolio.Size = new Size(103, 54);
             this.imgPrinolio.TabIndex = 14;
             this.imgPrinolio.TabStop = false;
             this.imgPrinolio.Click += new EventHandler(this.imgPrinolio_Click);
             this.lblInstitute.Font = new System.Drawing.Font("Verdana", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblInstitute.ForeColor = Color.RoyalBlue;
-            this.lblInstitute.Location = new Point(0x15, 0x12);
+            this.lblInstitute.Location = new Point(21, 18);
             this.lblInstitute.Name = "lblInstitute";
-            this.lblInstitute.Size = new Size(0x37e, 30);
+            this.lblInstitute.Size = new Size(894, 30);
             this.lblInstitute.TabIndex = 5;
             this.lblInstitute.Text = "Welnetor College";
             this.lblInstitute.TextAlign = ContentAlignment.TopCenter;
             this.lblPlace.Font = new System.Drawing.Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPlace.ForeColor = Color.Black;
-            this.lblPlace.Location = new Point(0x1a, 0x31);
+            this.lblPlace.Location = new Point(26, 49);
             this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Size = new Size(0x36e, 0x12);
+            this.lblPlace.Size = new Size(878, 18);
             this.lblPlace.TabIndex = 6;
             this.lblPlace.Text = "Sample Town ,Sample District";
             this.lblPlace.TextAlign = ContentAlignment.TopCenter;
             this.lblPhone.Font = new System.Drawing.Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblPhone.ForeColor = Color.Black;
-            this.lblPhone.Location = new Point(0x129, 70);
+            this.lblPhone.Location = new Point(297, 70);
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new Size(0x151, 0x12);
+            this.lblPhone.Size = new Size(337, 18);
             this.lblPhone.TabIndex = 6;
             this.lblPhone.Text = "Phone : 0000 0000000";
             this.lblPhone.TextAlign = ContentAlignment.TopCenter;
             this.groupBox4.Controls.Add(this.btnExport);
             this.groupBox4.Controls.Add(this.cmbExportType);
-            this.groupBox4.Location = new Point(0x2a7, 0x40);
+            this.groupBox4.Location = new Point(679, 64);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(0xf9, 0x4e);
+            this.groupBox4.Size = new Size(249, 78);
             this.groupBox4.TabIndex = 0;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Export Type";
             this.cmbExportType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbExportType.FormattingEnabled = true;
             this.cmbExportType.Items.AddRange(new object[] { "Print", "Excel", "Html" });
-            this.cmbExportType.Location = new Point(0x13, 0x23);
+            this.cmbExportType.Location = new Point(19, 35);
             this.cmbExportType.Name = "cmbExportType";
-            this.cmbExportType.Size = new Size(0x8a, 0x15);
+            this.cmbExportType.Size = new Size(138, 21);
             this.cmbExportType.TabIndex = 0;
             this.groupBox1.BackColor = Color.Transparent;
             this.groupBox1.Controls.Add(this.btnClear);
@@ -771,16 +771,16 @@ namespace CampusAutomation
             this.groupBox1.Controls.Add(this.lblPhone);
             this.groupBox1.Controls.Add(this.lblPlace);
             this.groupBox1.Controls.Add(this.lblInstitute);
-            this.groupBox1.Location = new Point(0x18, 0x2a);
+            this.groupBox1.Location = new Point(24, 42);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x3b3, 0x9e);
+            this.groupBox1.Size = new Size(947, 158);
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = CampusAutomation.Properties.Resources.Reportbg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x3e4, 660);
+            base.ClientSize = new Size(996, 660);
             base.ControlBox = false;
             base.Controls.Add(this.imgPrinolio);
             base.Controls.Add(this.dgvReport);
