@@ -463,9 +463,9 @@ namespace CampusAutomation
             InstituteSP objInstSP = new InstituteSP();
             InstituteInfo._instituteId = "1";
             objInstInf = objInstSP.InstituteView(InstituteInfo._instituteId);
-            Font stdFont = new Font("Arial", 16f, FontStyle.Bold);
-            Font InsAddFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
-            Font headingFont = new Font("Arial", 11f, FontStyle.Bold);
+            Font instituteFont = new Font("Arial", 16f, FontStyle.Bold);
+            Font headingFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
+            Font boldFont = new Font("Arial", 11f, FontStyle.Bold);
             Font detailFont = new Font("Arial", 10f, FontStyle.Regular);
             Font PageNoFont = new Font("Arial", 8f, FontStyle.Regular);
             StringFormat format = new StringFormat();
@@ -475,15 +475,15 @@ namespace CampusAutomation
             _height += 100;
             // Text is centred on the paper's midpoint by the Center StringFormat. The vertical
             // step sizes fix the header layout, so they must match those in the page-break block.
-            e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+            e.Graphics.DrawString(objInstInf.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 30;
             e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 20;
             e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 30;
-            e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+            e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 25;
-            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+            e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
             _height += 50;
             this.inRow = 0;
             while (this.inRow < this.dgvReport.Rows.Count)
@@ -498,15 +498,15 @@ namespace CampusAutomation
                     _Width = 100;
                     _height = 0;
                     _height += 100;
-                    e.Graphics.DrawString(objInstInf.InstituteName, stdFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+                    e.Graphics.DrawString(objInstInf.InstituteName, instituteFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 30;
                     e.Graphics.DrawString(objInstInf.Address, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 20;
                     e.Graphics.DrawString("Phone No : " + objInstInf.PhoneNumber1, detailFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 30;
-                    e.Graphics.DrawString(this.strHeading, InsAddFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+                    e.Graphics.DrawString(this.strHeading, headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 25;
-                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", headingFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
+                    e.Graphics.DrawString("(" + AcademicYearInfo._academicYearName + ")", boldFont, Brushes.Black, e.PageSettings.PaperSize.Width / 2, _height, format);
                     _height += 50;
                     this._page = 1;
                 }
@@ -514,10 +514,10 @@ namespace CampusAutomation
                 // first page number.
                 if (this.inRow == 0)
                 {
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, _Width, _height);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 150, _height);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 300, _height);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 450, _height);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _Width, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 450, _height);
                     e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
                     _height += 30;
                 }
@@ -525,10 +525,10 @@ namespace CampusAutomation
                 {
                     this._pageNo++;
                     e.Graphics.DrawString("Page No :" + this._pageNo, PageNoFont, Brushes.Black, e.PageSettings.PaperSize.Width - 80, 10f);
-                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), headingFont, Brushes.Black, _Width, _height);
-                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 150, _height);
-                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 300, _height);
-                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), headingFont, Brushes.Black, _Width + 450, _height);
+                    e.Graphics.DrawString(this.dgvReport[0, 0].Value.ToString(), boldFont, Brushes.Black, _Width, _height);
+                    e.Graphics.DrawString(this.dgvReport[1, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 150, _height);
+                    e.Graphics.DrawString(this.dgvReport[2, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 300, _height);
+                    e.Graphics.DrawString(this.dgvReport[3, 0].Value.ToString(), boldFont, Brushes.Black, _Width + 450, _height);
                     this.nextPage = false;
                     _height += 30;
                     // Data columns start 5 units to the right of the heading text. Amount columns
