@@ -721,7 +721,7 @@ namespace CampusAutomation
             {
                 // 13 is the Enter key's carriage return. Pressing Enter here moves focus to the
                 // next control as Tab would.
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     SendKeys.Send("{Tab}");
                 }
@@ -736,7 +736,7 @@ namespace CampusAutomation
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     SendKeys.Send("{Tab}");
                 }
@@ -751,7 +751,7 @@ namespace CampusAutomation
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     SendKeys.Send("{Tab}");
                 }
@@ -766,7 +766,7 @@ namespace CampusAutomation
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     SendKeys.Send("{Tab}");
                 }

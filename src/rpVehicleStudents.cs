@@ -216,7 +216,7 @@ namespace CampusAutomation
             {
                 // Escape closes the form. KeyPreview is set, so the form sees the key even when a
                 // child control has focus.
-                if (e.KeyChar == '\x001b')
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     base.Close();
                 }

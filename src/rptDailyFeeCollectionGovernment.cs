@@ -648,7 +648,7 @@ namespace CampusAutomation
         private void rptStaffAttendance_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Esc (character 27) closes the form from any focused control.
-            if (e.KeyChar == ((char)27))
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

@@ -287,7 +287,7 @@ namespace CampusAutomation
         {
             // Escape closes the form. KeyPreview lets the form see the key before the focused
             // control does.
-            if (e.KeyChar == '\x001b')
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 base.Close();
             }

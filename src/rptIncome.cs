@@ -340,11 +340,11 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// '\x001b' is Escape. KeyPreview lets the form see it before the focused control does.
+        /// Escape closes the form. KeyPreview lets the form see it before the focused control does.
         /// </summary>
         private void rptIncome_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\x001b')
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 base.Close();
             }

@@ -699,7 +699,7 @@ namespace CampusAutomation
             {
                 // 27 is the Escape key. KeyPreview lets the form see it whatever control has
                 // focus.
-                if (e.KeyChar == 27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     this.Close();
                 }

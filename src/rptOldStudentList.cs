@@ -344,7 +344,7 @@ namespace CampusAutomation
         private void rptOldStudentList_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Character 27 is Escape, so pressing Esc closes the form.
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 this.Close();
             }

@@ -998,7 +998,7 @@ namespace CampusAutomation
         {
             try
             {
-                if (e.KeyChar == '\x001b')
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     this.Close();
                 }
