@@ -563,9 +563,9 @@ namespace CampusAutomation
         {
             try
             {
-                InstituteSP rsp = new InstituteSP();
+                InstituteSP instituteSp = new InstituteSP();
                 DataTable table = new DataTable();
-                table = rsp.InstituteViewAll();
+                table = instituteSp.InstituteViewAll();
                 if (table.Rows.Count != 0)
                 {
                     this.lblInstitute.Text = table.Rows[0].ItemArray[2].ToString();
@@ -639,11 +639,11 @@ namespace CampusAutomation
                 this._pageNo = 1;
                 this.nextPage = false;
                 InstituteInfo info = new InstituteInfo();
-                InstituteSP rsp = new InstituteSP();
+                InstituteSP instituteSp = new InstituteSP();
                 // The institute id is set on a static field, so it is fixed to "1" for everything
                 // that reads InstituteInfo._instituteId afterwards.
                 InstituteInfo._instituteId = "1";
-                info = rsp.InstituteView(InstituteInfo._instituteId);
+                info = instituteSp.InstituteView(InstituteInfo._instituteId);
                 Font instituteFont = new Font("Arial", 16f, FontStyle.Bold);
                 Font headingFont = new Font("Arial", 12f, FontStyle.Bold | FontStyle.Underline);
                 Font boldFont = new Font("Arial", 11f, FontStyle.Bold);
