@@ -249,7 +249,7 @@ namespace CampusAutomation.Tests
                 DataTable master = new StudentAttendanceMasterSP().StudentAttendanceMasterViewForEdit(new DateTime(2031, 3, 3), 0, first[1]);
                 DataTable details = new StudentAttendanceDetailsSP().StudentAttendanceDetailsViewByMasterId(master.Rows[0]["StudentAttendanceMasterId"].ToString());
                 Assert.Equal("Daily", master.Rows[0]["AttendanceType"]);
-                Assert.Equal(new[] { first[0] + " True", second[0] + " False" }, details.Rows.Cast<DataRow>().Select(r => r["StudentId"] + " " + r["Present"]).OrderBy(x => x));
+                Assert.Equal(new[] { first[0] + " True", second[0] + " False" }, details.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt64(r["StudentId"])).Select(r => r["StudentId"] + " " + r["Present"]));
 
                 var report = (rptStudentAttendance)OpenAttendanceReport();
                 Ui.Get<ComboBox>(report, "cmbDivision").SelectedValue = first[1];
