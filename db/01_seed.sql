@@ -1,5 +1,6 @@
 -- Seed rows that a fresh start needs: the settings row, institute "1", academic year "1" (the
--- current year), the administrator "Admin" (password "admin") and the quick launch shortcuts.
+-- current year), the administrator "Admin" (password "admin", stored as
+-- UserSP.HashPassword stores it: salt and PBKDF2 hash) and the quick launch shortcuts.
 -- INSERT IGNORE keeps the file re-runnable without overwriting rows changed since.
 
 INSERT IGNORE INTO tbl_Settings (SettingsId, BoardingPointwise, VehicleFee, AccountType, CostCentre, DailyWiseAttendance, Description)
@@ -15,7 +16,7 @@ INSERT IGNORE INTO tbl_AcademicYear (AcademicYearId, AcademicYearName, FromDate,
 SELECT '1', CONCAT(y, '-', y + 1), MAKEDATE(y, 1) + INTERVAL 5 MONTH, MAKEDATE(y + 1, 1) + INTERVAL 5 MONTH - INTERVAL 1 DAY, '', 'TC', '1', 0, 0, ''
 FROM (SELECT YEAR(CURDATE()) - (MONTH(CURDATE()) < 6) AS y) t;
 
-INSERT IGNORE INTO tbl_User (UserName, UserType, Password, Description) VALUES ('Admin', 'Admin', 'admin', 'Administrator');
+INSERT IGNORE INTO tbl_User (UserName, UserType, Password, Description) VALUES ('Admin', 'Admin', 'Mdm5jKyMtmsiBzdF5ngqvg==:8lgCxbEp0ANzc8pO8dAo1Um7KGMoEX6yaC5jCtU9BMs=', 'Administrator');
 
 -- Quick launch: formName is the screen's form Name, description the button's caption.
 INSERT IGNORE INTO tbl_Customization (formId, formName, formImage, selected, description) VALUES

@@ -1,12 +1,35 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace CampusAutomation
 {
     class UserSP : DBConnection
     {
+        /// <summary>
+        /// The form in which a password is stored: a random salt and the PBKDF2 hash of the
+        /// password with it, both in Base64, as "salt:hash".
+        /// </summary>
+        public static string HashPassword(string password)
+        {
+            byte[] salt = new byte[16];
+            new RNGCryptoServiceProvider().GetBytes(salt);
+            return HashPassword(password, salt);
+        }
+
+        static string HashPassword(string password, byte[] salt)
+        {
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(new Rfc2898DeriveBytes(password, salt, 10000).GetBytes(32));
+        }
+
+        /// <summary>Whether the password is the one whose stored form (HashPassword) is given.</summary>
+        public static bool PasswordMatches(string password, string stored)
+        {
+            string[] parts = stored.Split(':');
+            return parts.Length == 2 && HashPassword(password, Convert.FromBase64String(parts[0])) == stored;
+        }
 
         public void UserAdd(UserInfo userinfo)
         {

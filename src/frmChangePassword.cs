@@ -16,7 +16,7 @@ namespace CampusAutomation
         {
             UserSP userSP = new UserSP();
             DataTable user = userSP.GetUserDetailsByUserName(UserInfo._userName);
-            if (user.Rows.Count == 0 || user.Rows[0]["Password"].ToString() != txtOldPassword.Text)
+            if (user.Rows.Count == 0 || !UserSP.PasswordMatches(txtOldPassword.Text, user.Rows[0]["Password"].ToString()))
             {
                 MessageBox.Show("The current password is wrong.", "Campus Automation");
                 return;
@@ -30,7 +30,7 @@ namespace CampusAutomation
             UserInfo info = new UserInfo();
             info.UserName = UserInfo._userName;
             info.UserType = UserInfo._userType;
-            info.Password = txtNewPassword.Text;
+            info.Password = UserSP.HashPassword(txtNewPassword.Text);
             info.Description = user.Rows[0]["Description"].ToString();
             userSP.UserEdit(info);
             MessageBox.Show("Password changed.", "Campus Automation");

@@ -12,7 +12,7 @@ namespace CampusAutomation
     {
         UserSP userSP = new UserSP();
         UserRoleSettingsSP userRoleSP = new UserRoleSettingsSP();
-        string editUserName = "", userRoleSettingsId = "";
+        string editUserName = "", userRoleSettingsId = "", storedPassword = "";
 
         public frmUserCriteria()
         {
@@ -48,7 +48,8 @@ namespace CampusAutomation
                 cmbRole.SelectedValue = row.Cells["RoleId"].Value.ToString();
             txtDescription.Text = row.Cells["Description"].Value.ToString();
             DataTable user = userSP.GetUserDetailsByUserName(editUserName);
-            txtPassword.Text = user.Rows.Count > 0 ? user.Rows[0]["Password"].ToString() : "";
+            // The box holds the stored hash; saved unchanged, it stays as it is.
+            txtPassword.Text = storedPassword = user.Rows.Count > 0 ? user.Rows[0]["Password"].ToString() : "";
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -68,7 +69,7 @@ namespace CampusAutomation
             UserInfo info = new UserInfo();
             info.UserName = name;
             info.UserType = cmbUserType.Text;
-            info.Password = txtPassword.Text;
+            info.Password = txtPassword.Text == storedPassword ? storedPassword : UserSP.HashPassword(txtPassword.Text);
             info.Description = txtDescription.Text;
             if (editUserName == "")
                 userSP.UserAdd(info);
@@ -109,7 +110,7 @@ namespace CampusAutomation
 
         void Clear()
         {
-            editUserName = userRoleSettingsId = "";
+            editUserName = userRoleSettingsId = storedPassword = "";
             txtUserName.Text = txtPassword.Text = txtDescription.Text = "";
             cmbUserType.SelectedIndex = 0;
             FillGrid();

@@ -18,7 +18,7 @@ namespace CampusAutomation
         private void btnLogin_Click(object sender, EventArgs e)
         {
             DataTable user = new UserSP().UserLoginCheck(txtUserName.Text.Trim());
-            if (user.Rows.Count == 0 || user.Rows[0][0].ToString() != txtPassword.Text)
+            if (user.Rows.Count == 0 || !UserSP.PasswordMatches(txtPassword.Text, user.Rows[0][0].ToString()))
             {
                 MessageBox.Show("Invalid user name or password.", "Campus Automation", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtPassword.Clear();

@@ -59,7 +59,7 @@ namespace CampusAutomation.Tests
             Assert.IsType<bool>(settings.Rows[0][3]);
             UserInfo admin = new UserSP().UserView("Admin");
             Assert.Equal("Admin", admin.UserType);
-            Assert.Equal("admin", admin.Password);
+            Assert.True(UserSP.PasswordMatches("admin", admin.Password));
             AcademicYearInfo year = new AcademicYearSP().AcademicYearView("1");
             Assert.True(year.FromDate <= DateTime.Today && DateTime.Today <= year.ToDate);
             Assert.Equal(year.FromDate.Year + "-" + year.ToDate.Year, year.AcademicYearName);
