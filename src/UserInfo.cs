@@ -1,27 +1,29 @@
 namespace CampusAutomation
 {
     /// <summary>
-    /// UserName and UserType are backed by static fields, so every instance shares one value
-    /// process-wide. Setting them on any instance changes them for all.
+    /// One user record. The static _userName and _userType hold the logged-in user, set at login;
+    /// the instances' UserName and UserType are their own.
     /// </summary>
     class UserInfo
     {
         private string _password;
         private string _description;
+        private string _name;
+        private string _type;
 
         public static string _userName;
         public static string _userType;
 
         public string UserName
         {
-            get { return _userName; }
-            set { _userName = value; }
+            get { return _name; }
+            set { _name = value; }
         }
 
         public string UserType
         {
-            get { return _userType; }
-            set { _userType = value; }
+            get { return _type; }
+            set { _type = value; }
         }
 
         public string Password

@@ -90,7 +90,10 @@ namespace CampusAutomation.Tests
                 Ui.Set(change, "txtConfirmPassword", "new");
                 Ui.Click(change, "btnSave");
                 Assert.Equal("The current password is wrong.", Ui.Messages[3]);
-                Assert.Equal("new", new UserSP().UserLoginCheck(userName).Rows[0]["Password"].ToString());
+                Assert.True(UserSP.PasswordMatches("new", new UserSP().UserLoginCheck(userName).Rows[0]["Password"].ToString()));
+                // Reading another user's record leaves the logged-in user as it is.
+                new UserSP().UserView("Admin");
+                Assert.Equal(userName, UserInfo._userName);
             }
             finally
             {
