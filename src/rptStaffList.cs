@@ -199,10 +199,9 @@ namespace CampusAutomation
                     // The border is dropped while rows are shown and restored when the result is
                     // empty.
                     dgvReport.BorderStyle = BorderStyle.None;
-                    // Columns and the header row are rebuilt on every load, then column visibility
-                    // follows the check boxes.
+                    // Columns and the header row are rebuilt on every load. Column visibility
+                    // follows the check boxes once the staff rows are in.
                     LoadGridColumns();
-                    ChecklistboxDisplay();
 
                     foreach (System.Data.DataRow dtblRow in dtblStaffList.Rows)
                     {
@@ -245,6 +244,7 @@ namespace CampusAutomation
 
                         dgvReport[15, dgvReport.Rows.Count - 1].Value = DateTime.Parse(dtblRow.ItemArray[15].ToString()).ToString("dd/MMM/yyyy");
                     }
+                    ChecklistboxDisplay();
                     dgvReport.Focus();
                     // Row 0 is the header row built by LoadGridColumns, since the grid's own
                     // column headers are hidden. It is taken out so the sort by Name orders only

@@ -208,6 +208,8 @@ namespace CampusAutomation.Tests
             Ui.Get<ComboBox>(f, "cmbSearch").Text = "Designation";
             Ui.Get<ComboBox>(f, "cmbDepartment").Text = designation;
             Assert.Contains(name, GridColumn(f, 1));
+            // The check boxes' defaults hold from the first load: Department (box 1) is unchecked.
+            Assert.False(Ui.Get<DataGridView>(f, "dgvReport").Columns[2].Visible);
             f.Close();
         }
         /// <summary>Sets the settings row's DailyWiseAttendance; returns the value it had.</summary>
