@@ -297,7 +297,7 @@ namespace CampusAutomation
                 {
                     sqlcon.Open();
                 }
-                SqlDataAdapter sda = new SqlDataAdapter("", sqlcon);
+                SqlDataAdapter sda = new SqlDataAdapter("CostCentreDetailsViewByVoucher", sqlcon);
                 sda.SelectCommand.CommandType = CommandType.StoredProcedure;
                 SqlParameter p = new SqlParameter();
                 p = sda.SelectCommand.Parameters.Add("@voucherNumber",SqlDbType.VarChar);
