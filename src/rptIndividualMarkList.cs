@@ -251,7 +251,8 @@ namespace CampusAutomation
                                 // Obtained and maximum are external plus internal. For example,
                                 // 45.6 + 18 = 63.6 obtained and 80 + 20 = 100 maximum, shown as 64
                                 // and 100. Each column text must parse as a decimal; otherwise the
-                                // catch ends the whole build with the grid half filled.
+                                // catch ends the whole build with the grid half filled and shows
+                                // the error.
                                 decimal obt = decimal.Parse(dtr.ItemArray[2].ToString()) + decimal.Parse(dtr.ItemArray[4].ToString());
                                 decimal toal = decimal.Parse(dtr.ItemArray[3].ToString()) + decimal.Parse(dtr.ItemArray[5].ToString());
 
@@ -276,7 +277,7 @@ namespace CampusAutomation
 
                                 // If a subject's maximum rounds to zero, this division throws
                                 // DivideByZeroException. The catch below then drops every later
-                                // row, including the totals.
+                                // row, including the totals, and shows the error.
                                 decimal perc = (obt / toal) * 100;
                                 string rg = FindGrade(perc);
 
@@ -453,6 +454,7 @@ namespace CampusAutomation
 
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Campus Automation");
             }
         }
         /// <summary>
