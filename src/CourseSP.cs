@@ -633,8 +633,8 @@ namespace CampusAutomation
 
 
         /// <summary>
-        /// Reports whether a course id already exists. It returns false on any error, so a failed
-        /// check looks the same as "not found".
+        /// Reports whether a course id already exists. An error is passed on to the caller, so a
+        /// failed check is not taken for "not found".
         /// </summary>
         public bool CourseIdCheckExistency(string pCourseId)
         {
@@ -657,7 +657,7 @@ namespace CampusAutomation
                 param.Value = pCourseId;
                 
                 // bool.Parse accepts only "True" or "False", ignoring case. A bit column gives one
-                // of these, but a numeric 1 or 0 would throw and leave the result false.
+                // of these, but a numeric 1 or 0 would throw, and the exception is passed on.
                 exist = bool.Parse(cmd.ExecuteScalar().ToString());
 
 
@@ -665,6 +665,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -8,10 +8,9 @@ namespace CampusAutomation
     /// <summary>
     /// Data access for fee collection records over the inherited sqlcon. Every method opens the
     /// connection only if it is Closed and closes it in finally, so no call leaves it open for the
-    /// next one. The add, edit, delete and receipt existence methods rethrow any exception. The
-    /// other methods catch all exceptions and return normally with a default result: an empty
-    /// table, zero or a partly filled object. Their callers cannot tell a failure from an empty
-    /// result.
+    /// next one. The add, edit, delete, view and receipt existence methods rethrow any exception.
+    /// The other methods catch all exceptions and return normally with a default result: an empty
+    /// table or zero. Their callers cannot tell a failure from an empty result.
     /// </summary>
     class FeeCollectionSP : DBConnection
     {
@@ -261,8 +260,7 @@ namespace CampusAutomation
                     feecollectioninfo.FeeInstallmentId = dr[2].ToString();
                     feecollectioninfo.CurrencyId = dr[3].ToString();
                     // Parsing uses the current culture. A NULL amount becomes an empty string,
-                    // which fails to parse and jumps to the catch. The fields after it are then
-                    // left at their defaults.
+                    // which fails to parse, and the exception is passed on to the caller.
                     feecollectioninfo.PaidAmount = decimal.Parse(dr[4].ToString());
                     feecollectioninfo.CollectionDate = DateTime.Parse(dr[5].ToString());
                     feecollectioninfo.PaymentMode = dr[6].ToString();
@@ -278,6 +276,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -9,7 +9,7 @@ namespace CampusAutomation
     /// closes the connection in finally. The connection is left closed after every call, even one
     /// that found it already open. Exceptions from the add, edit and delete work are passed on to
     /// the caller. Other exceptions are caught here, so callers see only a default result: an empty
-    /// table, an empty info object, zero, or nothing done.
+    /// table, an empty info object or zero.
     /// </summary>
     class FeeRefundSP : DBConnection
     {
@@ -452,6 +452,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

@@ -126,8 +126,8 @@ namespace CampusAutomation
         /// <returns></returns>
         public FeeStructureDetailsInfo FeeStructureDetailsView(string feeStructureDetailsId) // For Adding FeeStructureDetails Id as Parameter
         {
-            // The result is never null; no match or a parse error returns the defaults for the
-            // remaining fields.
+            // The result is never null; no match returns the defaults. A parse error is passed
+            // on to the caller.
             FeeStructureDetailsInfo FeeStructureDetailsinfo = new FeeStructureDetailsInfo();
             try
             {
@@ -146,8 +146,8 @@ namespace CampusAutomation
                     FeeStructureDetailsinfo.FeeStructureDetailsId = dr[0].ToString();
                     FeeStructureDetailsinfo.FeeHeadId = dr[1].ToString();
                     FeeStructureDetailsinfo.FeeStructureId = dr[2].ToString();
-                    // int.Parse throws on a NULL installment count, which leaves Refund and
-                    // Description unset.
+                    // int.Parse throws on a NULL installment count, and the exception is passed
+                    // on to the caller.
                     FeeStructureDetailsinfo.NumberOfInstallment = int.Parse(dr[3].ToString());
                     FeeStructureDetailsinfo.Refund = bool.Parse(dr[4].ToString());
                     FeeStructureDetailsinfo.Description = dr[5].ToString();
@@ -156,6 +156,7 @@ namespace CampusAutomation
             }
             catch (Exception exp)
             {
+                throw;
             }
             // As in the other methods, the finally block closes the connection after this read,
             // which also closes the reader if it is still open.

@@ -166,8 +166,8 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Loads one collection by id. If nothing matches, or a parse fails partway, the caller
-        /// gets a partially or fully default object with no error.
+        /// Loads one collection by id. If nothing matches, the caller gets a default object. A
+        /// failed read or parse is passed on to the caller.
         /// </summary>
         public HostelFeeCollectionInfo HostelFeeCollectionView(string hostelFeeCollectionId)
         {
@@ -198,7 +198,7 @@ namespace CampusAutomation
                     hostelfeecollectioninfo.AccountType = sqldr[7].ToString();
                     hostelfeecollectioninfo.Month = sqldr[6].ToString();
                     // The date and the three amounts are parsed from their string form. A null in
-                    // any of them throws, and the fields after it keep their defaults.
+                    // any of them throws, and the exception is passed on to the caller.
                     hostelfeecollectioninfo.CollectionDate = DateTime.Parse(sqldr[5].ToString());
                     hostelfeecollectioninfo.MessFee = decimal.Parse(sqldr[8].ToString());
                     hostelfeecollectioninfo.HostelFee = decimal.Parse(sqldr[9].ToString());
@@ -213,6 +213,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

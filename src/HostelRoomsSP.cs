@@ -181,8 +181,7 @@ namespace CampusAutomation
                     hInfo.HostelBlockId = drObj[1].ToString();
                     hInfo.RoomName = drObj[2].ToString();
                     // Parsing the text form of the beds column throws on NULL or non-numeric data.
-                    // The catch then returns hInfo with whatever fields had been filled before the
-                    // failure.
+                    // The exception is then passed on to the caller.
                     hInfo.NumberOfBeds = int.Parse(drObj[3].ToString());
                     hInfo.Description = drObj[4].ToString();
                 }
@@ -192,7 +191,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
-               
+                throw;
             }
             finally 
             {

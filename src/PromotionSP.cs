@@ -255,8 +255,8 @@ namespace CampusAutomation
         // as the name
         public PromotionInfo PromotionView(string promotionId)
         {
-            // A new object is returned even when no row matches or the query fails. Callers get
-            // default field values rather than null.
+            // A new object is returned even when no row matches. Callers get default field
+            // values rather than null; a failed query is passed on to them.
             PromotionInfo promotioninfo = new PromotionInfo();
             try
             {
@@ -278,8 +278,8 @@ namespace CampusAutomation
                     promotioninfo.SemesterDivisionIdFrom = reader[1].ToString();
                     promotioninfo.SemesterDivisionIdTo = reader[2].ToString();
                     // DateTime.Parse reads the string form using the current culture. A NULL date
-                    // gives an empty string, which throws. That exception is caught, and the
-                    // fields already set stay set.
+                    // gives an empty string, which throws. That exception is passed on to the
+                    // caller.
                     promotioninfo.PromotionDate = DateTime.Parse(reader[3].ToString());
                     promotioninfo.StudentStatus = reader[4].ToString();
                     promotioninfo.Description = reader[5].ToString();
@@ -290,6 +290,7 @@ namespace CampusAutomation
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {

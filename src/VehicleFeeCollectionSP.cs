@@ -185,9 +185,7 @@ namespace CampusAutomation
                     vehiclefeecollectioninfo.AccountId = sdr[4].ToString();
                     vehiclefeecollectioninfo.AccountType = sdr[5].ToString();
                     // A null or empty date column gives an empty string here, so DateTime.Parse
-                    // throws and the catch stops the copy. Fields set above keep their values and
-                    // those below stay at their defaults, so the caller can get a partly filled
-                    // object without any sign of failure.
+                    // throws, and the exception is passed on to the caller.
                     vehiclefeecollectioninfo.CollectedDate = DateTime.Parse(sdr[6].ToString());
                     vehiclefeecollectioninfo.Month = sdr[7].ToString();
                     // The decimal column is round-tripped through a string and parsed with the
@@ -201,6 +199,7 @@ namespace CampusAutomation
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -11,8 +11,9 @@ namespace CampusAutomation
     /// Data access for vehicle records through stored procedures on the shared sqlcon from
     /// DBConnection. Every method opens the connection only if it is closed and always closes it in
     /// finally. A connection the caller left open is closed too, so calls can't share an open
-    /// connection or a transaction. Every method also catches all exceptions, so callers see only
-    /// default results: an empty table, "", 0 or an empty VehicleInfo.
+    /// connection or a transaction. Add, edit and the deletes pass exceptions on to the caller; the
+    /// other methods catch them, so callers see only default results: an empty table, "", 0 or an
+    /// empty VehicleInfo.
     /// </summary>
     class VehicleSP : DBConnection
     {
