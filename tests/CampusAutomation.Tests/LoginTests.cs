@@ -66,10 +66,13 @@ namespace CampusAutomation.Tests
             Ui.Set(users, "txtPassword", "pw");
             Ui.Get<ComboBox>(users, "cmbRole").SelectedValue = roleId;
             Ui.Click(users, "btnSave");
+            // Saved again with its password box as loaded, the user keeps the password "pw".
+            ClickRow(users, "dgvUser", "UserName", userName);
+            Ui.Click(users, "btnSave");
             Ui.Set(users, "txtUserName", userName);
             Ui.Set(users, "txtPassword", "other");
             Ui.Click(users, "btnSave");
-            Assert.Equal(new[] { "Role saved.", "User saved.", "This user name already exists." }, Ui.Messages);
+            Assert.Equal(new[] { "Role saved.", "User saved.", "User saved.", "This user name already exists." }, Ui.Messages);
             Assert.Equal("Admin", UserInfo._userName);
             Assert.Equal(new[] { "Institute", "Student" }, new UserSP().TabNamesofAUser(userName).Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(t => t));
             Assert.Equal("Registration", new UserSP().PrivilageOfAUser(userName, "Student").Rows[0][0].ToString());
@@ -89,7 +92,7 @@ namespace CampusAutomation.Tests
                 Ui.Set(change, "txtNewPassword", "new");
                 Ui.Set(change, "txtConfirmPassword", "new");
                 Ui.Click(change, "btnSave");
-                Assert.Equal("The current password is wrong.", Ui.Messages[3]);
+                Assert.Equal("The current password is wrong.", Ui.Messages[4]);
                 Assert.True(UserSP.PasswordMatches("new", new UserSP().UserLoginCheck(userName).Rows[0]["Password"].ToString()));
                 // Reading another user's record leaves the logged-in user as it is.
                 new UserSP().UserView("Admin");
