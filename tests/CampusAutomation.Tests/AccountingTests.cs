@@ -166,6 +166,7 @@ namespace CampusAutomation.Tests
                 Assert.All(Postings(voucher, "Receipt").Rows.Cast<DataRow>(), r => Assert.Equal("Management", r["AccountType"].ToString()));
                 DataTable centre = new CostCentreDetailsSP().CostCentreDetailsViewAllByVoucher(voucher, "Receipt");
                 Assert.Equal("Canteen" + Tag + "/80.00", centre.Rows[0]["CostCentreName"] + "/" + centre.Rows[0]["Amount"]);
+                Assert.Equal(1, new CostCentreDetailsSP().CostCentreDetailsViewReport(voucher, "Receipt").Rows.Count);
 
                 Settings(false, false);
                 voucher = SaveVoucher("receiptToolStripMenuItem", "NA", "Canteen", "Till", "5", "Ignored" + Tag);
