@@ -1,6 +1,6 @@
 -- Seed rows that a fresh start needs: the settings row, institute "1", academic year "1" (the
--- current year), the administrator "Admin" (password "admin", stored as
--- UserSP.HashPassword stores it: salt and PBKDF2 hash) and the quick launch shortcuts.
+-- current year), the administrator "Admin" (password "admin", stored in
+-- UserSP.HashPassword's form: salt and PBKDF2 hash) and the quick launch shortcuts.
 -- INSERT IGNORE keeps the file re-runnable without overwriting rows changed since.
 
 INSERT IGNORE INTO tbl_Settings (SettingsId, BoardingPointwise, VehicleFee, AccountType, CostCentre, DailyWiseAttendance, Description)

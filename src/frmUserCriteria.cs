@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace CampusAutomation
 {
     /// <summary>
-    /// User Creation: users with their type (Admin, or User with a role) and their role. The
-    /// logged-in user's name and type (UserInfo's statics) are kept while other users are saved.
+    /// User Creation: users with their type (Admin, or User with a role) and their role.
     /// </summary>
     public partial class frmUserCriteria : Form
     {
@@ -65,7 +64,6 @@ namespace CampusAutomation
                 MessageBox.Show("This user name already exists.", "Campus Automation");
                 return;
             }
-            string loggedName = UserInfo._userName, loggedType = UserInfo._userType;
             UserInfo info = new UserInfo();
             info.UserName = name;
             info.UserType = cmbUserType.Text;
@@ -75,8 +73,6 @@ namespace CampusAutomation
                 userSP.UserAdd(info);
             else
                 userSP.UserEdit(info);
-            UserInfo._userName = loggedName;
-            UserInfo._userType = loggedType;
             if (cmbRole.SelectedValue != null)
             {
                 UserRoleSettingsInfo role = new UserRoleSettingsInfo();
