@@ -134,7 +134,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally 
             {

@@ -272,8 +272,8 @@ namespace CampusAutomation
         #region ContraCount
         /// <summary>
         /// Returns the scalar from ContraCount as a decimal. An empty result makes ExecuteScalar
-        /// return null, and that or any non-numeric value ends in the catch, so the method returns
-        /// 0.
+        /// return null, and that, a non-numeric value or any other failure is passed on to the
+        /// caller.
         /// </summary>
         public decimal ContraCount()
         {
@@ -291,7 +291,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {

@@ -190,13 +190,13 @@ namespace CampusAutomation
                         desciplineinfo.SuspensionTo = DateTime.Parse(sqlreader[7].ToString());
                     desciplineinfo.FineAmount = Decimal.Parse(sqlreader[8].ToString());
                     // Boolean.Parse accepts the "True"/"False" text a bit column yields; a NULL
-                    // here throws and the rest of the row is lost to the catch.
+                    // here throws, and the exception is passed on to the caller.
                     desciplineinfo.Paid = Boolean.Parse(sqlreader[9].ToString());
                     desciplineinfo.Description = sqlreader[10].ToString(); 
                 }
                 sqlreader.Close();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
             finally { if (this.sqlcon.State == ConnectionState.Open) this.sqlcon.Close(); }
 
             return desciplineinfo;

@@ -6,8 +6,9 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Follows the same pattern as FeeRefundSP. One stored procedure runs per call, on the
-    /// inherited connection, which is closed in finally. An exception from an add, edit, delete or
-    /// view-all reaches the caller; elsewhere it is caught and the default result is returned.
+    /// inherited connection, which is closed in finally. An exception from an add, edit, delete,
+    /// view or view-all reaches the caller; elsewhere it is caught and the default result is
+    /// returned.
     /// </summary>
     class ElectiveSubjectSP : DBConnection
     {
@@ -202,6 +203,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

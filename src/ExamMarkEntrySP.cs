@@ -6,8 +6,9 @@ namespace CampusAutomation
 {
     /// <summary>
     /// Data access for exam marks and the lists behind mark entry and reports. It follows the same
-    /// rule of opening the shared connection when closed and always closing it. Write errors and
-    /// a failed by-subject read are passed on; other failed reads give an empty table or a default object.
+    /// rule of opening the shared connection when closed and always closing it. Write errors, a
+    /// failed view-all and a failed by-subject read are passed on; other failed reads give an
+    /// empty table or a default object.
     /// </summary>
     class ExamMarkEntrySP:DBConnection
     {
@@ -125,7 +126,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-                
+                throw;
             }
             finally
             {

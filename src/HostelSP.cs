@@ -233,8 +233,7 @@ namespace CampusAutomation
                     hostelInfo.HostelType = sqlreader[2].ToString();
                     // Columns are read by position 0 to 6, so the procedure's column order must
                     // stay the same. A DBNull becomes an empty string, which makes decimal.Parse
-                    // or int.Parse throw. That exception is swallowed and leaves the object partly
-                    // filled.
+                    // or int.Parse throw. That exception is passed on to the caller.
                     hostelInfo.HostelFee = decimal.Parse(sqlreader[3].ToString());
                     hostelInfo.DueDay = int.Parse(sqlreader[4].ToString());
                     hostelInfo.FineAmount = decimal.Parse(sqlreader[5].ToString());
@@ -246,7 +245,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {

@@ -193,12 +193,13 @@ namespace CampusAutomation
                 SqlCommand cmd = new SqlCommand("JournalMasterCount", sqlcon);
                 cmd.CommandType = CommandType.StoredProcedure;
                 // The scalar is converted through its string form, so any numeric column type
-                // parses; a null scalar makes ToString throw and count stays 0.
+                // parses; a null scalar makes ToString throw, and that is passed on to the caller.
                 count = decimal.Parse(cmd.ExecuteScalar().ToString());
 
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

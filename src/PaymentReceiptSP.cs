@@ -370,8 +370,8 @@ namespace CampusAutomation
         }
 
         /// <summary>
-        /// Returns the voucher count from the procedure. It gives 0 if the call fails or the scalar
-        /// is null.
+        /// Returns the voucher count from the procedure. A failed call or a null scalar is passed on
+        /// to the caller.
         /// </summary>
         public decimal PaymentReceiptCount()
         {
@@ -388,6 +388,7 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

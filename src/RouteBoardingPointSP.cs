@@ -7,8 +7,9 @@ namespace CampusAutomation
     /// <summary>
     /// Shares the inherited sqlcon across every call. Each method opens it only when it is Closed
     /// and always closes it in finally, so it is closed after any call here, even if it was open
-    /// before. Add, edit and delete pass exceptions on to the caller; every other method swallows
-    /// them, and callers get back whatever default the method set up first.
+    /// before. Add, edit, delete and the boarding point id lookup pass exceptions on to the caller;
+    /// every other method swallows them, and callers get back whatever default the method set up
+    /// first.
     /// </summary>
     class RouteBoardingPointSP:DBConnection
     {
@@ -249,14 +250,14 @@ namespace CampusAutomation
                 SqlParameter param = new SqlParameter();
                 param=sqlcommand.Parameters.Add("@boardingPointName",SqlDbType.VarChar);
                 param.Value = boardingpointName;
-                // The input variable is reused for the result. On any failure, including no
-                // matching row, the name passed in comes back unchanged, so a caller cannot tell a
-                // lookup result from an echo of its own argument.
+                // The input variable is reused for the result. No matching row makes ExecuteScalar
+                // return null, and that, like any other failure, is passed on to the caller.
                 boardingpointName = sqlcommand.ExecuteScalar().ToString();
 
             }
             catch(Exception)
             {
+                throw;
             }
             finally 
             { 

@@ -218,12 +218,12 @@ namespace CampusAutomation
                 }
                 SqlCommand cmd = new SqlCommand("SettingsCount", sqlcon);
                 cmd.CommandType = CommandType.StoredProcedure;
-                // A NULL scalar throws on ToString and the method then returns 0, the same value
-                // as an empty table.
+                // A NULL scalar throws on ToString, and the exception is passed on to the caller.
                 count = decimal.Parse(cmd.ExecuteScalar().ToString());
             }
             catch (Exception exp)
             {
+                throw;
             }
             finally
             {

@@ -195,8 +195,7 @@ namespace CampusAutomation
                     info.StaffId = obj[2].ToString();
                     info.RouteBoardingPointId = obj[3].ToString();
                     // DateTime.Parse reads the text with the current culture. A DBNull column
-                    // gives an empty string, which throws, so the catch returns info with only the
-                    // earlier fields set.
+                    // gives an empty string, which throws, and the exception is passed on.
                     info.AllocationDate = DateTime.Parse(obj[4].ToString());
                     // A bit column's ToString yields "True" or "False", which bool.Parse accepts.
                     // A NULL gives an empty string, which throws.
@@ -210,14 +209,14 @@ namespace CampusAutomation
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
                 sqlcon.Close();
             }
 
-            // Callers cannot tell a missing row from a failed query, because both return a default
-            // VehicleAllocationInfo.
+            // A missing row returns a default VehicleAllocationInfo; a failed query throws.
             return info;
         }
 

@@ -11,9 +11,9 @@ namespace CampusAutomation
     /// Data access for vehicle records through stored procedures on the shared sqlcon from
     /// DBConnection. Every method opens the connection only if it is closed and always closes it in
     /// finally. A connection the caller left open is closed too, so calls can't share an open
-    /// connection or a transaction. Add, edit and the deletes pass exceptions on to the caller; the
-    /// other methods catch them, so callers see only default results: an empty table, "", 0 or an
-    /// empty VehicleInfo.
+    /// connection or a transaction. Add, edit, the deletes and the vehicle id lookup pass
+    /// exceptions on to the caller; the other methods catch them, so callers see only default
+    /// results: an empty table, "", 0 or an empty VehicleInfo.
     /// </summary>
     class VehicleSP : DBConnection
     {
@@ -321,14 +321,13 @@ namespace CampusAutomation
                 parameter = sqlcmd.Parameters.Add("@vehicleName", SqlDbType.VarChar);
                 parameter.Value = VehicleName;
 
-                // The input variable is reused for the result. On any failure or empty result the
-                // caller gets back the vehicle name it passed in, not an id, and must tell the two
-                // apart.
+                // The input variable is reused for the result. An empty result makes ExecuteScalar
+                // return null, and that, like any other failure, is passed on to the caller.
                 VehicleName = sqlcmd.ExecuteScalar().ToString();
             }
             catch (Exception e)
             {
-
+                throw;
             }
             finally
             {
